@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using YXU1861CSharp;
 using System.IO;
 using System.Security.Cryptography;
 using System.Data.OleDb;
@@ -15,6 +14,61 @@ namespace JALBELIO
 {
     public partial class Banbenshengji : ImeForm
     {
+        string laiyuan = "";
+        string mainSQL = "";
+        string strDSN1 = "";
+        double banbenhao = 0;
+        string liushuiguize = "";
+
+        /// <summary>
+        /// laiyuan：旧数据库文件的路径(含mdb即自动升级)，或"特殊"(从备份恢复)。
+        /// </summary>
+        public Banbenshengji(string laiyuan)
+        {
+            InitializeComponent();
+            this.laiyuan = laiyuan;
+            strDSN1 = lianjie(laiyuan);
+        }
+
+        static string lianjie(string lujing)
+        {
+            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= " + lujing + ";Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+        }
+
+        //直接替换数据库后自动升级：把旧库的数据合并进新库，然后重新登陆
+        void zhixing()
+        {
+            button4_Click(buttonX4, EventArgs.Empty);
+            Application.Restart();
+        }
+
+        //选择旧数据库或数据库备份
+        private void button2_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "数据库(*.mdb)|*.mdb";
+            if (ofd.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            textBox1.Text = ofd.FileName;
+            if (laiyuan == "特殊")
+            {
+                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\temp2");
+                System.IO.File.Copy(ofd.FileName, Application.StartupPath + "\\temp2\\db1.mdb", true);
+                strDSN1 = lianjie(Application.StartupPath + "\\temp2\\db1.mdb");
+            }
+            else
+            {
+                strDSN1 = lianjie(ofd.FileName);
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         // 加载
         private void Banbenshengji_Load(object sender, EventArgs e)
         {
@@ -35,6 +89,15 @@ namespace JALBELIO
             catch { }
 
             mainSQL = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source= " + Application.StartupPath + "\\data\\db1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            try
+            {
+                System.Data.DataTable gz = AccessHelper.ExecuteDataTable(mainSQL, "select liushuiguize from Color");
+                foreach (System.Data.DataRow dr in gz.Rows)
+                {
+                    liushuiguize = dr[0].ToString();
+                }
+            }
+            catch { }
 
 
             // The "特殊" mode turns the form into a restore dialog. The upgrade options are hidden,

@@ -6,15 +6,12 @@ using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using JALBELIO.Properties;
 using System.Data.OleDb;
-using DHNetSDKCS;
-using YXU1861CSharp;
 using System.Data.SqlClient;
 using System.DirectoryServices;
 
 using System.Security.Principal;
 
 using System.Runtime.InteropServices;
-using DevComponents.AdvTree;
 using Microsoft.Win32;
 using System.Drawing.Imaging;
 using NPOI.HSSF.UserModel;

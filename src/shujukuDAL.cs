@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.IO;
 namespace JALBELIO
 {
-    public class shujukuDAL
+    public partial class shujukuDAL
     {
           public bool shifoufuwuqi(string connectstring)
         {

@@ -1,0 +1,104 @@
+using System;
+using System.Windows.Forms;
+
+namespace JALBELIO
+{
+    /// <summary>
+    /// 主窗体：登陆后打开，保存登陆用户的权限与设置，其余窗体通过 Form1denglu.main 读取。
+    /// </summary>
+    public partial class Form2main : ImeForm
+    {
+        public string name, quanpingmu, shanchu, xiugai, zonghe, tongxun, beifen, bangdan, lingkou;
+        public string yucuntixing, chaxun, shoufei, shezhi, dayinquan, SQL, shujukulujing, zidongdayin;
+        public string canshu, gaoduan, shanchuquanx, bianhaoquan, cangguan, fuhe, chanlueliang, jishiquanx;
+        public string baoliu1, luruchepaiquanx, maopiriqi, strDSNbendi, baoliu3, qpg, xpdayinji, dayinji1;
+        public string dayinji2, paichedayinji, bei1namenei, ypadmin, yppass, bei5xiao, yingpanip, morenbdjin;
+        public string morenbdxiao, morenbdnei, qiyongyingpan, bei7xiao, bei7namenei, shipin, neipileixing;
+        public string neikouleixing, xiugaizhong, gaipishuruzhong, guigenamexiao, guigenamenei;
+        public int jiamigouId, xiaopiao, tongdao1, tongdao2, tongdao3, tongdao4;
+        public bool tebiebiaozhi, sqlchaxunduan;
+        public string danweiname, pinmingname, guigename, chehaoname, danjianame, yuanfaname, gongsiname, bdgeshijin;
+        public string bei1name, bei2name, bei3name, bei4name, bei5name, bei6name, bei7name;
+        public string yunfeiname, yundanjianame, lingkou2name, kouliangname;
+        public bool bRunning, bRunning2;
+        public static int kuan, gao;
+
+        public Form2main(
+            string name, string quanpingmu, string shanchu, string xiugai, string zonghe, string tongxun,
+            string beifen, string bangdan, string lingkou, string yucuntixing, int jiamigouId, string chaxun,
+            string shoufei, string shezhi, string dayinquan, string SQL, string shujukulujing,
+            bool tebiebiaozhi, string zidongdayin, string canshu, string gaoduan, int xiaopiao,
+            string shanchuquanx, string bianhaoquan, string cangguan, string fuhe, string chanlueliang,
+            string jishiquanx, string baoliu1, string luruchepaiquanx, bool sqlchaxunduan, string maopiriqi,
+            string strDSNbendi, string baoliu3, string qpg, string xpdayinji, string dayinji1,
+            string dayinji2, string paichedayinji, string bei1namenei, string ypadmin, string yppass,
+            string bei5xiao, string yingpanip, string morenbdjin, string morenbdxiao, string morenbdnei,
+            int tongdao1, int tongdao2, int tongdao3, int tongdao4, string qiyongyingpan, string bei7xiao,
+            string bei7namenei, string shipin, string neipileixing, string neikouleixing, string xiugaizhong,
+            string gaipishuruzhong, string guigenamexiao, string guigenamenei)
+        {
+            InitializeComponent();
+            this.name = name;
+            this.quanpingmu = quanpingmu;
+            this.shanchu = shanchu;
+            this.xiugai = xiugai;
+            this.zonghe = zonghe;
+            this.tongxun = tongxun;
+            this.beifen = beifen;
+            this.bangdan = bangdan;
+            this.lingkou = lingkou;
+            this.yucuntixing = yucuntixing;
+            this.jiamigouId = jiamigouId;
+            this.chaxun = chaxun;
+            this.shoufei = shoufei;
+            this.shezhi = shezhi;
+            this.dayinquan = dayinquan;
+            this.SQL = SQL;
+            this.shujukulujing = shujukulujing;
+            this.tebiebiaozhi = tebiebiaozhi;
+            this.zidongdayin = zidongdayin;
+            this.canshu = canshu;
+            this.gaoduan = gaoduan;
+            this.xiaopiao = xiaopiao;
+            this.shanchuquanx = shanchuquanx;
+            this.bianhaoquan = bianhaoquan;
+            this.cangguan = cangguan;
+            this.fuhe = fuhe;
+            this.chanlueliang = chanlueliang;
+            this.jishiquanx = jishiquanx;
+            this.baoliu1 = baoliu1;
+            this.luruchepaiquanx = luruchepaiquanx;
+            this.sqlchaxunduan = sqlchaxunduan;
+            this.maopiriqi = maopiriqi;
+            this.strDSNbendi = strDSNbendi;
+            this.baoliu3 = baoliu3;
+            this.qpg = qpg;
+            this.xpdayinji = xpdayinji;
+            this.dayinji1 = dayinji1;
+            this.dayinji2 = dayinji2;
+            this.paichedayinji = paichedayinji;
+            this.bei1namenei = bei1namenei;
+            this.ypadmin = ypadmin;
+            this.yppass = yppass;
+            this.bei5xiao = bei5xiao;
+            this.yingpanip = yingpanip;
+            this.morenbdjin = morenbdjin;
+            this.morenbdxiao = morenbdxiao;
+            this.morenbdnei = morenbdnei;
+            this.tongdao1 = tongdao1;
+            this.tongdao2 = tongdao2;
+            this.tongdao3 = tongdao3;
+            this.tongdao4 = tongdao4;
+            this.qiyongyingpan = qiyongyingpan;
+            this.bei7xiao = bei7xiao;
+            this.bei7namenei = bei7namenei;
+            this.shipin = shipin;
+            this.neipileixing = neipileixing;
+            this.neikouleixing = neikouleixing;
+            this.xiugaizhong = xiugaizhong;
+            this.gaipishuruzhong = gaipishuruzhong;
+            this.guigenamexiao = guigenamexiao;
+            this.guigenamenei = guigenamenei;
+        }
+    }
+}
