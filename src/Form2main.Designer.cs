@@ -15,15 +15,151 @@ namespace JALBELIO
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Font = new System.Drawing.Font("宋体", 12F);
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.chengzhongToolStripMenuItem,
+            this.jiluToolStripMenuItem,
+            this.caiwuToolStripMenuItem,
+            this.shezhiToolStripMenuItem,
+            this.shipinToolStripMenuItem,
+            this.bangzhuToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1024, 28);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // chengzhongToolStripMenuItem
+            // 
+            this.chengzhongToolStripMenuItem.Name = "chengzhongToolStripMenuItem";
+            this.chengzhongToolStripMenuItem.Text = "称重(&W)";
+            // 
+            // jiluToolStripMenuItem
+            // 
+            this.jiluToolStripMenuItem.Name = "jiluToolStripMenuItem";
+            this.jiluToolStripMenuItem.Text = "记录报表(&R)";
+            // 
+            // caiwuToolStripMenuItem
+            // 
+            this.caiwuToolStripMenuItem.Name = "caiwuToolStripMenuItem";
+            this.caiwuToolStripMenuItem.Text = "财务(&M)";
+            // 
+            // shezhiToolStripMenuItem
+            // 
+            this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.shujuhuifuToolStripMenuItem});
+            this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
+            this.shezhiToolStripMenuItem.Text = "设置(&S)";
+            // 
+            // shujuhuifuToolStripMenuItem
+            // 
+            this.shujuhuifuToolStripMenuItem.Name = "shujuhuifuToolStripMenuItem";
+            this.shujuhuifuToolStripMenuItem.Text = "数据库恢复";
+            this.shujuhuifuToolStripMenuItem.Click += new System.EventHandler(this.shujuhuifuToolStripMenuItem_Click);
+            // 
+            // shipinToolStripMenuItem
+            // 
+            this.shipinToolStripMenuItem.Name = "shipinToolStripMenuItem";
+            this.shipinToolStripMenuItem.Text = "视频(&V)";
+            // 
+            // bangzhuToolStripMenuItem
+            // 
+            this.bangzhuToolStripMenuItem.Name = "bangzhuToolStripMenuItem";
+            this.bangzhuToolStripMenuItem.Text = "帮助(&H)";
+            // 
+            // label1
+            // 
+            this.label1.BackColor = System.Drawing.Color.Black;
+            this.label1.Font = new System.Drawing.Font("宋体", 48F, System.Drawing.FontStyle.Bold);
+            this.label1.ForeColor = System.Drawing.Color.Lime;
+            this.label1.Location = new System.Drawing.Point(40, 60);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(420, 90);
+            this.label1.TabIndex = 1;
+            this.label1.Text = "000000";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label2
+            // 
+            this.label2.BackColor = System.Drawing.Color.Black;
+            this.label2.Font = new System.Drawing.Font("宋体", 48F, System.Drawing.FontStyle.Bold);
+            this.label2.ForeColor = System.Drawing.Color.Lime;
+            this.label2.Location = new System.Drawing.Point(500, 60);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(420, 90);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "000000";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusLabel1});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 678);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(1024, 22);
+            this.statusStrip1.TabIndex = 3;
+            // 
+            // toolStripStatusLabel1
+            // 
+            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 500;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // Form2main
             // 
             this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form2main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "称重软件";
+            this.Load += new System.EventHandler(this.Form2main_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.Timer timer1;
     }
 }

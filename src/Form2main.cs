@@ -99,6 +99,38 @@ namespace JALBELIO
             this.gaipishuruzhong = gaipishuruzhong;
             this.guigenamexiao = guigenamexiao;
             this.guigenamenei = guigenamenei;
+            duqushezhi();
+        }
+
+        private void Form2main_Load(object sender, EventArgs e)
+        {
+            Text = qpg + "称重软件10.48";
+            toolStripStatusLabel1.Text = "操作员：" + name;
+            timer1.Start();
+        }
+
+        //1号秤、2号秤的重量："000000"为没有连接仪表
+        public string getshuju()
+        {
+            return "000000";
+        }
+
+        public string getshuju2()
+        {
+            return "000000";
+        }
+
+        //显示秤上的重量
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            label1.Text = getshuju();
+            label2.Text = getshuju2();
+        }
+
+        private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Banbenshengji bbsj = new Banbenshengji("特殊");
+            bbsj.ShowDialog(this);
         }
     }
 }

@@ -578,6 +578,8 @@ fujian4 nvarchar(20) DEFAULT '_', fujian5 nvarchar(20) DEFAULT '_', fujian6 nvar
 fa1name nvarchar(10) DEFAULT '_', fa2name nvarchar(10) DEFAULT '_', fa3name nvarchar(10) DEFAULT '_',
 fa4name nvarchar(10) DEFAULT '_', fa5name nvarchar(10) DEFAULT '_', fa6name nvarchar(10) DEFAULT '_',
 tiaoma nvarchar(30) DEFAULT '0', kahao nvarchar(50) DEFAULT '_');
+CREATE TABLE tupian (ID INTEGER PRIMARY KEY AUTOINCREMENT, liushuihao nvarchar(30), mao1 image, mao2 image,
+mao3 image, mao4 image, pi1 image, pi2 image, pi3 image, pi4 image);
 
 INSERT INTO Gongsi (gongsiname, mainSQL, banbenhao, kgdun, kgdunshoufei, zhongliangweishu, jinexiaoshuwei,
 chehaoname, pinmingname, danweiname, danjianame, bei1name, bei2name, guigename, maozhongsibangname, pizhongsibangname,

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
 using JALBELIO;
 
 namespace JALBELIO.Tests
@@ -32,7 +33,7 @@ namespace JALBELIO.Tests
         public static void XinShujuku()
         {
             Form1denglu.main = null;
-            // the login's single-instance mutex of an earlier test must be gone
+            // connections an earlier test left to the finalizer must let go of the old file
             GC.Collect();
             GC.WaitForPendingFinalizers();
             foreach (string f in new[] { "data", "shezhi", "temp", "temp2" })
@@ -44,6 +45,34 @@ namespace JALBELIO.Tests
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "db1.sql"), Path.Combine(Mulu, f, "db1.sql"), true);
             }
+        }
+
+        public static Form1denglu Dakai()
+        {
+            // the single-instance mutex of an earlier login must be gone
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Form1denglu denglu = new Form1denglu();
+            Diaoyong(denglu, "Form1denglu_Load", denglu, EventArgs.Empty);
+            return denglu;
+        }
+
+        public static void Denglu(Form1denglu denglu, string yonghu, string mima)
+        {
+            Ziduan<ComboBoxEx>(denglu, "comboBoxEx1").Text = yonghu;
+            Ziduan<TextBoxX>(denglu, "textBoxX1").Text = mima;
+            Diaoyong(denglu, "dengluyanzheng");
+        }
+
+        /// <summary>
+        /// The main window as the login builds it for the administrator, on a fresh database.
+        /// </summary>
+        public static Form2main Zhujiemian()
+        {
+            XinShujuku();
+            Form1denglu denglu = Dakai();
+            Yunxing(() => Denglu(denglu, "管理员", "123"));
+            return Form1denglu.main;
         }
 
         const BindingFlags Suoyou = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;

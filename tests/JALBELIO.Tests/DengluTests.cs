@@ -16,24 +16,10 @@ namespace JALBELIO.Tests
             Chuangkou.XinShujuku();
         }
 
-        static Form1denglu Dakai()
-        {
-            Form1denglu denglu = new Form1denglu();
-            Chuangkou.Diaoyong(denglu, "Form1denglu_Load", denglu, EventArgs.Empty);
-            return denglu;
-        }
-
-        static void Denglu(Form1denglu denglu, string yonghu, string mima)
-        {
-            Chuangkou.Ziduan<ComboBoxEx>(denglu, "comboBoxEx1").Text = yonghu;
-            Chuangkou.Ziduan<TextBoxX>(denglu, "textBoxX1").Text = mima;
-            Chuangkou.Diaoyong(denglu, "dengluyanzheng");
-        }
-
         [Fact]
         public void LoginScreenListsTheUsersOfPass()
         {
-            Form1denglu denglu = Dakai();
+            Form1denglu denglu = Chuangkou.Dakai();
             ComboBoxEx yonghu = Chuangkou.Ziduan<ComboBoxEx>(denglu, "comboBoxEx1");
             Assert.Contains("管理员", yonghu.Items.Cast<string>());
             Assert.True(Chuangkou.Ziduan<Button>(denglu, "button1").Enabled);
@@ -42,8 +28,8 @@ namespace JALBELIO.Tests
         [Fact]
         public void AdministratorWithTheRightPasswordOpensTheMainWindow()
         {
-            Form1denglu denglu = Dakai();
-            var kanjian = Chuangkou.Yunxing(() => Denglu(denglu, "管理员", "123"));
+            Form1denglu denglu = Chuangkou.Dakai();
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
             Assert.Contains(kanjian, k => k.StartsWith("Form2main|"));
             Assert.Equal("管理员", Form1denglu.main.name);
             Assert.Contains("data\\db1.mdb", Form1denglu.main.SQL);
@@ -53,8 +39,8 @@ namespace JALBELIO.Tests
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            Form1denglu denglu = Dakai();
-            var kanjian = Chuangkou.Yunxing(() => Denglu(denglu, "管理员", "999"));
+            Form1denglu denglu = Chuangkou.Dakai();
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "999"));
             Assert.Contains(kanjian, k => k.Contains("密码错误!请重新输入！"));
             Assert.Null(Form1denglu.main);
         }
@@ -64,16 +50,16 @@ namespace JALBELIO.Tests
         {
             string miwen = "0123456789abcdef" + Md5DAL.GetMd516("abc") + "01234567";
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE pass set pass='" + miwen + "' where name='管理员'");
-            Form1denglu denglu = Dakai();
-            Assert.Contains(Chuangkou.Yunxing(() => Denglu(denglu, "管理员", "123")), k => k.Contains("密码错误"));
-            Assert.Contains(Chuangkou.Yunxing(() => Denglu(denglu, "管理员", "abc")), k => k.StartsWith("Form2main|"));
+            Form1denglu denglu = Chuangkou.Dakai();
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123")), k => k.Contains("密码错误"));
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "abc")), k => k.StartsWith("Form2main|"));
         }
 
         [Fact]
         public void TrialPastItsCountBlocksTheLogin()
         {
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE liushuihao set zuida=32");
-            Form1denglu denglu = Dakai();
+            Form1denglu denglu = Chuangkou.Dakai();
             Assert.False(Chuangkou.Ziduan<Button>(denglu, "button1").Enabled);
             Assert.False(Chuangkou.Ziduan<TextBoxX>(denglu, "textBoxX1").Enabled);
         }
@@ -82,15 +68,15 @@ namespace JALBELIO.Tests
         public void ExpiredUserIsRefused()
         {
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE pass set lingkou='6',shanchu='9' where name='管理员'");
-            Form1denglu denglu = Dakai();
-            Assert.Contains(Chuangkou.Yunxing(() => Denglu(denglu, "管理员", "123")), k => k.Contains("软件到期"));
+            Form1denglu denglu = Chuangkou.Dakai();
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123")), k => k.Contains("软件到期"));
             Assert.Null(Form1denglu.main);
         }
 
         [Fact]
         public void HotkeysOpenTheirDialogsAndLicenceDialogsNeverPass()
         {
-            Form1denglu denglu = Dakai();
+            Form1denglu denglu = Chuangkou.Dakai();
             Action<Keys, int> an = (jian, cishu) =>
             {
                 for (int i = 0; i < cishu; i++)
@@ -117,7 +103,7 @@ namespace JALBELIO.Tests
         {
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set banbenhao='10.46'");
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "DROP TABLE piliangdayin");
-            Form1denglu denglu = Dakai();
+            Form1denglu denglu = Chuangkou.Dakai();
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(denglu, "button1_Click", denglu, EventArgs.Empty));
             DataTable t = AccessHelper.ExecuteDataTable(Chuangkou.StrDSN, "select count(*) from piliangdayin");
             Assert.Equal(1, t.Rows.Count);
