@@ -24,6 +24,7 @@ namespace JALBELIO
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -83,8 +84,16 @@ namespace JALBELIO
             // 
             // bangzhuToolStripMenuItem
             // 
+            this.bangzhuToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ruanjianbangzhuToolStripMenuItem});
             this.bangzhuToolStripMenuItem.Name = "bangzhuToolStripMenuItem";
             this.bangzhuToolStripMenuItem.Text = "帮助(&H)";
+            // 
+            // ruanjianbangzhuToolStripMenuItem
+            // 
+            this.ruanjianbangzhuToolStripMenuItem.Name = "ruanjianbangzhuToolStripMenuItem";
+            this.ruanjianbangzhuToolStripMenuItem.Text = "软件帮助";
+            this.ruanjianbangzhuToolStripMenuItem.Click += new System.EventHandler(this.ruanjianbangzhuToolStripMenuItem_Click);
             // 
             // label1
             // 
@@ -156,6 +165,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.StatusStrip statusStrip1;

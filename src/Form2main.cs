@@ -132,5 +132,11 @@ namespace JALBELIO
             Banbenshengji bbsj = new Banbenshengji("特殊");
             bbsj.ShowDialog(this);
         }
+
+        private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bangzhu bz = new Bangzhu();
+            bz.ShowDialog(this);
+        }
     }
 }

@@ -21,6 +21,8 @@ namespace JALBELIO.Tests
             Assert.Contains("设置(&S)", caidan.Items.Cast<ToolStripItem>().Select(x => x.Text));
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "shujuhuifuToolStripMenuItem").PerformClick());
             Assert.Contains(kanjian, k => k.StartsWith("Banbenshengji|选择合适的数据库备份"));
+            kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "ruanjianbangzhuToolStripMenuItem").PerformClick());
+            Assert.Contains(kanjian, k => k.StartsWith("Bangzhu|"));
         }
 
         [Fact]
