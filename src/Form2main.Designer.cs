@@ -22,6 +22,7 @@ namespace JALBELIO
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -67,9 +68,16 @@ namespace JALBELIO
             // shezhiToolStripMenuItem
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tongxunshezhiToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
+            // 
+            // tongxunshezhiToolStripMenuItem
+            // 
+            this.tongxunshezhiToolStripMenuItem.Name = "tongxunshezhiToolStripMenuItem";
+            this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
+            this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -163,6 +171,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

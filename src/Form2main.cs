@@ -106,18 +106,58 @@ namespace JALBELIO
         {
             Text = qpg + "称重软件10.48";
             toolStripStatusLabel1.Text = "操作员：" + name;
+            dakaiyibiao();
             timer1.Start();
+        }
+
+        //读秤：一个不显示的通讯设置窗体按秤的设置打开串口，用它的 work()/work2() 解码
+        private Tongxunshezhi yibiao;
+
+        public void dakaiyibiao()
+        {
+            guanbiyibiao();
+            try
+            {
+                yibiao = new Tongxunshezhi();
+                yibiao.shezhi(coms, botes, yibiaoname, xiaoshuweis, coms2, botes2, yibiaoname2, xiaoshuweis2);
+                bRunning = yibiao.dakai1();
+                bRunning2 = yibiao.dakai2();
+            }
+            catch
+            {
+            }
+        }
+
+        public void guanbiyibiao()
+        {
+            bRunning = false;
+            bRunning2 = false;
+            if (yibiao != null)
+            {
+                yibiao.guanbi1();
+                yibiao.guanbi2();
+                yibiao.Dispose();
+                yibiao = null;
+            }
         }
 
         //1号秤、2号秤的重量："000000"为没有连接仪表
         public string getshuju()
         {
-            return "000000";
+            if (!bRunning || yibiao == null)
+            {
+                return "000000";
+            }
+            return yibiao.zhongliang1();
         }
 
         public string getshuju2()
         {
-            return "000000";
+            if (!bRunning2 || yibiao == null)
+            {
+                return "000000";
+            }
+            return yibiao.zhongliang2();
         }
 
         //显示秤上的重量
@@ -125,6 +165,12 @@ namespace JALBELIO
         {
             label1.Text = getshuju();
             label2.Text = getshuju2();
+        }
+
+        private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Tongxunshezhi txsz = new Tongxunshezhi();
+            txsz.ShowDialog(this);
         }
 
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)

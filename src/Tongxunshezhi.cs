@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Threading;
-using JALBELIO.Entity;
 using System.IO.Ports;
 using System.Net.Sockets;
 using JALBELIO.Properties;

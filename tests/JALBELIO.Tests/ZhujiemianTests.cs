@@ -23,6 +23,8 @@ namespace JALBELIO.Tests
             Assert.Contains(kanjian, k => k.StartsWith("Banbenshengji|选择合适的数据库备份"));
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "ruanjianbangzhuToolStripMenuItem").PerformClick());
             Assert.Contains(kanjian, k => k.StartsWith("Bangzhu|"));
+            kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "tongxunshezhiToolStripMenuItem").PerformClick());
+            Assert.Contains(kanjian, k => k.StartsWith("Tongxunshezhi|"));
         }
 
         [Fact]
