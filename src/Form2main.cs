@@ -163,8 +163,13 @@ namespace JALBELIO
         //显示秤上的重量
         private void timer1_Tick(object sender, EventArgs e)
         {
-            label1.Text = getshuju();
-            label2.Text = getshuju2();
+            string shuju = getshuju();
+            string shuju2 = getshuju2();
+            //与上次显示的重量一样即为稳定
+            wendingd1 = shuju != "000000" && shuju == label1.Text;
+            wendingd2 = shuju2 != "000000" && shuju2 == label2.Text;
+            label1.Text = shuju;
+            label2.Text = shuju2;
         }
 
         private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)

@@ -143,7 +143,7 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void StoppedIndicatorGivesZeros()
+        public void SteadyWeightIsStableAndAStoppedIndicatorGivesZeros()
         {
             Form2main main = Chuangkou.Zhujiemian();
             using (Yibiao yibiao = new Yibiao("yaohua", 12340))
@@ -154,8 +154,14 @@ namespace JALBELIO.Tests
                     main.yibiaoname = Yaohua;
                     main.dakaiyibiao();
                     Assert.True(Dengdai(() => main.getshuju() == "12340"));
+                    Chuangkou.Diaoyong(main, "timer1_Tick", main, EventArgs.Empty);
+                    Chuangkou.Diaoyong(main, "timer1_Tick", main, EventArgs.Empty);
+                    Assert.True(main.wendingd1);
+                    Assert.False(main.wendingd2);
                     yibiao.Tingzhi();
                     Assert.True(Dengdai(() => main.getshuju() == "000000"));
+                    Chuangkou.Diaoyong(main, "timer1_Tick", main, EventArgs.Empty);
+                    Assert.False(main.wendingd1);
                 }
                 finally
                 {
