@@ -120,10 +120,7 @@ namespace System.Data.OleDb
 
     public sealed class OleDbDataAdapter : DbDataAdapter
     {
-        public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
-        public OleDbDataAdapter(string sql, OleDbConnection connection) : this(new OleDbCommand(sql, connection)) { }
-        public OleDbDataAdapter(string sql, string connectionString) : this(sql, new OleDbConnection(connectionString)) { }
         public new OleDbCommand SelectCommand { get => (OleDbCommand)base.SelectCommand; set => base.SelectCommand = value; }
     }
 }
