@@ -3,23 +3,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
 using System.Drawing.Imaging;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using System.Data.OracleClient;
 using System.Data.Sql;
 using System.DirectoryServices;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
-using 地磅办公系统;
-using SDKClientWarpper;
 using System.Management;
-using ActiveReports;
 using System.Drawing.Drawing2D;
 
 namespace JALBELIO

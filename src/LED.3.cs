@@ -196,7 +196,7 @@ namespace JALBELIO
 				{
 					// Whatever JudgeChinese throws is swallowed below. In that case b keeps its
 					// starting value of 1.
-					int num2 = global::Form1denglu.main.JudgeChinese(text);
+					int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 					// When the count equals the whole length, a "." is appended. The length checks
 					// below then see one more character, so a count of 5 on a 5-character text is
 					// tested as length 6.
@@ -259,7 +259,7 @@ namespace JALBELIO
 			{
 				try
 				{
-					int num2 = global::Form1denglu.main.JudgeChinese(text);
+					int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 					if (num2 == text.Length)
 					{
 						text += ".";
@@ -774,7 +774,7 @@ namespace JALBELIO
 					text = text.Replace("静态文本", "");
 					try
 					{
-						int num2 = global::Form1denglu.main.JudgeChinese(text);
+						int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 						if (num2 == text.Length)
 						{
 							text += ".";
@@ -826,7 +826,7 @@ namespace JALBELIO
 					text = text.Replace("静态文本", "");
 					try
 					{
-						int num2 = global::Form1denglu.main.JudgeChinese(text);
+						int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 						if (num2 == text.Length)
 						{
 							text += ".";
@@ -878,7 +878,7 @@ namespace JALBELIO
 					text = text.Replace("静态文本", "");
 					try
 					{
-						int num2 = global::Form1denglu.main.JudgeChinese(text);
+						int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 						if (num2 == text.Length)
 						{
 							text += ".";
@@ -936,7 +936,7 @@ namespace JALBELIO
 					short num3 = 3;
 					try
 					{
-						int num4 = global::Form1denglu.main.JudgeChinese(text);
+						int num4 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 						if (num4 == text.Length)
 						{
 							text += ".";
@@ -988,7 +988,7 @@ namespace JALBELIO
 					text = text.Replace("静态文本", "");
 					try
 					{
-						int num2 = global::Form1denglu.main.JudgeChinese(text);
+						int num2 = global::JALBELIO.Form1denglu.main.JudgeChinese(text);
 						if (num2 == text.Length)
 						{
 							text += ".";

@@ -1,15 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using System.Windows.Forms.DataVisualization.Charting;
-using ADOX;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Editors;
-using DevComponents.DotNetBar.Keyboard;
 using System.Net.Sockets;
 using DevComponents.DotNetBar;
 using System.Resources;
-using FlyForm;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Runtime.InteropServices.ComTypes;

@@ -85,6 +85,10 @@ namespace JALBELIO
 
      
 
+        //各屏“重车/空车”计数项当前加在内容列表里的文字
+        string zhuji1zhongche, zhuji1kongche, zhuji2zhongche, zhuji2kongche;
+        string fuji1zhongche, fuji1kongche, fuji2zhongche, fuji2kongche;
+
         //定义构造
         public LED()
         {            InitializeComponent();}
@@ -277,6 +281,86 @@ namespace JALBELIO
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        //保存：主机两屏存入 jinchuhuo.guigenamenei，副机两屏存入 guigenamexiao，各 30 项用 ^ 隔开（LED_Load 读回的次序）
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            string nei, xiao;
+            try
+            {
+                nei = (checkBox1.Checked ? "11" : "0") + "^" + hangshu(comboBox1) + "^" + gou(checkBox3)
+                    + textBox1.Text + "^" + textBox6.Text + "^" + textBox9.Text + "^"
+                    + neirongjian(comboBox3, "zhuji1") + neirongjian(comboBox5, "zhuji1") + neirongjian(comboBox7, "zhuji1") + neirongjian(comboBox12, "zhuji1")
+                    + gou(checkBox5) + gou(checkBox7) + gou(checkBox9)
+                    + textBox10.Text + "^" + textBox11.Text + "^" + textBox14.Text + "^" + textBox2.Text + "^"
+                    + hangshu(comboBox11) + "^" + textBox19.Text + "^"
+                    + neirongjian(comboBox14, "zhuji2") + neirongjian(comboBox15, "zhuji2") + neirongjian(comboBox16, "zhuji2") + neirongjian(comboBox13, "zhuji2")
+                    + gou(checkBox10) + gou(checkBox11) + gou(checkBox12)
+                    + textBox18.Text + "^" + textBox17.Text + "^" + textBox16.Text + "^" + textBox15.Text;
+                xiao = (checkBox2.Checked ? "11" : "0") + "^" + hangshu(comboBox8) + "^" + gou(checkBox4)
+                    + textBox4.Text + "^" + textBox7.Text + "^" + textBox8.Text + "^"
+                    + neirongjian(comboBox10, "fuji1") + neirongjian(comboBox6, "fuji1") + neirongjian(comboBox4, "fuji1") + neirongjian(comboBox17, "fuji1")
+                    + gou(checkBox6) + gou(checkBox8) + gou(checkBox13)
+                    + textBox13.Text + "^" + textBox12.Text + "^" + textBox21.Text + "^" + textBox20.Text + "^"
+                    + hangshu(comboBox22) + "^" + textBox22.Text + "^"
+                    + neirongjian(comboBox21, "fuji2") + neirongjian(comboBox20, "fuji2") + neirongjian(comboBox19, "fuji2") + neirongjian(comboBox18, "fuji2")
+                    + gou(checkBox16) + gou(checkBox15) + gou(checkBox14)
+                    + textBox26.Text + "^" + textBox25.Text + "^" + textBox24.Text + "^" + textBox23.Text;
+            }
+            catch (ArgumentException)
+            {
+                MessageBox.Show("LED显示内容的名称有重复（自定义内容、重车空车计数不能与其它名称相同），请修改后再保存！");
+                return;
+            }
+            catch (KeyNotFoundException)
+            {
+                MessageBox.Show("所选的LED显示内容不能保存，请重新选择！");
+                return;
+            }
+            using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(Form1denglu.main.SQL))
+            {
+                conn.Open();
+                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("update jinchuhuo set guigenamenei=?,guigenamexiao=?", conn);
+                cmd.Parameters.AddWithValue("?", nei);
+                cmd.Parameters.AddWithValue("?", xiao);
+                cmd.ExecuteNonQuery();
+            }
+            Form1denglu.main.zongheshezhi1();
+            Form1denglu.main.tianguige();
+            MessageBox.Show("保存成功！");
+        }
+
+        //一行内容的保存键；没选内容时为空键
+        string neirongjian(ComboBox neirong, string biaoshi)
+        {
+            if (neirong.Text.Trim().Length == 0)
+            {
+                return "^";
+            }
+            return savekey(neirong.Text, biaoshi);
+        }
+
+        static string gou(CheckBox xuanxiang)
+        {
+            return (xuanxiang.Checked ? "1" : "0") + "^";
+        }
+
+        static string hangshu(ComboBox pingmu)
+        {
+            if (pingmu.Text == "两行LED屏")
+            {
+                return "2";
+            }
+            if (pingmu.Text == "三行LED屏")
+            {
+                return "3";
+            }
+            if (pingmu.Text == "四行LED屏")
+            {
+                return "4";
+            }
+            return "1";
         }
 
 
