@@ -146,6 +146,18 @@ namespace JALBELIO
         //LED 显示内容：guigenamenei(内) guigenamexiao(小) 里用 ^ 隔开的各项
         public void tianguige()
         {
+            try
+            {
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select guigenamenei,guigenamexiao from jinchuhuo");
+                foreach (DataRow dr in dt.Rows)
+                {
+                    guigenamenei = dr["guigenamenei"].ToString();
+                    guigenamexiao = dr["guigenamexiao"].ToString();
+                }
+            }
+            catch
+            {
+            }
             Ledneirong1 = fenge(guigenamenei);
             Ledneirong2 = fenge(guigenamexiao);
         }

@@ -23,6 +23,7 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,6 +70,7 @@ namespace JALBELIO
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
+            this.ledToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -78,6 +80,12 @@ namespace JALBELIO
             this.tongxunshezhiToolStripMenuItem.Name = "tongxunshezhiToolStripMenuItem";
             this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
             this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
+            // 
+            // ledToolStripMenuItem
+            // 
+            this.ledToolStripMenuItem.Name = "ledToolStripMenuItem";
+            this.ledToolStripMenuItem.Text = "LED显示屏设置";
+            this.ledToolStripMenuItem.Click += new System.EventHandler(this.ledToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -172,6 +180,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ledToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

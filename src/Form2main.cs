@@ -178,6 +178,12 @@ namespace JALBELIO
             txsz.ShowDialog(this);
         }
 
+        private void ledToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LED led = new LED();
+            led.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");

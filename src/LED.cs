@@ -326,7 +326,6 @@ namespace JALBELIO
                 cmd.Parameters.AddWithValue("?", xiao);
                 cmd.ExecuteNonQuery();
             }
-            Form1denglu.main.zongheshezhi1();
             Form1denglu.main.tianguige();
             MessageBox.Show("保存成功！");
         }
