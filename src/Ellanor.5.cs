@@ -273,11 +273,16 @@ namespace JALBELIO
             using (DbCommand cmd = canshumingling(Form1denglu.main.SQL, sql, zhi))
             using (cmd.Connection)
             {
-                cmd.Connection.Open();
-                using (DbDataReader dr = cmd.ExecuteReader())
+                DbDataAdapter adapter;
+                if (cmd is OleDbCommand)
                 {
-                    dt.Load(dr);
+                    adapter = new OleDbDataAdapter((OleDbCommand)cmd);
                 }
+                else
+                {
+                    adapter = new SqlDataAdapter((SqlCommand)cmd);
+                }
+                adapter.Fill(dt);
             }
             return dt;
         }
@@ -678,6 +683,64 @@ namespace JALBELIO
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 连上主屏(LED 设置：Ledneirong1[0] "11" 为启用，[3] 地址，[5] 端口)，没启用或连不上时返回 false。
+        /// </summary>
+        private static bool lianjieLED()
+        {
+            string[] nei = Form1denglu.main.Ledneirong1;
+            if (nei[0] != "11")
+            {
+                return false;
+            }
+            return Ledsdk.LED_Connect(1, (nei[3] + ":" + nei[5]).ToCharArray()) == 0;
+        }
+
+        //保存后在主屏上显示本车车号和本次重量
+        private void zhixingLED()
+        {
+            if (!lianjieLED())
+            {
+                return;
+            }
+            string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
+            string wenzi;
+            if (maopi == "mz")
+            {
+                wenzi = chehao + " " + Form1denglu.main.maozhongname + ":" + textBox8.Text.Trim() + Form1denglu.main.kgdun;
+            }
+            else
+            {
+                wenzi = chehao + " " + Form1denglu.main.pizhongname + ":" + textBox1.Text.Trim() + Form1denglu.main.kgdun;
+            }
+            if (shuzhi(label23.Text) > 0)
+            {
+                wenzi = wenzi + " 净重:" + label23.Text.Trim() + Form1denglu.main.kgdun;
+            }
+            Ledsdk.LED_SendText('0', 0, 4, 3, wenzi.ToCharArray());
+        }
+
+        //在主屏上显示一句提示
+        private void xianglingLED(string wenzi)
+        {
+            if (lianjieLED())
+            {
+                Ledsdk.LED_SendText('0', 0, 4, 3, wenzi.ToCharArray());
+            }
+        }
+
+        //语音播报本车车号与重量
+        private void bobaohanshu()
+        {
+            if (!lianjieLED())
+            {
+                return;
+            }
+            string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
+            string zhong = shuzhi(label23.Text) > 0 ? "净重" + label23.Text.Trim() : (maopi == "mz" ? Form1denglu.main.maozhongname + textBox8.Text.Trim() : Form1denglu.main.pizhongname + textBox1.Text.Trim());
+            Ledsdk.LED_SendSound((chehao + " " + zhong + Form1denglu.main.kgdun + " 过磅完毕").ToCharArray());
         }
     }
 }

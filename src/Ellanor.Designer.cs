@@ -1052,8 +1052,7 @@ namespace JALBELIO
             // 
             // Ellanor
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(912, 666);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel3);

@@ -103,7 +103,8 @@ namespace JALBELIO
             + ",yuzhuangdan,guigeduodanjia,suodingmaopi,dayinmoshi,jiluB";
         private const string emplie = "yundanjianame,yunfeiname,kouyunfeiname,dianhua,pinmingname,danweiname,danjianame,bei1name"
             + ",bangfeiname,dibuwenzi,sunhaoname,yuanfaname,taitou,fangliangxishuname,fangliangname,yilian"
-            + ",erlian,sanlian,silian,wulian,siji,jianbang,baoguan,gongsiname,rengongname";
+            + ",erlian,sanlian,silian,wulian,siji,jianbang,baoguan,gongsiname,rengongname"
+            + ",chehaoname,maozhongname,pizhongname,jingzhongname";
 
         //读设置：登录传来的值已经放好以后，读各设置表里的值
         public void duqushezhi()
@@ -303,6 +304,7 @@ namespace JALBELIO
                     zitipiG = dr["zitipiG"].ToString();
                     zitipiB = dr["zitipiB"].ToString();
                     tupianlujing = dr["tupianlujing"].ToString();
+                    tupianduanfile = tupianlujing;
                     zhuomianlujing = dr["zhuomianlujing"].ToString();
                     bangdanlujing = dr["bangdanlujing"].ToString();
                     xianzhitiaoshu = dr["tupiandaxiao"].ToString();
@@ -484,6 +486,10 @@ namespace JALBELIO
                     kouyunfeiname = dr["kouyunfeiname"].ToString();
                     dianhua = dr["dianhua"].ToString();
                     pinmingname = dr["pinmingname"].ToString();
+                    chehaoname = dr["chehaoname"].ToString();
+                    maozhongname = dr["maozhongname"].ToString();
+                    pizhongname = dr["pizhongname"].ToString();
+                    jingzhongname = dr["jingzhongname"].ToString();
                     danweiname = dr["danweiname"].ToString();
                     danjianame = dr["danjianame"].ToString();
                     bei1name = dr["bei1name"].ToString();
