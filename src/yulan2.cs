@@ -1,10 +1,7 @@
 using System;
 using DataDynamics.ActiveReports;
 using System.Data;
-using DataDynamics.ActiveReports.Design;
 using DataDynamics.ActiveReports.Document;
-using DataDynamics.ActiveReports.ToolBoxItem;
-using DataDynamics.ActiveReports.Toolbox;
 using System.Drawing.Printing;
 
 namespace JALBELIO
