@@ -19,6 +19,7 @@ namespace JALBELIO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,6 +60,10 @@ namespace JALBELIO
             // 
             this.jiluToolStripMenuItem.Name = "jiluToolStripMenuItem";
             this.jiluToolStripMenuItem.Text = "记录报表(&R)";
+            this.jiluToolStripMenuItem.DropDownItems.Add(this.piliangdayinToolStripMenuItem);
+            this.piliangdayinToolStripMenuItem.Name = "piliangdayinToolStripMenuItem";
+            this.piliangdayinToolStripMenuItem.Text = "批量打印";
+            this.piliangdayinToolStripMenuItem.Click += new System.EventHandler(this.piliangdayinToolStripMenuItem_Click);
             // 
             // caiwuToolStripMenuItem
             // 
@@ -175,6 +180,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.StatusStrip statusStrip1;

@@ -189,5 +189,11 @@ namespace JALBELIO
             Bangzhu bz = new Bangzhu();
             bz.ShowDialog(this);
         }
+
+        private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Picidayin pcdy = new Picidayin();
+            pcdy.ShowDialog(this);
+        }
     }
 }

@@ -47,6 +47,7 @@ namespace JALBELIO
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             rpt.bangdaninit();
+            yulan.jilucishu(liushuihao, dayincishu);
             fanhui = "1";
             Close();
         }

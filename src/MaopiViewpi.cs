@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace JALBELIO
@@ -46,29 +44,7 @@ namespace JALBELIO
             rpt.bangdaninit();
             if (piciliushui.Length > 0)
             {
-                string cishuSql = "update piliangdayin set dayincishu=? where liushuihao=?";
-                if (Form1denglu.main.SQL.Contains("Provider="))
-                {
-                    using (OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL))
-                    using (OleDbCommand cmd = new OleDbCommand(cishuSql, conn))
-                    {
-                        cmd.Parameters.AddWithValue("@dayincishu", dayincishu + 1);
-                        cmd.Parameters.AddWithValue("@liushuihao", piciliushui);
-                        conn.Open();
-                        cmd.ExecuteNonQuery();
-                    }
-                }
-                else
-                {
-                    using (SqlConnection conn = new SqlConnection(Form1denglu.main.SQL))
-                    using (SqlCommand cmd = new SqlCommand(cishuSql.Replace("dayincishu=?", "dayincishu=@dayincishu").Replace("liushuihao=?", "liushuihao=@liushuihao"), conn))
-                    {
-                        cmd.Parameters.AddWithValue("@dayincishu", dayincishu + 1);
-                        cmd.Parameters.AddWithValue("@liushuihao", piciliushui);
-                        conn.Open();
-                        cmd.ExecuteNonQuery();
-                    }
-                }
+                yulan.canshuzhixing("update piliangdayin set dayincishu=? where liushuihao=?", dayincishu + 1, piciliushui);
             }
             Close();
         }

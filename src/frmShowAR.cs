@@ -56,6 +56,7 @@ namespace JALBELIO
                 rpt.Document.Printer.PrinterName = Form1denglu.main.dayinji1;
             }
             rpt.Document.Print(false, false, false);
+            yulan.jilucishu(liushuihao, dayincishu);
             fanhui = "1";
             Close();
         }

@@ -1,4 +1,6 @@
 using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
 
 namespace JALBELIO
 {
@@ -27,6 +29,49 @@ namespace JALBELIO
             rpt.DataSource = AccessHelper.ExecuteDataTable(Form1denglu.main.strDSNbendi, "select * from emp");
             rpt.Run(false);
             rpt.bangdaninit();
+            jilucishu(liushuihao, dayincishu);
+        }
+
+        /// <summary>Counts one more print of the record (chengzhong.erpdouble, the print count the
+        /// weighing screens read). A count that is not a number starts again from 0.</summary>
+        public static void jilucishu(string liushuihao, string dayincishu)
+        {
+            double cishu;
+            double.TryParse(dayincishu, out cishu);
+            canshuzhixing("update chengzhong set erpdouble=? where liushuihao=?", cishu + 1, liushuihao);
+        }
+
+        /// <summary>Runs one statement with ? parameters on the main database (Jet or SQL Server).</summary>
+        public static int canshuzhixing(string sql, params object[] zhi)
+        {
+            if (Form1denglu.main.SQL.Contains("Provider="))
+            {
+                using (OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL))
+                using (OleDbCommand cmd = new OleDbCommand(sql, conn))
+                {
+                    foreach (object z in zhi)
+                    {
+                        cmd.Parameters.AddWithValue("?", z);
+                    }
+                    conn.Open();
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            string[] duan = sql.Split('?');
+            using (SqlConnection conn = new SqlConnection(Form1denglu.main.SQL))
+            using (SqlCommand cmd = new SqlCommand())
+            {
+                string sqlming = duan[0];
+                for (int i = 0; i < zhi.Length; i++)
+                {
+                    sqlming = sqlming + "@p" + i + duan[i + 1];
+                    cmd.Parameters.AddWithValue("@p" + i, zhi[i]);
+                }
+                cmd.CommandText = sqlming;
+                cmd.Connection = conn;
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
         }
     }
 }
