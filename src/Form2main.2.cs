@@ -54,6 +54,7 @@ namespace JALBELIO
         public string jingzhongname = "", Label_Response = "", maozhongname = "", paicheyangshi = "", pinmingbixu = "", pizhongname = "";
         public string qiyonglingkou = "", shijianqidian = "", shizhongname = "", tiaomahouzhui = "", tiaomaqianzhui = "", xpbangdan = "";
         public string yuandanname = "", zimu = "";
+        public string mingchengname = "";
         public int bei1cinei, bei33, bei66, chehaozuishao, liushuixxx, liushuizongshu, pinmingzukuan, shangchuancishu;
         public int xianzhishijian, ziB, ziG, ziR, zongtiaoshu;
         public double bdkuanjin, bilishoufei, bjingR, fenduan11, fenduan13, fenduan15, fenduan17, fenduan19;
@@ -217,7 +218,9 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao from Gongsi");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
+                    + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
+                    + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -247,6 +250,20 @@ namespace JALBELIO
                     xitongshijian = dr["xitongshijian"].ToString();
                     banbenhao = dr["banbenhao"].ToString();
                     bianbhao = dr["bianhao"].ToString();
+                    chehaoname = dr["chehaoname"].ToString();
+                    bei2name = dr["bei2name"].ToString();
+                    maozhongname = dr["maozhongname"].ToString();
+                    pizhongname = dr["pizhongname"].ToString();
+                    jingzhongname = dr["jingzhongname"].ToString();
+                    shizhongname = dr["shizhongname"].ToString();
+                    kouliangname = dr["kouliangname"].ToString();
+                    lingkou2name = dr["lingkou2name"].ToString();
+                    maozhongsibangname = dr["maozhongsibangname"].ToString();
+                    pizhongsibangname = dr["pizhongsibangname"].ToString();
+                    mingchengname = dr["mingchengname"].ToString();
+                    xpbangdan = dr["xpbangdan"].ToString();
+                    bangdangeshi = dr["bangdangeshi"].ToString();
+                    bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
                     bei33 = Convert.ToInt32(dr["bei33"]);
                     bilishoufei = Convert.ToDouble(dr["bilishoufei"]);
                     fenduan7 = Convert.ToDouble(dr["fenduan7"]);
@@ -310,6 +327,7 @@ namespace JALBELIO
                     paichetaitou = dr["paichetaitou"].ToString();
                     paicheyangshi = dr["paicheyangshi"].ToString();
                     paichezidingyibangdan = dr["paichezidingyibangdan"].ToString();
+                    paichebangdanfile = Application.StartupPath + "\\自定义磅单\\" + paichezidingyibangdan;
                     paichekuan = dr["paichekuan"].ToString();
                     paichegao = dr["paichegao"].ToString();
                     paicheleixing = dr["paicheleixing"].ToString();
@@ -430,7 +448,7 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
                     koukuanname = dr["koukuanname"].ToString();
@@ -451,6 +469,8 @@ namespace JALBELIO
                     silianjin = dr["silianjin"].ToString();
                     silianxiao = dr["silianxiao"].ToString();
                     bdgeshijin = dr["bdgeshijin"].ToString();
+                    bei6name = dr["bei6name"].ToString();
+                    bei7name = dr["bei7name"].ToString();
                     bjingR = Convert.ToDouble(dr["bjingR"]);
                     bdkuanjin = Convert.ToDouble(dr["bdkuanjin"]);
                 }

@@ -489,7 +489,7 @@ namespace JALBELIO
             return scmd;
         }
 
-        private static int canshuzhixing(string lianjie, string sql, params object[] zhi)
+        public static int canshuzhixing(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)

@@ -23,6 +23,9 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,6 +72,9 @@ namespace JALBELIO
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
+            this.zongheshezhiToolStripMenuItem,
+            this.shoufeishezhiToolStripMenuItem,
+            this.bangdanshezhiToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -78,6 +84,24 @@ namespace JALBELIO
             this.tongxunshezhiToolStripMenuItem.Name = "tongxunshezhiToolStripMenuItem";
             this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
             this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
+            // 
+            // zongheshezhiToolStripMenuItem
+            // 
+            this.zongheshezhiToolStripMenuItem.Name = "zongheshezhiToolStripMenuItem";
+            this.zongheshezhiToolStripMenuItem.Text = "综合设置";
+            this.zongheshezhiToolStripMenuItem.Click += new System.EventHandler(this.zongheshezhiToolStripMenuItem_Click);
+            // 
+            // shoufeishezhiToolStripMenuItem
+            // 
+            this.shoufeishezhiToolStripMenuItem.Name = "shoufeishezhiToolStripMenuItem";
+            this.shoufeishezhiToolStripMenuItem.Text = "收费设置";
+            this.shoufeishezhiToolStripMenuItem.Click += new System.EventHandler(this.shoufeishezhiToolStripMenuItem_Click);
+            // 
+            // bangdanshezhiToolStripMenuItem
+            // 
+            this.bangdanshezhiToolStripMenuItem.Name = "bangdanshezhiToolStripMenuItem";
+            this.bangdanshezhiToolStripMenuItem.Text = "磅单设置";
+            this.bangdanshezhiToolStripMenuItem.Click += new System.EventHandler(this.bangdanshezhiToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -172,6 +196,9 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

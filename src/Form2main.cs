@@ -178,6 +178,24 @@ namespace JALBELIO
             txsz.ShowDialog(this);
         }
 
+        private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Zongheshezhi zhsz = new Zongheshezhi();
+            zhsz.ShowDialog(this);
+        }
+
+        private void shoufeishezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duiwaishoufei dwsf = new Duiwaishoufei();
+            dwsf.ShowDialog(this);
+        }
+
+        private void bangdanshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bangdan bd = new Bangdan("");
+            bd.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ActiveReports.Design;
 using System.Data.SqlClient;
 using System.Security;
 using System.DirectoryServices;
@@ -8,7 +7,6 @@ using System.Net.Sockets;
 using System.Management;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing.Imaging;
-using YXU1861;
 
 namespace JALBELIO
 {
