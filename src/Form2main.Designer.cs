@@ -25,6 +25,9 @@ namespace JALBELIO
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -76,6 +79,9 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
             this.ledToolStripMenuItem,
+            this.zongheshezhiToolStripMenuItem,
+            this.shoufeishezhiToolStripMenuItem,
+            this.bangdanshezhiToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -91,6 +97,23 @@ namespace JALBELIO
             this.ledToolStripMenuItem.Name = "ledToolStripMenuItem";
             this.ledToolStripMenuItem.Text = "LED显示屏设置";
             this.ledToolStripMenuItem.Click += new System.EventHandler(this.ledToolStripMenuItem_Click);
+            // zongheshezhiToolStripMenuItem
+            // 
+            this.zongheshezhiToolStripMenuItem.Name = "zongheshezhiToolStripMenuItem";
+            this.zongheshezhiToolStripMenuItem.Text = "综合设置";
+            this.zongheshezhiToolStripMenuItem.Click += new System.EventHandler(this.zongheshezhiToolStripMenuItem_Click);
+            // 
+            // shoufeishezhiToolStripMenuItem
+            // 
+            this.shoufeishezhiToolStripMenuItem.Name = "shoufeishezhiToolStripMenuItem";
+            this.shoufeishezhiToolStripMenuItem.Text = "收费设置";
+            this.shoufeishezhiToolStripMenuItem.Click += new System.EventHandler(this.shoufeishezhiToolStripMenuItem_Click);
+            // 
+            // bangdanshezhiToolStripMenuItem
+            // 
+            this.bangdanshezhiToolStripMenuItem.Name = "bangdanshezhiToolStripMenuItem";
+            this.bangdanshezhiToolStripMenuItem.Text = "磅单设置";
+            this.bangdanshezhiToolStripMenuItem.Click += new System.EventHandler(this.bangdanshezhiToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -186,6 +209,9 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ledToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

@@ -182,6 +182,22 @@ namespace JALBELIO
         {
             LED led = new LED();
             led.ShowDialog(this);
+        private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Zongheshezhi zhsz = new Zongheshezhi();
+            zhsz.ShowDialog(this);
+        }
+
+        private void shoufeishezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duiwaishoufei dwsf = new Duiwaishoufei();
+            dwsf.ShowDialog(this);
+        }
+
+        private void bangdanshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bangdan bd = new Bangdan("");
+            bd.ShowDialog(this);
         }
 
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
