@@ -19,11 +19,15 @@ namespace JALBELIO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -60,6 +64,10 @@ namespace JALBELIO
             // 
             this.jiluToolStripMenuItem.Name = "jiluToolStripMenuItem";
             this.jiluToolStripMenuItem.Text = "记录报表(&R)";
+            this.jiluToolStripMenuItem.DropDownItems.Add(this.piliangdayinToolStripMenuItem);
+            this.piliangdayinToolStripMenuItem.Name = "piliangdayinToolStripMenuItem";
+            this.piliangdayinToolStripMenuItem.Text = "批量打印";
+            this.piliangdayinToolStripMenuItem.Click += new System.EventHandler(this.piliangdayinToolStripMenuItem_Click);
             // 
             // caiwuToolStripMenuItem
             // 
@@ -71,6 +79,9 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
             this.ledToolStripMenuItem,
+            this.zongheshezhiToolStripMenuItem,
+            this.shoufeishezhiToolStripMenuItem,
+            this.bangdanshezhiToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -86,6 +97,23 @@ namespace JALBELIO
             this.ledToolStripMenuItem.Name = "ledToolStripMenuItem";
             this.ledToolStripMenuItem.Text = "LED显示屏设置";
             this.ledToolStripMenuItem.Click += new System.EventHandler(this.ledToolStripMenuItem_Click);
+            // zongheshezhiToolStripMenuItem
+            // 
+            this.zongheshezhiToolStripMenuItem.Name = "zongheshezhiToolStripMenuItem";
+            this.zongheshezhiToolStripMenuItem.Text = "综合设置";
+            this.zongheshezhiToolStripMenuItem.Click += new System.EventHandler(this.zongheshezhiToolStripMenuItem_Click);
+            // 
+            // shoufeishezhiToolStripMenuItem
+            // 
+            this.shoufeishezhiToolStripMenuItem.Name = "shoufeishezhiToolStripMenuItem";
+            this.shoufeishezhiToolStripMenuItem.Text = "收费设置";
+            this.shoufeishezhiToolStripMenuItem.Click += new System.EventHandler(this.shoufeishezhiToolStripMenuItem_Click);
+            // 
+            // bangdanshezhiToolStripMenuItem
+            // 
+            this.bangdanshezhiToolStripMenuItem.Name = "bangdanshezhiToolStripMenuItem";
+            this.bangdanshezhiToolStripMenuItem.Text = "磅单设置";
+            this.bangdanshezhiToolStripMenuItem.Click += new System.EventHandler(this.bangdanshezhiToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -181,9 +209,13 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ledToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.StatusStrip statusStrip1;
