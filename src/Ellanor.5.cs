@@ -102,9 +102,13 @@ namespace JALBELIO
             dayin();
         }
 
-        //打印本地 emp 里的本车过磅单
+        //打印：本地 emp 里的本车过磅单按小票磅单预览，在预览里打印
         private void dayin()
         {
+            if (liushuihaol.Text.Trim().Length > 0)
+            {
+                yulan2.yulan1(Form1denglu.main.xpbangdan, liushuihaol.Text.Trim(), dayincishu);
+            }
         }
 
         //皮重显示到 label22，并重算净重

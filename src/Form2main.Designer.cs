@@ -18,6 +18,8 @@ namespace JALBELIO
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chengmaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chengpizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -57,8 +59,23 @@ namespace JALBELIO
             // 
             // chengzhongToolStripMenuItem
             // 
+            this.chengzhongToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.chengmaozhongToolStripMenuItem,
+            this.chengpizhongToolStripMenuItem});
             this.chengzhongToolStripMenuItem.Name = "chengzhongToolStripMenuItem";
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
+            // 
+            // chengmaozhongToolStripMenuItem
+            // 
+            this.chengmaozhongToolStripMenuItem.Name = "chengmaozhongToolStripMenuItem";
+            this.chengmaozhongToolStripMenuItem.Text = "称毛重";
+            this.chengmaozhongToolStripMenuItem.Click += new System.EventHandler(this.chengmaozhongToolStripMenuItem_Click);
+            // 
+            // chengpizhongToolStripMenuItem
+            // 
+            this.chengpizhongToolStripMenuItem.Name = "chengpizhongToolStripMenuItem";
+            this.chengpizhongToolStripMenuItem.Text = "称皮重";
+            this.chengpizhongToolStripMenuItem.Click += new System.EventHandler(this.chengpizhongToolStripMenuItem_Click);
             // 
             // jiluToolStripMenuItem
             // 
@@ -203,6 +220,8 @@ namespace JALBELIO
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chengmaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chengpizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;

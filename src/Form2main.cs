@@ -172,6 +172,19 @@ namespace JALBELIO
             label2.Text = shuju2;
         }
 
+        //称重：毛重、皮重各开一个称重窗体，司磅员为登录的操作员
+        private void chengmaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Ellanor cz = new Ellanor(name, "mz");
+            cz.ShowDialog(this);
+        }
+
+        private void chengpizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Ellanor cz = new Ellanor(name, "pz");
+            cz.ShowDialog(this);
+        }
+
         private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Tongxunshezhi txsz = new Tongxunshezhi();
@@ -182,6 +195,8 @@ namespace JALBELIO
         {
             LED led = new LED();
             led.ShowDialog(this);
+        }
+
         private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Zongheshezhi zhsz = new Zongheshezhi();
