@@ -178,6 +178,28 @@ namespace JALBELIO
             txsz.ShowDialog(this);
         }
 
+        private void ledToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LED led = new LED();
+            led.ShowDialog(this);
+        private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Zongheshezhi zhsz = new Zongheshezhi();
+            zhsz.ShowDialog(this);
+        }
+
+        private void shoufeishezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duiwaishoufei dwsf = new Duiwaishoufei();
+            dwsf.ShowDialog(this);
+        }
+
+        private void bangdanshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bangdan bd = new Bangdan("");
+            bd.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");
@@ -188,6 +210,12 @@ namespace JALBELIO
         {
             Bangzhu bz = new Bangzhu();
             bz.ShowDialog(this);
+        }
+
+        private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Picidayin pcdy = new Picidayin();
+            pcdy.ShowDialog(this);
         }
     }
 }
