@@ -3,8 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using PNPC.PNControl;
-using YXU1861CSharp;
 using System.Data;
 namespace JALBELIO;
 public partial class AAzhongji : ImeForm

@@ -18,6 +18,8 @@ namespace JALBELIO
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,6 +61,14 @@ namespace JALBELIO
             // 
             this.chengzhongToolStripMenuItem.Name = "chengzhongToolStripMenuItem";
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjimaozhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjipizhongToolStripMenuItem);
+            this.zhongjimaozhongToolStripMenuItem.Name = "zhongjimaozhongToolStripMenuItem";
+            this.zhongjimaozhongToolStripMenuItem.Text = "中级版 毛重称重";
+            this.zhongjimaozhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjimaozhongToolStripMenuItem_Click);
+            this.zhongjipizhongToolStripMenuItem.Name = "zhongjipizhongToolStripMenuItem";
+            this.zhongjipizhongToolStripMenuItem.Text = "中级版 皮重称重";
+            this.zhongjipizhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjipizhongToolStripMenuItem_Click);
             // 
             // jiluToolStripMenuItem
             // 
@@ -203,6 +213,8 @@ namespace JALBELIO
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;

@@ -208,6 +208,19 @@ namespace JALBELIO
             bbsj.ShowDialog(this);
         }
 
+        //中级版称重：毛重 / 皮重
+        private void zhongjimaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "mz");
+            zj.ShowDialog(this);
+        }
+
+        private void zhongjipizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "pz");
+            zj.ShowDialog(this);
+        }
+
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Bangzhu bz = new Bangzhu();
