@@ -591,6 +591,7 @@ namespace JALBELIO
             this.radioButton8.Size = new System.Drawing.Size(100, 20);
             this.radioButton8.TabIndex = 3;
             this.radioButton8.Text = "按毛重";
+            this.radioButton8.Checked = true;
             // 
             // checkBox11
             // 
