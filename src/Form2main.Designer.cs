@@ -19,10 +19,12 @@ namespace JALBELIO
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,6 +64,10 @@ namespace JALBELIO
             // 
             this.jiluToolStripMenuItem.Name = "jiluToolStripMenuItem";
             this.jiluToolStripMenuItem.Text = "记录报表(&R)";
+            this.jiluToolStripMenuItem.DropDownItems.Add(this.piliangdayinToolStripMenuItem);
+            this.piliangdayinToolStripMenuItem.Name = "piliangdayinToolStripMenuItem";
+            this.piliangdayinToolStripMenuItem.Text = "批量打印";
+            this.piliangdayinToolStripMenuItem.Click += new System.EventHandler(this.piliangdayinToolStripMenuItem_Click);
             // 
             // caiwuToolStripMenuItem
             // 
@@ -72,6 +78,7 @@ namespace JALBELIO
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
+            this.ledToolStripMenuItem,
             this.zongheshezhiToolStripMenuItem,
             this.shoufeishezhiToolStripMenuItem,
             this.bangdanshezhiToolStripMenuItem,
@@ -85,6 +92,11 @@ namespace JALBELIO
             this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
             this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
             // 
+            // ledToolStripMenuItem
+            // 
+            this.ledToolStripMenuItem.Name = "ledToolStripMenuItem";
+            this.ledToolStripMenuItem.Text = "LED显示屏设置";
+            this.ledToolStripMenuItem.Click += new System.EventHandler(this.ledToolStripMenuItem_Click);
             // zongheshezhiToolStripMenuItem
             // 
             this.zongheshezhiToolStripMenuItem.Name = "zongheshezhiToolStripMenuItem";
@@ -196,12 +208,14 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ledToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.StatusStrip statusStrip1;

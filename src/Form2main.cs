@@ -178,6 +178,10 @@ namespace JALBELIO
             txsz.ShowDialog(this);
         }
 
+        private void ledToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LED led = new LED();
+            led.ShowDialog(this);
         private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Zongheshezhi zhsz = new Zongheshezhi();
@@ -206,6 +210,12 @@ namespace JALBELIO
         {
             Bangzhu bz = new Bangzhu();
             bz.ShowDialog(this);
+        }
+
+        private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Picidayin pcdy = new Picidayin();
+            pcdy.ShowDialog(this);
         }
     }
 }
