@@ -182,6 +182,8 @@ namespace JALBELIO
         {
             LED led = new LED();
             led.ShowDialog(this);
+        }
+
         private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Zongheshezhi zhsz = new Zongheshezhi();
