@@ -143,7 +143,7 @@ namespace JALBELIO
             // textBox2
             // 
             this.textBox2.Location = new System.Drawing.Point(76, 33);
-            this.textBox2.MaxLength = 6;
+            this.textBox2.MaxLength = 4;
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(74, 21);
             this.textBox2.TabIndex = 1;
@@ -160,7 +160,7 @@ namespace JALBELIO
             // textBox3
             // 
             this.textBox3.Location = new System.Drawing.Point(226, 33);
-            this.textBox3.MaxLength = 6;
+            this.textBox3.MaxLength = 4;
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(74, 21);
             this.textBox3.TabIndex = 3;
@@ -177,7 +177,7 @@ namespace JALBELIO
             // textBox4
             // 
             this.textBox4.Location = new System.Drawing.Point(376, 33);
-            this.textBox4.MaxLength = 6;
+            this.textBox4.MaxLength = 4;
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(74, 21);
             this.textBox4.TabIndex = 5;
@@ -194,7 +194,7 @@ namespace JALBELIO
             // textBox17
             // 
             this.textBox17.Location = new System.Drawing.Point(526, 33);
-            this.textBox17.MaxLength = 6;
+            this.textBox17.MaxLength = 4;
             this.textBox17.Name = "textBox17";
             this.textBox17.Size = new System.Drawing.Size(74, 21);
             this.textBox17.TabIndex = 7;
@@ -211,7 +211,7 @@ namespace JALBELIO
             // textBox14
             // 
             this.textBox14.Location = new System.Drawing.Point(676, 33);
-            this.textBox14.MaxLength = 6;
+            this.textBox14.MaxLength = 5;
             this.textBox14.Name = "textBox14";
             this.textBox14.Size = new System.Drawing.Size(74, 21);
             this.textBox14.TabIndex = 9;
@@ -228,7 +228,7 @@ namespace JALBELIO
             // textBox13
             // 
             this.textBox13.Location = new System.Drawing.Point(76, 75);
-            this.textBox13.MaxLength = 6;
+            this.textBox13.MaxLength = 4;
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(74, 21);
             this.textBox13.TabIndex = 11;
@@ -245,7 +245,7 @@ namespace JALBELIO
             // textBox18
             // 
             this.textBox18.Location = new System.Drawing.Point(226, 75);
-            this.textBox18.MaxLength = 6;
+            this.textBox18.MaxLength = 5;
             this.textBox18.Name = "textBox18";
             this.textBox18.Size = new System.Drawing.Size(74, 21);
             this.textBox18.TabIndex = 13;
@@ -262,7 +262,7 @@ namespace JALBELIO
             // textBox12
             // 
             this.textBox12.Location = new System.Drawing.Point(376, 75);
-            this.textBox12.MaxLength = 6;
+            this.textBox12.MaxLength = 4;
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(74, 21);
             this.textBox12.TabIndex = 15;
@@ -279,7 +279,7 @@ namespace JALBELIO
             // textBox11
             // 
             this.textBox11.Location = new System.Drawing.Point(526, 75);
-            this.textBox11.MaxLength = 6;
+            this.textBox11.MaxLength = 4;
             this.textBox11.Name = "textBox11";
             this.textBox11.Size = new System.Drawing.Size(74, 21);
             this.textBox11.TabIndex = 17;
@@ -296,7 +296,7 @@ namespace JALBELIO
             // textBox6
             // 
             this.textBox6.Location = new System.Drawing.Point(676, 75);
-            this.textBox6.MaxLength = 6;
+            this.textBox6.MaxLength = 4;
             this.textBox6.Name = "textBox6";
             this.textBox6.Size = new System.Drawing.Size(74, 21);
             this.textBox6.TabIndex = 19;
@@ -313,7 +313,7 @@ namespace JALBELIO
             // textBox5
             // 
             this.textBox5.Location = new System.Drawing.Point(76, 117);
-            this.textBox5.MaxLength = 6;
+            this.textBox5.MaxLength = 4;
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(74, 21);
             this.textBox5.TabIndex = 21;
@@ -330,7 +330,7 @@ namespace JALBELIO
             // textBox22
             // 
             this.textBox22.Location = new System.Drawing.Point(226, 117);
-            this.textBox22.MaxLength = 6;
+            this.textBox22.MaxLength = 4;
             this.textBox22.Name = "textBox22";
             this.textBox22.Size = new System.Drawing.Size(74, 21);
             this.textBox22.TabIndex = 23;
@@ -347,7 +347,7 @@ namespace JALBELIO
             // textBox10
             // 
             this.textBox10.Location = new System.Drawing.Point(376, 117);
-            this.textBox10.MaxLength = 6;
+            this.textBox10.MaxLength = 4;
             this.textBox10.Name = "textBox10";
             this.textBox10.Size = new System.Drawing.Size(74, 21);
             this.textBox10.TabIndex = 25;
@@ -398,7 +398,7 @@ namespace JALBELIO
             // textBox39
             // 
             this.textBox39.Location = new System.Drawing.Point(76, 159);
-            this.textBox39.MaxLength = 6;
+            this.textBox39.MaxLength = 4;
             this.textBox39.Name = "textBox39";
             this.textBox39.Size = new System.Drawing.Size(74, 21);
             this.textBox39.TabIndex = 31;
@@ -415,7 +415,7 @@ namespace JALBELIO
             // textBox40
             // 
             this.textBox40.Location = new System.Drawing.Point(226, 159);
-            this.textBox40.MaxLength = 6;
+            this.textBox40.MaxLength = 4;
             this.textBox40.Name = "textBox40";
             this.textBox40.Size = new System.Drawing.Size(74, 21);
             this.textBox40.TabIndex = 33;
@@ -432,7 +432,7 @@ namespace JALBELIO
             // textBox21
             // 
             this.textBox21.Location = new System.Drawing.Point(376, 159);
-            this.textBox21.MaxLength = 6;
+            this.textBox21.MaxLength = 4;
             this.textBox21.Name = "textBox21";
             this.textBox21.Size = new System.Drawing.Size(74, 21);
             this.textBox21.TabIndex = 35;
@@ -449,7 +449,7 @@ namespace JALBELIO
             // textBox29
             // 
             this.textBox29.Location = new System.Drawing.Point(526, 159);
-            this.textBox29.MaxLength = 6;
+            this.textBox29.MaxLength = 5;
             this.textBox29.Name = "textBox29";
             this.textBox29.Size = new System.Drawing.Size(74, 21);
             this.textBox29.TabIndex = 37;
@@ -466,7 +466,7 @@ namespace JALBELIO
             // textBox30
             // 
             this.textBox30.Location = new System.Drawing.Point(676, 159);
-            this.textBox30.MaxLength = 6;
+            this.textBox30.MaxLength = 5;
             this.textBox30.Name = "textBox30";
             this.textBox30.Size = new System.Drawing.Size(74, 21);
             this.textBox30.TabIndex = 39;
@@ -483,7 +483,7 @@ namespace JALBELIO
             // textBox31
             // 
             this.textBox31.Location = new System.Drawing.Point(76, 201);
-            this.textBox31.MaxLength = 6;
+            this.textBox31.MaxLength = 4;
             this.textBox31.Name = "textBox31";
             this.textBox31.Size = new System.Drawing.Size(74, 21);
             this.textBox31.TabIndex = 41;
@@ -500,7 +500,7 @@ namespace JALBELIO
             // textBox35
             // 
             this.textBox35.Location = new System.Drawing.Point(226, 201);
-            this.textBox35.MaxLength = 6;
+            this.textBox35.MaxLength = 4;
             this.textBox35.Name = "textBox35";
             this.textBox35.Size = new System.Drawing.Size(74, 21);
             this.textBox35.TabIndex = 43;
@@ -517,7 +517,7 @@ namespace JALBELIO
             // textBox34
             // 
             this.textBox34.Location = new System.Drawing.Point(376, 201);
-            this.textBox34.MaxLength = 6;
+            this.textBox34.MaxLength = 4;
             this.textBox34.Name = "textBox34";
             this.textBox34.Size = new System.Drawing.Size(74, 21);
             this.textBox34.TabIndex = 45;
@@ -534,7 +534,7 @@ namespace JALBELIO
             // textBox27
             // 
             this.textBox27.Location = new System.Drawing.Point(526, 201);
-            this.textBox27.MaxLength = 6;
+            this.textBox27.MaxLength = 4;
             this.textBox27.Name = "textBox27";
             this.textBox27.Size = new System.Drawing.Size(74, 21);
             this.textBox27.TabIndex = 47;
@@ -551,7 +551,7 @@ namespace JALBELIO
             // textBox25
             // 
             this.textBox25.Location = new System.Drawing.Point(676, 201);
-            this.textBox25.MaxLength = 6;
+            this.textBox25.MaxLength = 4;
             this.textBox25.Name = "textBox25";
             this.textBox25.Size = new System.Drawing.Size(74, 21);
             this.textBox25.TabIndex = 49;
