@@ -26,12 +26,6 @@ namespace JALBELIO
         private System.Windows.Forms.TextBox textBox21;
         private System.Windows.Forms.TextBox textBox22;
 
-        /// <summary>
-        /// Must be allocated with at least one slot per distinct region before button13_Click runs.
-        /// An index past its end throws inside the first query block and so starts database setup.
-        /// </summary>
-        public string[] diquzu;
-
         private void button13_Click(object sender, EventArgs e)
         {
             Form1denglu.main.yinengshangwang();

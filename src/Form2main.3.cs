@@ -98,8 +98,8 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 测一次能否连上远程服务器（FuwuqiSql 的 server，没有时用 fuwiqiip；端口默认 1433），结果给 shifoukeshangwang()。
-        /// 没有网络、没设服务器地址、解析或连接 1.5 秒内不成功，都算不能上网。
+        /// 测一次能否上网，结果给 shifoukeshangwang()：设了远程服务器 (FuwuqiSql 的 server，没有时用 fuwiqiip) 时 ping 它，
+        /// 1.5 秒内有回答算能上网；没设服务器时有可用的网络就算能上网。
         /// </summary>
         public void pintong()
         {
@@ -111,10 +111,8 @@ namespace JALBELIO
                 {
                     zhuji = fuwuqidizhi("server=" + fuwiqiip);
                 }
-                int duankou = 1433;
                 if (zhuji.Contains(","))
                 {
-                    duankou = int.Parse(zhuji.Substring(zhuji.IndexOf(",") + 1).Trim());
                     zhuji = zhuji.Substring(0, zhuji.IndexOf(",")).Trim();
                 }
                 if (zhuji.Contains("\\"))
@@ -125,35 +123,20 @@ namespace JALBELIO
                 {
                     zhuji = "127.0.0.1";
                 }
-                if (zhuji.Length > 0 && zhuji != "未开通" && zhuji != "未设置" && NetworkInterface.GetIsNetworkAvailable())
+                if (NetworkInterface.GetIsNetworkAvailable())
                 {
-                    System.Net.IPAddress dizhi = null;
-                    if (!System.Net.IPAddress.TryParse(zhuji, out dizhi))
+                    if (zhuji.Length == 0 || zhuji == "未开通" || zhuji == "未设置")
                     {
-                        IAsyncResult jiexi = Dns.BeginGetHostAddresses(zhuji, null, null);
-                        if (jiexi.AsyncWaitHandle.WaitOne(1500))
-                        {
-                            System.Net.IPAddress[] dizhis = Dns.EndGetHostAddresses(jiexi);
-                            if (dizhis.Length > 0)
-                            {
-                                dizhi = dizhis[0];
-                            }
-                        }
+                        jieguo = "";
                     }
-                    if (dizhi != null)
+                    else
                     {
-                        TcpClient tcp = new TcpClient(dizhi.AddressFamily);
-                        try
+                        using (Ping ping = new Ping())
                         {
-                            IAsyncResult lianjie = tcp.BeginConnect(dizhi, duankou, null, null);
-                            if (lianjie.AsyncWaitHandle.WaitOne(1500) && tcp.Connected)
+                            if (ping.Send(zhuji, 1500).Status == IPStatus.Success)
                             {
                                 jieguo = "";
                             }
-                        }
-                        finally
-                        {
-                            tcp.Close();
                         }
                     }
                 }

@@ -23,6 +23,7 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yuanchenglianwangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,6 +70,7 @@ namespace JALBELIO
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
+            this.yuanchenglianwangToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -78,6 +80,12 @@ namespace JALBELIO
             this.tongxunshezhiToolStripMenuItem.Name = "tongxunshezhiToolStripMenuItem";
             this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
             this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
+            // 
+            // yuanchenglianwangToolStripMenuItem
+            // 
+            this.yuanchenglianwangToolStripMenuItem.Name = "yuanchenglianwangToolStripMenuItem";
+            this.yuanchenglianwangToolStripMenuItem.Text = "远程联网";
+            this.yuanchenglianwangToolStripMenuItem.Click += new System.EventHandler(this.yuanchenglianwangToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -172,6 +180,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yuanchenglianwangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

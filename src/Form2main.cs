@@ -178,6 +178,12 @@ namespace JALBELIO
             txsz.ShowDialog(this);
         }
 
+        private void yuanchenglianwangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duoji dj = new Duoji();
+            dj.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");
