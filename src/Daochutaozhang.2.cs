@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
-using JALBELIO.QuataLio;
 using System.Threading;
 using System.Data.OleDb;
 

@@ -23,6 +23,7 @@ namespace JALBELIO
         // null: 还没测过；"": 能上网；其它: 不能上网的原因
         private string wangluojieguo;
         private Thread shengyinxiancheng;
+        private Thread shangchuanxiancheng;
 
         /// <summary>
         /// 值班流水：本次登录在 denglurizhi(值班日志) 里那一行的 ID。本次登录第一次取用时登记一行
@@ -350,6 +351,21 @@ namespace JALBELIO
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 称重窗体保存完一车 (启用远程、保存即上传时) 置上 Runningshangchuan 和 shangchuan；主窗口的 timer1 见到后在后台线程上传一次。
+        /// </summary>
+        public void shangchuanjiance()
+        {
+            if (!Runningshangchuan || !shangchuan || (shangchuanxiancheng != null && shangchuanxiancheng.IsAlive))
+            {
+                return;
+            }
+            shangchuan = false;
+            shangchuanxiancheng = new Thread(shangchuanshuju);
+            shangchuanxiancheng.IsBackground = true;
+            shangchuanxiancheng.Start();
         }
 
         private string yuanchenglianjie()

@@ -24,6 +24,7 @@ namespace JALBELIO
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.yuanchenglianwangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.daochutaozhangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,6 +72,7 @@ namespace JALBELIO
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
             this.yuanchenglianwangToolStripMenuItem,
+            this.daochutaozhangToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -86,6 +88,12 @@ namespace JALBELIO
             this.yuanchenglianwangToolStripMenuItem.Name = "yuanchenglianwangToolStripMenuItem";
             this.yuanchenglianwangToolStripMenuItem.Text = "远程联网";
             this.yuanchenglianwangToolStripMenuItem.Click += new System.EventHandler(this.yuanchenglianwangToolStripMenuItem_Click);
+            // 
+            // daochutaozhangToolStripMenuItem
+            // 
+            this.daochutaozhangToolStripMenuItem.Name = "daochutaozhangToolStripMenuItem";
+            this.daochutaozhangToolStripMenuItem.Text = "导出导入套账";
+            this.daochutaozhangToolStripMenuItem.Click += new System.EventHandler(this.daochutaozhangToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -181,6 +189,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem yuanchenglianwangToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem daochutaozhangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;

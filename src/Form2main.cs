@@ -170,6 +170,7 @@ namespace JALBELIO
             wendingd2 = shuju2 != "000000" && shuju2 == label2.Text;
             label1.Text = shuju;
             label2.Text = shuju2;
+            shangchuanjiance();
         }
 
         private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -182,6 +183,12 @@ namespace JALBELIO
         {
             Duoji dj = new Duoji();
             dj.ShowDialog(this);
+        }
+
+        private void daochutaozhangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Daochutaozhang dczz = new Daochutaozhang();
+            dczz.ShowDialog(this);
         }
 
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)

@@ -61,5 +61,81 @@ namespace JALBELIO.Tests
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("数据连接可用"));
         }
+
+        static void Jianbiao()
+        {
+            Duoji dj = Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "chuangjianshujuku", Fuwu));
+        }
+
+        static Duoji Baocun()
+        {
+            Duoji dj = Dakai();
+            Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Checked = true;
+            Chuangkou.Ziduan<TextBox>(dj, "textBox36").Text = "山东";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox37").Text = "一号公司";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox38").Text = "001";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "toolStripButton1_Click", dj, EventArgs.Empty));
+            return dj;
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefusedWithTheServersLoginMessage()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Duoji dj = Dakai("cuo");
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
+            Assert.Contains(kanjian, k => k.Contains("用户 'sa' 登录失败"));
+            Assert.DoesNotContain(kanjian, k => k.Contains("数据连接可用"));
+        }
+
+        [Fact]
+        public void SavingASiteRegistersItOnTheServerWithItsTriggersAndSettings()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Baocun();
+            Assert.Equal("山东", AccessHelper.ExecuteScalar(Fuwu, "select diqu from gongsiliebiao where gongsi='一号公司'"));
+            Assert.Equal(3, Shu("select count(*) from sysobjects where type='TR'"));
+            Assert.Equal(1, Shu("select count(*) from Color where gongsi='一号公司' and diqu='山东'"));
+            Assert.Equal("1", AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select qiyongyuancheng from Color"));
+            Assert.Equal("一号公司", main.gongsi);
+        }
+
+        [Fact]
+        public void AFinishedWeighingIsUploadedToTheServersChengzhong()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Baocun();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "INSERT INTO chengzhong(liushuihao,chehao,maozhong,pizhong,jingzhong,wancheng,gongsi,diqu,quhao) values('20260101001','鲁A12345',30,10,20,'1','一号公司','山东','001')");
+            main.Runningshangchuan = true;
+            main.shangchuan = true;
+            main.shangchuanjiance();
+            for (int i = 0; i < 100 && AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select shangchuan from chengzhong").ToString() != "已上传"; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Equal("鲁A12345", AccessHelper.ExecuteScalar(Fuwu, "select chehao from chengzhong where liushuihao='20260101001' and gongsi='一号公司'"));
+            Assert.False(main.shangchuan);
+        }
+
+        [Fact]
+        public void WithoutTheCustomEditionDongleRemoteNetworkingStaysOff()
+        {
+            Chuangkou.XinShujuku();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Color set jiluR='10'");
+            Form1denglu denglu = Chuangkou.Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            XinFuwuqi();
+            Duoji dj = new Duoji();
+            Chuangkou.Diaoyong(dj, "Duoji_Load", dj, EventArgs.Empty);
+            Assert.False(Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Enabled);
+            Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
+        }
     }
 }
