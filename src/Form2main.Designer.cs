@@ -30,6 +30,8 @@ namespace JALBELIO
             this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yuanchenglianwangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.daochutaozhangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,6 +94,8 @@ namespace JALBELIO
             this.zongheshezhiToolStripMenuItem,
             this.shoufeishezhiToolStripMenuItem,
             this.bangdanshezhiToolStripMenuItem,
+            this.yuanchenglianwangToolStripMenuItem,
+            this.daochutaozhangToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -124,6 +128,17 @@ namespace JALBELIO
             this.bangdanshezhiToolStripMenuItem.Name = "bangdanshezhiToolStripMenuItem";
             this.bangdanshezhiToolStripMenuItem.Text = "磅单设置";
             this.bangdanshezhiToolStripMenuItem.Click += new System.EventHandler(this.bangdanshezhiToolStripMenuItem_Click);
+            // yuanchenglianwangToolStripMenuItem
+            // 
+            this.yuanchenglianwangToolStripMenuItem.Name = "yuanchenglianwangToolStripMenuItem";
+            this.yuanchenglianwangToolStripMenuItem.Text = "远程联网";
+            this.yuanchenglianwangToolStripMenuItem.Click += new System.EventHandler(this.yuanchenglianwangToolStripMenuItem_Click);
+            // 
+            // daochutaozhangToolStripMenuItem
+            // 
+            this.daochutaozhangToolStripMenuItem.Name = "daochutaozhangToolStripMenuItem";
+            this.daochutaozhangToolStripMenuItem.Text = "导出导入套账";
+            this.daochutaozhangToolStripMenuItem.Click += new System.EventHandler(this.daochutaozhangToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -224,6 +239,8 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yuanchenglianwangToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem daochutaozhangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
