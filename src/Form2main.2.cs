@@ -124,6 +124,7 @@ namespace JALBELIO
             dujinchuhuo();
             duemp();
             duftp();
+            duduka();
         }
 
         //单位名单（预存款查询的自动完成）
@@ -510,6 +511,33 @@ namespace JALBELIO
                     ftpUser = dr["ftpUser"].ToString();
                     ftpPassword = dr["ftpPassword"].ToString();
                     ftpwwwcom = dr["ftpwwwcom"].ToString();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        //读卡器 (rfidDAL)：网口读卡器 1、2 和副读卡器 1、2 的 IP、端口、读写器地址(16进制)
+        private void duduka()
+        {
+            try
+            {
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select IPAddress,IPduankou,IPduxiedizhi,IPAddress2,IPduankou2,IPduxiedizhi2,fu1IPAddress,fu1IPduankou,fu1IPduxiedizhi,fu2IPAddress,fu2IPduankou,fu2IPduxiedizhi from jinchuhuo");
+                foreach (DataRow dr in dt.Rows)
+                {
+                    IPAddress = dr["IPAddress"].ToString();
+                    IPduankou = dr["IPduankou"].ToString();
+                    IPduxiedizhi = dr["IPduxiedizhi"].ToString();
+                    IPAddress2 = dr["IPAddress2"].ToString();
+                    IPduankou2 = dr["IPduankou2"].ToString();
+                    IPduxiedizhi2 = dr["IPduxiedizhi2"].ToString();
+                    fu1IPAddress = dr["fu1IPAddress"].ToString();
+                    fu1IPduankou = dr["fu1IPduankou"].ToString();
+                    fu1IPduxiedizhi = dr["fu1IPduxiedizhi"].ToString();
+                    fu2IPAddress = dr["fu2IPAddress"].ToString();
+                    fu2IPduankou = dr["fu2IPduankou"].ToString();
+                    fu2IPduxiedizhi = dr["fu2IPduxiedizhi"].ToString();
                 }
             }
             catch

@@ -292,6 +292,74 @@ namespace JALBELIO
         }
 
         /// <summary>
+        /// 读卡器 (rfidDAL)：设置里填了 IP 的网口读卡器在主窗体打开时连上。
+        /// </summary>
+        public rfidDAL duka = new rfidDAL();
+
+        /// <summary>
+        /// 连接设置里填了 IP、还没连上的网口读卡器；返回连不上的读卡器和 rfidDAL 给的原因，都连上或都没设时为空。
+        /// </summary>
+        public string lianjieduka()
+        {
+            string tishi = "";
+            if (IPAddress != null && IPAddress.Trim().Length > 0 && !duka.ComOpen)
+            {
+                string jieguo = duka.connection();
+                tishi += duka.ComOpen ? "" : "读卡器1：" + jieguo + "\r\n";
+            }
+            if (IPAddress2 != null && IPAddress2.Trim().Length > 0 && !duka.ComOpen2)
+            {
+                string jieguo = duka.connection2();
+                tishi += duka.ComOpen2 ? "" : "读卡器2：" + jieguo + "\r\n";
+            }
+            if (fu1IPAddress != null && fu1IPAddress.Trim().Length > 0 && !duka.ComOpen3)
+            {
+                string jieguo = duka.connection3();
+                tishi += duka.ComOpen3 ? "" : "副读卡器1：" + jieguo + "\r\n";
+            }
+            if (fu2IPAddress != null && fu2IPAddress.Trim().Length > 0 && !duka.ComOpen4)
+            {
+                string jieguo = duka.connection4();
+                tishi += duka.ComOpen4 ? "" : "副读卡器2：" + jieguo + "\r\n";
+            }
+            return tishi;
+        }
+
+        /// <summary>
+        /// 读卡：依次在连上的读卡器上盘存，返回读到的卡号 (EPC)；没有卡或没有读卡器时为空。称重窗体刷卡时调用。
+        /// </summary>
+        public string dukahao()
+        {
+            string kahao = "";
+            if (duka.ComOpen)
+            {
+                kahao = duka.Inventory(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen2)
+            {
+                kahao = duka.Inventory2(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen3)
+            {
+                kahao = duka.Inventory3(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen4)
+            {
+                kahao = duka.Inventory4(false);
+            }
+            return kahao;
+        }
+
+        /// <summary>
+        /// 卡绑定的车号：车号管理 chechehao 里 kahaoepc 为这张卡的那一行；没有绑定时为空。
+        /// </summary>
+        public string kahaochehao(string kahao)
+        {
+            object chehao = canshuchaxun(SQL, "select chehao from chechehao where kahaoepc=?", kahao);
+            return chehao == null || chehao == DBNull.Value ? "" : chehao.ToString();
+        }
+
+        /// <summary>
         /// 控制箱没有答复时调用：记为控制箱没有运行，让控制箱检查重新开始。
         /// </summary>
         public void zhixingkaijiyichang()

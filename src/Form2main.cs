@@ -107,6 +107,11 @@ namespace JALBELIO
             Text = qpg + "称重软件10.48";
             toolStripStatusLabel1.Text = "操作员：" + name;
             dakaiyibiao();
+            string dukatishi = lianjieduka();
+            if (dukatishi.Length > 0)
+            {
+                MessageBox.Show(dukatishi, "读卡器");
+            }
             timer1.Start();
         }
 

@@ -630,3 +630,16 @@ pizhongsibang, maozhongsibang, kahao, zhuangtai, daxie, caiwujiesuan, jiesuanriq
 fangliang, zhefangxishu, leiji, shizhong, zongkouliang)
 VALUES ('1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1',
 '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1');
+-- card readers (rfidDAL): network readers 1-4 (IPAddress/IPduankou/IPduxiedizhi ...), read by Form2main; empty = none
+ALTER TABLE jinchuhuo ADD COLUMN IPAddress nvarchar(30) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN IPduankou nvarchar(10) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN IPduxiedizhi nvarchar(2) DEFAULT 'FF';
+ALTER TABLE jinchuhuo ADD COLUMN IPAddress2 nvarchar(30) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN IPduankou2 nvarchar(10) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN IPduxiedizhi2 nvarchar(2) DEFAULT 'FF';
+ALTER TABLE jinchuhuo ADD COLUMN fu1IPAddress nvarchar(30) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN fu1IPduankou nvarchar(10) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN fu1IPduxiedizhi nvarchar(2) DEFAULT 'FF';
+ALTER TABLE jinchuhuo ADD COLUMN fu2IPAddress nvarchar(30) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN fu2IPduankou nvarchar(10) DEFAULT '';
+ALTER TABLE jinchuhuo ADD COLUMN fu2IPduxiedizhi nvarchar(2) DEFAULT 'FF';
