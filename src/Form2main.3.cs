@@ -23,6 +23,7 @@ namespace JALBELIO
         // null: 还没测过；"": 能上网；其它: 不能上网的原因
         private string wangluojieguo;
         private Thread shengyinxiancheng;
+        private Thread shangchuanxiancheng;
 
         /// <summary>
         /// 值班流水：本次登录在 denglurizhi(值班日志) 里那一行的 ID。本次登录第一次取用时登记一行
@@ -98,8 +99,8 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 测一次能否连上远程服务器（FuwuqiSql 的 server，没有时用 fuwiqiip；端口默认 1433），结果给 shifoukeshangwang()。
-        /// 没有网络、没设服务器地址、解析或连接 1.5 秒内不成功，都算不能上网。
+        /// 测一次能否上网，结果给 shifoukeshangwang()：设了远程服务器 (FuwuqiSql 的 server，没有时用 fuwiqiip) 时 ping 它，
+        /// 1.5 秒内有回答算能上网；没设服务器时有可用的网络就算能上网。
         /// </summary>
         public void pintong()
         {
@@ -111,10 +112,8 @@ namespace JALBELIO
                 {
                     zhuji = fuwuqidizhi("server=" + fuwiqiip);
                 }
-                int duankou = 1433;
                 if (zhuji.Contains(","))
                 {
-                    duankou = int.Parse(zhuji.Substring(zhuji.IndexOf(",") + 1).Trim());
                     zhuji = zhuji.Substring(0, zhuji.IndexOf(",")).Trim();
                 }
                 if (zhuji.Contains("\\"))
@@ -125,35 +124,20 @@ namespace JALBELIO
                 {
                     zhuji = "127.0.0.1";
                 }
-                if (zhuji.Length > 0 && zhuji != "未开通" && zhuji != "未设置" && NetworkInterface.GetIsNetworkAvailable())
+                if (NetworkInterface.GetIsNetworkAvailable())
                 {
-                    System.Net.IPAddress dizhi = null;
-                    if (!System.Net.IPAddress.TryParse(zhuji, out dizhi))
+                    if (zhuji.Length == 0 || zhuji == "未开通" || zhuji == "未设置")
                     {
-                        IAsyncResult jiexi = Dns.BeginGetHostAddresses(zhuji, null, null);
-                        if (jiexi.AsyncWaitHandle.WaitOne(1500))
-                        {
-                            System.Net.IPAddress[] dizhis = Dns.EndGetHostAddresses(jiexi);
-                            if (dizhis.Length > 0)
-                            {
-                                dizhi = dizhis[0];
-                            }
-                        }
+                        jieguo = "";
                     }
-                    if (dizhi != null)
+                    else
                     {
-                        TcpClient tcp = new TcpClient(dizhi.AddressFamily);
-                        try
+                        using (Ping ping = new Ping())
                         {
-                            IAsyncResult lianjie = tcp.BeginConnect(dizhi, duankou, null, null);
-                            if (lianjie.AsyncWaitHandle.WaitOne(1500) && tcp.Connected)
+                            if (ping.Send(zhuji, 1500).Status == IPStatus.Success)
                             {
                                 jieguo = "";
                             }
-                        }
-                        finally
-                        {
-                            tcp.Close();
                         }
                     }
                 }
@@ -292,6 +276,74 @@ namespace JALBELIO
         }
 
         /// <summary>
+        /// 读卡器 (rfidDAL)：设置里填了 IP 的网口读卡器在主窗体打开时连上。
+        /// </summary>
+        public rfidDAL duka = new rfidDAL();
+
+        /// <summary>
+        /// 连接设置里填了 IP、还没连上的网口读卡器；返回连不上的读卡器和 rfidDAL 给的原因，都连上或都没设时为空。
+        /// </summary>
+        public string lianjieduka()
+        {
+            string tishi = "";
+            if (IPAddress != null && IPAddress.Trim().Length > 0 && !duka.ComOpen)
+            {
+                string jieguo = duka.connection();
+                tishi += duka.ComOpen ? "" : "读卡器1：" + jieguo + "\r\n";
+            }
+            if (IPAddress2 != null && IPAddress2.Trim().Length > 0 && !duka.ComOpen2)
+            {
+                string jieguo = duka.connection2();
+                tishi += duka.ComOpen2 ? "" : "读卡器2：" + jieguo + "\r\n";
+            }
+            if (fu1IPAddress != null && fu1IPAddress.Trim().Length > 0 && !duka.ComOpen3)
+            {
+                string jieguo = duka.connection3();
+                tishi += duka.ComOpen3 ? "" : "副读卡器1：" + jieguo + "\r\n";
+            }
+            if (fu2IPAddress != null && fu2IPAddress.Trim().Length > 0 && !duka.ComOpen4)
+            {
+                string jieguo = duka.connection4();
+                tishi += duka.ComOpen4 ? "" : "副读卡器2：" + jieguo + "\r\n";
+            }
+            return tishi;
+        }
+
+        /// <summary>
+        /// 读卡：依次在连上的读卡器上盘存，返回读到的卡号 (EPC)；没有卡或没有读卡器时为空。称重窗体刷卡时调用。
+        /// </summary>
+        public string dukahao()
+        {
+            string kahao = "";
+            if (duka.ComOpen)
+            {
+                kahao = duka.Inventory(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen2)
+            {
+                kahao = duka.Inventory2(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen3)
+            {
+                kahao = duka.Inventory3(false);
+            }
+            if (kahao.Length == 0 && duka.ComOpen4)
+            {
+                kahao = duka.Inventory4(false);
+            }
+            return kahao;
+        }
+
+        /// <summary>
+        /// 卡绑定的车号：车号管理 chechehao 里 kahaoepc 为这张卡的那一行；没有绑定时为空。
+        /// </summary>
+        public string kahaochehao(string kahao)
+        {
+            object chehao = canshuchaxun(SQL, "select chehao from chechehao where kahaoepc=?", kahao);
+            return chehao == null || chehao == DBNull.Value ? "" : chehao.ToString();
+        }
+
+        /// <summary>
         /// 控制箱没有答复时调用：记为控制箱没有运行，让控制箱检查重新开始。
         /// </summary>
         public void zhixingkaijiyichang()
@@ -367,6 +419,21 @@ namespace JALBELIO
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// 称重窗体保存完一车 (启用远程、保存即上传时) 置上 Runningshangchuan 和 shangchuan；主窗口的 timer1 见到后在后台线程上传一次。
+        /// </summary>
+        public void shangchuanjiance()
+        {
+            if (!Runningshangchuan || !shangchuan || (shangchuanxiancheng != null && shangchuanxiancheng.IsAlive))
+            {
+                return;
+            }
+            shangchuan = false;
+            shangchuanxiancheng = new Thread(shangchuanshuju);
+            shangchuanxiancheng.IsBackground = true;
+            shangchuanxiancheng.Start();
         }
 
         private string yuanchenglianjie()

@@ -1,0 +1,141 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using JALBELIO;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    /// <summary>
+    /// Duoji (several sites on one SQL Server), on the SQL Server stand-in: a fresh server folder
+    /// on this machine with the code's own CREATE DATABASE db1, login sa / sa.
+    /// </summary>
+    [Collection("chuangkou")]
+    public class DuojiTests
+    {
+        const string Fuwu = "server=127.0.0.1;uid=sa;pwd=sa;database=db1";
+
+        static void XinFuwuqi()
+        {
+            string mulu = Path.Combine(Path.GetTempPath(), "duoji-sqlserver");
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (Directory.Exists(mulu))
+            {
+                Directory.Delete(mulu, true);
+            }
+            Environment.SetEnvironmentVariable("JALBELIO_SQLSERVER", mulu);
+            new shujukuDAL().creatDatabase("127.0.0.1", "sa", "sa");
+        }
+
+        static Duoji Dakai(string mima = "sa")
+        {
+            Duoji dj = new Duoji();
+            Chuangkou.Diaoyong(dj, "Duoji_Load", dj, EventArgs.Empty);
+            Chuangkou.Ziduan<TextBox>(dj, "textBox12").Text = "db1";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox13").Text = "127.0.0.1";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox17").Text = "sa";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox16").Text = mima;
+            return dj;
+        }
+
+        static int Shu(string sql)
+        {
+            return Convert.ToInt32(AccessHelper.ExecuteScalar(Fuwu, sql));
+        }
+
+        [Fact]
+        public void TestButtonCreatesTheRemoteTablesThenFindsTheServer()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Duoji dj = Dakai();
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
+            Assert.Contains(kanjian, k => k.Contains("点【确定】后执行【数据库初始化】"));
+            Assert.Contains(kanjian, k => k.Contains("初始化数据成功"));
+            Assert.Equal(39, Shu("select count(*) from sysobjects where type='U'"));
+            Assert.Equal("未设置", AccessHelper.ExecuteScalar(Fuwu, "select gongsi from gongsiliebiao where liushuihao='000'"));
+            kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
+            Assert.Contains(kanjian, k => k.Contains("数据连接可用"));
+        }
+
+        static void Jianbiao()
+        {
+            Duoji dj = Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "chuangjianshujuku", Fuwu));
+        }
+
+        static Duoji Baocun()
+        {
+            Duoji dj = Dakai();
+            Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Checked = true;
+            Chuangkou.Ziduan<TextBox>(dj, "textBox36").Text = "山东";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox37").Text = "一号公司";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox38").Text = "001";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "toolStripButton1_Click", dj, EventArgs.Empty));
+            return dj;
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefusedWithTheServersLoginMessage()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Duoji dj = Dakai("cuo");
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
+            Assert.Contains(kanjian, k => k.Contains("用户 'sa' 登录失败"));
+            Assert.DoesNotContain(kanjian, k => k.Contains("数据连接可用"));
+        }
+
+        [Fact]
+        public void SavingASiteRegistersItOnTheServerWithItsTriggersAndSettings()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Baocun();
+            Assert.Equal("山东", AccessHelper.ExecuteScalar(Fuwu, "select diqu from gongsiliebiao where gongsi='一号公司'"));
+            Assert.Equal(3, Shu("select count(*) from sysobjects where type='TR'"));
+            Assert.Equal(1, Shu("select count(*) from Color where gongsi='一号公司' and diqu='山东'"));
+            Assert.Equal("1", AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select qiyongyuancheng from Color"));
+            Assert.Equal("一号公司", main.gongsi);
+        }
+
+        [Fact]
+        public void AFinishedWeighingIsUploadedToTheServersChengzhong()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Baocun();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "INSERT INTO chengzhong(liushuihao,chehao,maozhong,pizhong,jingzhong,wancheng,gongsi,diqu,quhao) values('20260101001','鲁A12345',30,10,20,'1','一号公司','山东','001')");
+            main.Runningshangchuan = true;
+            main.shangchuan = true;
+            main.shangchuanjiance();
+            for (int i = 0; i < 100 && AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select shangchuan from chengzhong").ToString() != "已上传"; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Equal("鲁A12345", AccessHelper.ExecuteScalar(Fuwu, "select chehao from chengzhong where liushuihao='20260101001' and gongsi='一号公司'"));
+            Assert.False(main.shangchuan);
+        }
+
+        [Fact]
+        public void WithoutTheCustomEditionDongleRemoteNetworkingStaysOff()
+        {
+            Chuangkou.XinShujuku();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Color set jiluR='10'");
+            Form1denglu denglu = Chuangkou.Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            XinFuwuqi();
+            Duoji dj = new Duoji();
+            Chuangkou.Diaoyong(dj, "Duoji_Load", dj, EventArgs.Empty);
+            Assert.False(Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Enabled);
+            Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
+        }
+    }
+}
