@@ -115,6 +115,16 @@ namespace JALBELIO
             yulan2.dayin(liushuihaol.Text.Trim(), 0.0);
         }
 
+        //毛重显示到 label21，并重算净重(同 textBox1_TextChanged)
+        private void textBox8_TextChanged(object sender, EventArgs e)
+        {
+            if (textBox8.Text.Length > 0)
+            {
+                label21.Text = textBox8.Text;
+                textBox1_TextChanged(sender, e);
+            }
+        }
+
         private void button10_Click(object sender, EventArgs e)
         {
             tanchupinming();

@@ -341,6 +341,7 @@ namespace JALBELIO
             this.textBox8.Name = "textBox8";
             this.textBox8.Size = new System.Drawing.Size(100, 24);
             this.textBox8.TabIndex = 12;
+            this.textBox8.TextChanged += new System.EventHandler(this.textBox8_TextChanged);
             // 
             // maozhongshijianl
             // 

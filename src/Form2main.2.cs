@@ -232,7 +232,8 @@ namespace JALBELIO
             {
                 DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
-                    + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi from Gongsi");
+                    + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
+                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -262,6 +263,11 @@ namespace JALBELIO
                     xitongshijian = dr["xitongshijian"].ToString();
                     banbenhao = dr["banbenhao"].ToString();
                     bianbhao = dr["bianhao"].ToString();
+                    pinmingtanchu = dr["pinmingtanchu"].ToString();
+                    danweitanchu = dr["danweitanchu"].ToString();
+                    guigetanchu = dr["guigetanchu"].ToString();
+                    bei1tanchu = dr["bei1tanchu"].ToString();
+                    bei2tanchu = dr["bei2tanchu"].ToString();
                     chehaoname = dr["chehaoname"].ToString();
                     bei2name = dr["bei2name"].ToString();
                     maozhongname = dr["maozhongname"].ToString();
