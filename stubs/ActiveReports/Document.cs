@@ -32,7 +32,7 @@ namespace DataDynamics.ActiveReports.Document
                     string[] cells = t.Value.Split('\t');
                     float cw = t.Key.Width / cells.Length;
                     for (int i = 0; i < cells.Length; i++)
-                        g.DrawString(cells[i], font, Brushes.Black, new RectangleF(t.Key.X + i * cw, t.Key.Y, cw, t.Key.Height));
+                        g.DrawString(cells[i], font, Brushes.Black, t.Key.X + i * cw, t.Key.Y);
                 }
             }
         }
