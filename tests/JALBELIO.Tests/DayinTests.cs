@@ -30,20 +30,28 @@ namespace JALBELIO.Tests
             Environment.SetEnvironmentVariable("CUPS_SERVER", Path.Combine(mulu, "cups.sock"));
         }
 
-        public HashSet<string> Youde()
+        /// <summary>When a job starts: its PDFs are the ones written after this (a new scheduler
+        /// numbers its jobs from 1 again, so a PDF may replace an older one of the same name).</summary>
+        public DateTime Youde()
         {
-            return new HashSet<string>(Directory.Exists(Pdfmulu) ? Directory.GetFiles(Pdfmulu, "*.pdf") : new string[0]);
+            Thread.Sleep(1100);
+            return DateTime.Now;
         }
 
-        /// <summary>The text of the PDFs that appear after <paramref name="youde"/>, "" if none in time.</summary>
-        public string Xinde(HashSet<string> youde, int miao = 30)
+        List<string> Xieguo(DateTime cong)
+        {
+            return Directory.Exists(Pdfmulu) ? Directory.GetFiles(Pdfmulu, "*.pdf").Where(f => File.GetLastWriteTime(f) >= cong.AddSeconds(-1)).ToList() : new List<string>();
+        }
+
+        /// <summary>The text of the PDFs written since <paramref name="cong"/>, "" if none in time.</summary>
+        public string Xinde(DateTime cong, int miao = 30)
         {
             DateTime dao = DateTime.Now.AddSeconds(miao);
             while (DateTime.Now < dao)
             {
                 Application.DoEvents();
                 Thread.Sleep(200);
-                List<string> xin = Youde().Where(f => !youde.Contains(f)).ToList();
+                List<string> xin = Xieguo(cong);
                 if (xin.Count > 0 && Zhuanwenzi(xin, out string wenzi))
                 {
                     return wenzi;
@@ -117,7 +125,7 @@ namespace JALBELIO.Tests
         {
             Form2main main = Bangdan();
             main.xpbangdan = "xp01";
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Jingtai("yulan2", "dayin", "20261213001", 0.0);
 
@@ -133,7 +141,7 @@ namespace JALBELIO.Tests
         {
             Form2main main = Bangdan();
             main.xpbangdan = "xp09";
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
             string yulanwenzi = "";
 
             Chuangkou.Yunxing(() => Jingtai("yulan2", "yulan1", "xp09", "20261213001", 0.0), f =>
@@ -152,7 +160,7 @@ namespace JALBELIO.Tests
         {
             Form2main main = Bangdan();
             main.paicheyangshi = "yangshi2";
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Jingtai("yulan3", "dayin", "20261213001");
 
@@ -173,7 +181,7 @@ namespace JALBELIO.Tests
             main.xiaopiaoleixing = "其它尺寸";
             main.xiaopiaokuan = "8";
             main.xiaopiaogao = "10";
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Jingtai("yulan2", "dayin", "20261213001", 0.0);
 
@@ -187,7 +195,7 @@ namespace JALBELIO.Tests
         {
             Form2main main = Bangdan();
             main.xpbangdan = "xp99";
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Jingtai("yulan2", "dayin", "20261213001", 0.0);
 
@@ -216,7 +224,7 @@ namespace JALBELIO.Tests
             Chuangkou.Diaoyong(pcdy, "Picidayin_Load", pcdy, EventArgs.Empty);
             Chaxun(pcdy, new DateTime(2026, 12, 10), new DateTime(2026, 12, 11));
             Assert.True(Chuangkou.Ziduan<Button>(pcdy, "button2").Enabled);
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Chuangkou.Diaoyong(pcdy, "button2_Click", pcdy, EventArgs.Empty);
 
@@ -236,7 +244,7 @@ namespace JALBELIO.Tests
             Chengzhong(main, "20261201001", "京B33333", 31000, 11000, "2026-12-01 09:00:00");
             Picidayin pcdy = new Picidayin();
             Chuangkou.Diaoyong(pcdy, "Picidayin_Load", pcdy, EventArgs.Empty);
-            HashSet<string> youde = dayinji.Youde();
+            DateTime youde = dayinji.Youde();
 
             Chaxun(pcdy, new DateTime(2026, 12, 10), new DateTime(2026, 12, 11));
 
