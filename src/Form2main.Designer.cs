@@ -18,12 +18,20 @@ namespace JALBELIO
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zongheshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shoufeishezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.bangdanshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yuanchenglianwangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.daochutaozhangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -55,6 +63,14 @@ namespace JALBELIO
             // 
             this.chengzhongToolStripMenuItem.Name = "chengzhongToolStripMenuItem";
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjimaozhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjipizhongToolStripMenuItem);
+            this.zhongjimaozhongToolStripMenuItem.Name = "zhongjimaozhongToolStripMenuItem";
+            this.zhongjimaozhongToolStripMenuItem.Text = "中级版 毛重称重";
+            this.zhongjimaozhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjimaozhongToolStripMenuItem_Click);
+            this.zhongjipizhongToolStripMenuItem.Name = "zhongjipizhongToolStripMenuItem";
+            this.zhongjipizhongToolStripMenuItem.Text = "中级版 皮重称重";
+            this.zhongjipizhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjipizhongToolStripMenuItem_Click);
             // 
             // jiluToolStripMenuItem
             // 
@@ -74,6 +90,12 @@ namespace JALBELIO
             // 
             this.shezhiToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tongxunshezhiToolStripMenuItem,
+            this.ledToolStripMenuItem,
+            this.zongheshezhiToolStripMenuItem,
+            this.shoufeishezhiToolStripMenuItem,
+            this.bangdanshezhiToolStripMenuItem,
+            this.yuanchenglianwangToolStripMenuItem,
+            this.daochutaozhangToolStripMenuItem,
             this.shujuhuifuToolStripMenuItem});
             this.shezhiToolStripMenuItem.Name = "shezhiToolStripMenuItem";
             this.shezhiToolStripMenuItem.Text = "设置(&S)";
@@ -83,6 +105,40 @@ namespace JALBELIO
             this.tongxunshezhiToolStripMenuItem.Name = "tongxunshezhiToolStripMenuItem";
             this.tongxunshezhiToolStripMenuItem.Text = "通讯设置";
             this.tongxunshezhiToolStripMenuItem.Click += new System.EventHandler(this.tongxunshezhiToolStripMenuItem_Click);
+            // 
+            // ledToolStripMenuItem
+            // 
+            this.ledToolStripMenuItem.Name = "ledToolStripMenuItem";
+            this.ledToolStripMenuItem.Text = "LED显示屏设置";
+            this.ledToolStripMenuItem.Click += new System.EventHandler(this.ledToolStripMenuItem_Click);
+            // zongheshezhiToolStripMenuItem
+            // 
+            this.zongheshezhiToolStripMenuItem.Name = "zongheshezhiToolStripMenuItem";
+            this.zongheshezhiToolStripMenuItem.Text = "综合设置";
+            this.zongheshezhiToolStripMenuItem.Click += new System.EventHandler(this.zongheshezhiToolStripMenuItem_Click);
+            // 
+            // shoufeishezhiToolStripMenuItem
+            // 
+            this.shoufeishezhiToolStripMenuItem.Name = "shoufeishezhiToolStripMenuItem";
+            this.shoufeishezhiToolStripMenuItem.Text = "收费设置";
+            this.shoufeishezhiToolStripMenuItem.Click += new System.EventHandler(this.shoufeishezhiToolStripMenuItem_Click);
+            // 
+            // bangdanshezhiToolStripMenuItem
+            // 
+            this.bangdanshezhiToolStripMenuItem.Name = "bangdanshezhiToolStripMenuItem";
+            this.bangdanshezhiToolStripMenuItem.Text = "磅单设置";
+            this.bangdanshezhiToolStripMenuItem.Click += new System.EventHandler(this.bangdanshezhiToolStripMenuItem_Click);
+            // yuanchenglianwangToolStripMenuItem
+            // 
+            this.yuanchenglianwangToolStripMenuItem.Name = "yuanchenglianwangToolStripMenuItem";
+            this.yuanchenglianwangToolStripMenuItem.Text = "远程联网";
+            this.yuanchenglianwangToolStripMenuItem.Click += new System.EventHandler(this.yuanchenglianwangToolStripMenuItem_Click);
+            // 
+            // daochutaozhangToolStripMenuItem
+            // 
+            this.daochutaozhangToolStripMenuItem.Name = "daochutaozhangToolStripMenuItem";
+            this.daochutaozhangToolStripMenuItem.Text = "导出导入套账";
+            this.daochutaozhangToolStripMenuItem.Click += new System.EventHandler(this.daochutaozhangToolStripMenuItem_Click);
             // 
             // shujuhuifuToolStripMenuItem
             // 
@@ -172,11 +228,19 @@ namespace JALBELIO
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ledToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem zongheshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shoufeishezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bangdanshezhiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yuanchenglianwangToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem daochutaozhangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
