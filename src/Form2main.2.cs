@@ -233,7 +233,8 @@ namespace JALBELIO
             {
                 DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
-                    + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi from Gongsi");
+                    + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
+                    + ",picibangdan,morenbangdan,qiyongxp from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -275,6 +276,9 @@ namespace JALBELIO
                     pizhongsibangname = dr["pizhongsibangname"].ToString();
                     mingchengname = dr["mingchengname"].ToString();
                     xpbangdan = dr["xpbangdan"].ToString();
+                    picibangdan = dr["picibangdan"].ToString();
+                    morenbangdan = dr["morenbangdan"].ToString();
+                    qiyongxp = dr["qiyongxp"].ToString();
                     bangdangeshi = dr["bangdangeshi"].ToString();
                     bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
                     bei33 = Convert.ToInt32(dr["bei33"]);

@@ -22,8 +22,9 @@ namespace DataDynamics.ActiveReports.Document
             Texts.Add(new KeyValuePair<RectangleF, string>(new RectangleF(x, y, width, FontSize * 100 / 72 * 1.5f), text));
         }
 
-        /// <summary>Draws the page in hundredths of an inch; a tab splits a line into equal columns.</summary>
-        public void Draw(Graphics g)
+        /// <summary>Draws the page in hundredths of an inch (times bili for the positions); a tab
+        /// splits a line into equal columns.</summary>
+        public void Draw(Graphics g, float bili = 1f)
         {
             using (Font font = new Font("宋体", FontSize))
             {
@@ -32,7 +33,7 @@ namespace DataDynamics.ActiveReports.Document
                     string[] cells = t.Value.Split('\t');
                     float cw = t.Key.Width / cells.Length;
                     for (int i = 0; i < cells.Length; i++)
-                        g.DrawString(cells[i], font, Brushes.Black, t.Key.X + i * cw, t.Key.Y);
+                        g.DrawString(cells[i], font, Brushes.Black, (t.Key.X + i * cw) * bili, t.Key.Y * bili);
                 }
             }
         }
@@ -72,10 +73,12 @@ namespace DataDynamics.ActiveReports.Document
         public void Print(bool showPrintDialog, bool showPrintProgressDialog, bool usePrintingThread)
         {
             if (Pages.Count == 0) return;
+            // Mono's printer graphics count page units as points, not hundredths of an inch.
+            float bili = Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
             int next = 0;
             PrintPageEventHandler draw = (s, e) =>
             {
-                Pages[next].Draw(e.Graphics);
+                Pages[next].Draw(e.Graphics, bili);
                 next++;
                 e.HasMorePages = next < Pages.Count;
             };
