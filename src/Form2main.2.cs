@@ -235,7 +235,7 @@ namespace JALBELIO
                 DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
-                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu from Gongsi");
+                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -282,6 +282,9 @@ namespace JALBELIO
                     pizhongsibangname = dr["pizhongsibangname"].ToString();
                     mingchengname = dr["mingchengname"].ToString();
                     xpbangdan = dr["xpbangdan"].ToString();
+                    picibangdan = dr["picibangdan"].ToString();
+                    morenbangdan = dr["morenbangdan"].ToString();
+                    qiyongxp = dr["qiyongxp"].ToString();
                     bangdangeshi = dr["bangdangeshi"].ToString();
                     bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
                     bei33 = Convert.ToInt32(dr["bei33"]);
