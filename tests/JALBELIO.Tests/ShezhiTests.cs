@@ -11,10 +11,12 @@ namespace JALBELIO.Tests
     [Collection("chuangkou")]
     public class ShezhiTests
     {
-        // opens a settings screen from the 设置 menu; caozuo fills it in and presses save
-        static List<string> Caidan(Form2main main, string caidan, Action<Form> caozuo)
+        // the screen as its menu entry opens it, loaded
+        static T Dakai<T>(Form2main main, string caidan, T f) where T : Form
         {
-            return Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, caidan).PerformClick(), caozuo);
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, caidan).PerformClick()), k => k.StartsWith(typeof(T).Name + "|"));
+            Chuangkou.Diaoyong(f, typeof(T).Name + "_Load", f, EventArgs.Empty);
+            return f;
         }
 
         static Form2main Chongqi()
@@ -28,12 +30,10 @@ namespace JALBELIO.Tests
         public void RenamedFieldIsLoadedIntoTheMainWindow()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            List<string> kanjian = Caidan(main, "zongheshezhiToolStripMenuItem", f =>
-            {
-                Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "货物";
-                Chuangkou.Ziduan<TextBox>(f, "textBox2").Text = "车牌";
-                Chuangkou.Ziduan<Button>(f, "button1").PerformClick();
-            });
+            Zongheshezhi f = Dakai(main, "zongheshezhiToolStripMenuItem", new Zongheshezhi());
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "货物";
+            Chuangkou.Ziduan<TextBox>(f, "textBox2").Text = "车牌";
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button1_Click", f, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("保存成功！"));
             Assert.Equal("货物", main.pinmingname);
             main = Chongqi();
@@ -46,11 +46,10 @@ namespace JALBELIO.Tests
         public void NameOfAFeeItemIsRefusedWithTheCodesMessage()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            List<string> kanjian = Caidan(main, "zongheshezhiToolStripMenuItem", f =>
-            {
-                Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = main.yunfeiname;
-                Chuangkou.Ziduan<Button>(f, "button1").PerformClick();
-            });
+            Zongheshezhi f = new Zongheshezhi();
+            Chuangkou.Diaoyong(f, "Zongheshezhi_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = main.yunfeiname;
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button1_Click", f, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains(" 保存失败！名称重复！") && k.Contains("[运费] 这个名称！ 在高级设置--收费功能里 已经用过了！"));
             Assert.Equal("品名", main.pinmingname);
             Assert.Equal("品名", AccessHelper.ExecuteScalar(main.SQL, "select pinmingname from Gongsi").ToString());
@@ -84,22 +83,20 @@ namespace JALBELIO.Tests
         public void PricingModeIsSavedAndLoadedAfterRestart()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            List<string> kanjian = Caidan(main, "shoufeishezhiToolStripMenuItem", f =>
-            {
-                Chuangkou.Ziduan<CheckBox>(f, "checkBox21").Checked = true;
-                Chuangkou.Ziduan<RadioButton>(f, "radioButton4").Checked = true;
-                Chuangkou.Ziduan<RadioButton>(f, "radioButton2").Checked = true;
-                Chuangkou.Ziduan<ToolStripButton>(f, "toolStripButton1").PerformClick();
-            });
+            Duiwaishoufei f = Dakai(main, "shoufeishezhiToolStripMenuItem", new Duiwaishoufei());
+            Chuangkou.Ziduan<CheckBox>(f, "checkBox21").Checked = true;
+            Chuangkou.Ziduan<RadioButton>(f, "radioButton5").Checked = true;
+            Chuangkou.Ziduan<RadioButton>(f, "radioButton2").Checked = true;
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripButton>(f, "toolStripButton1").PerformClick());
             Assert.Contains(kanjian, k => k.Contains("保存成功！启用单价金额收费模式1"));
             main = Chongqi();
-            Assert.Equal("0", main.zhijiedanjia);
+            Assert.Equal("2", main.zhijiedanjia);
             Assert.Equal("1", main.qiyongdanjia);
             Assert.Equal("1", main.danjiajin);
             Assert.Equal("吨", main.kgdunshoufei);
             Duiwaishoufei dw = new Duiwaishoufei();
             Chuangkou.Diaoyong(dw, "Duiwaishoufei_Load", dw, EventArgs.Empty);
-            Assert.True(Chuangkou.Ziduan<RadioButton>(dw, "radioButton4").Checked);
+            Assert.True(Chuangkou.Ziduan<RadioButton>(dw, "radioButton5").Checked);
             Assert.True(Chuangkou.Ziduan<CheckBox>(dw, "checkBox21").Checked);
         }
 
@@ -107,15 +104,14 @@ namespace JALBELIO.Tests
         public void TierWeightSmallerThanThePreviousTierIsRefused()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            List<string> kanjian = Caidan(main, "shoufeishezhiToolStripMenuItem", f =>
-            {
-                Chuangkou.Ziduan<CheckBox>(f, "checkBox18").Checked = true;
-                Chuangkou.Ziduan<TextBox>(f, "textBox66").Text = "10";
-                Chuangkou.Ziduan<TextBox>(f, "textBox68").Text = "5";
-                Chuangkou.Ziduan<TextBox>(f, "textBox63").Text = "8";
-                Chuangkou.Ziduan<TextBox>(f, "textBox65").Text = "7";
-                Chuangkou.Ziduan<ToolStripButton>(f, "toolStripButton1").PerformClick();
-            });
+            Duiwaishoufei f = new Duiwaishoufei();
+            Chuangkou.Diaoyong(f, "Duiwaishoufei_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<CheckBox>(f, "checkBox18").Checked = true;
+            Chuangkou.Ziduan<TextBox>(f, "textBox66").Text = "10";
+            Chuangkou.Ziduan<TextBox>(f, "textBox68").Text = "5";
+            Chuangkou.Ziduan<TextBox>(f, "textBox63").Text = "8";
+            Chuangkou.Ziduan<TextBox>(f, "textBox65").Text = "7";
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripButton>(f, "toolStripButton1").PerformClick());
             Assert.Contains(kanjian, k => k.Contains("请检查分段二的重量比分段一　还要小？？"));
             Assert.Equal("0", main.kaiqishoufei);
             Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select kaiqishoufei from Gongsi").ToString());
@@ -125,15 +121,12 @@ namespace JALBELIO.Tests
         public void TicketLayoutAndPrinterAreSavedAndLoaded()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            string dayinji = "";
-            List<string> kanjian = Caidan(main, "bangdanshezhiToolStripMenuItem", f =>
-            {
-                Chuangkou.Ziduan<ComboBox>(f, "comboBox2").SelectedItem = "xp02";
-                ComboBox cb = Chuangkou.Ziduan<ComboBox>(f, "comboBox3");
-                cb.SelectedIndex = cb.Items.Count - 1;
-                dayinji = cb.Text;
-                Chuangkou.Ziduan<Button>(f, "button1").PerformClick();
-            });
+            Bangdan f = Dakai(main, "bangdanshezhiToolStripMenuItem", new Bangdan(""));
+            Chuangkou.Ziduan<ComboBox>(f, "comboBox2").SelectedItem = "xp02";
+            ComboBox cb = Chuangkou.Ziduan<ComboBox>(f, "comboBox3");
+            cb.SelectedIndex = cb.Items.Count - 1;
+            string dayinji = cb.Text;
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button1_Click", f, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("保存成功！"));
             Assert.Equal("xp02", main.xpbangdan);
             main = Chongqi();
@@ -146,9 +139,8 @@ namespace JALBELIO.Tests
         public void HelpOpensWithTheManualsBesideTheProgram()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "ruanjianbangzhuToolStripMenuItem").PerformClick(),
-                f => Chuangkou.Ziduan<Button>(f, "button4").PerformClick());
-            Assert.Contains(kanjian, k => k.StartsWith("Bangzhu|"));
+            Bangzhu f = Dakai(main, "ruanjianbangzhuToolStripMenuItem", new Bangzhu());
+            Assert.Empty(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty)));
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", "软件说明文档Word版.doc")));
             Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help", "help.CHM")));
         }
