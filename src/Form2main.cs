@@ -107,6 +107,11 @@ namespace JALBELIO
             Text = qpg + "称重软件10.48";
             toolStripStatusLabel1.Text = "操作员：" + name;
             dakaiyibiao();
+            string dukatishi = lianjieduka();
+            if (dukatishi.Length > 0)
+            {
+                MessageBox.Show(dukatishi, "读卡器");
+            }
             timer1.Start();
         }
 
@@ -170,6 +175,7 @@ namespace JALBELIO
             wendingd2 = shuju2 != "000000" && shuju2 == label2.Text;
             label1.Text = shuju;
             label2.Text = shuju2;
+            shangchuanjiance();
         }
 
         private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -202,10 +208,35 @@ namespace JALBELIO
             bd.ShowDialog(this);
         }
 
+        private void yuanchenglianwangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duoji dj = new Duoji();
+            dj.ShowDialog(this);
+        }
+
+        private void daochutaozhangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Daochutaozhang dczz = new Daochutaozhang();
+            dczz.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");
             bbsj.ShowDialog(this);
+        }
+
+        //中级版称重：毛重 / 皮重
+        private void zhongjimaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "mz");
+            zj.ShowDialog(this);
+        }
+
+        private void zhongjipizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "pz");
+            zj.ShowDialog(this);
         }
 
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
