@@ -124,6 +124,7 @@ namespace JALBELIO
             dujinchuhuo();
             duemp();
             duftp();
+            duyucun();
         }
 
         //单位名单（预存款查询的自动完成）
@@ -510,6 +511,30 @@ namespace JALBELIO
                     ftpUser = dr["ftpUser"].ToString();
                     ftpPassword = dr["ftpPassword"].ToString();
                     ftpwwwcom = dr["ftpwwwcom"].ToString();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        //预存款(钱、吨)、转账的开关与料单标志；品名定价窗口用的扣率、方量、助记符开关
+        private void duyucun()
+        {
+            try
+            {
+                foreach (DataRow dr in AccessHelper.ExecuteDataTable(SQL, "select qiyongyucunkuan,qiyongyucundun,zhuanzhang,guanliankoulv,qiyongfangliang,pinmingtanchu from Gongsi").Rows)
+                {
+                    qiyongyucunkuan = dr["qiyongyucunkuan"].ToString();
+                    qiyongyucundun = dr["qiyongyucundun"].ToString();
+                    zhuanzhang = dr["zhuanzhang"].ToString();
+                    guanliankoulv = dr["guanliankoulv"].ToString();
+                    qiyongfangliang = dr["qiyongfangliang"].ToString();
+                    pinmingtanchu = dr["pinmingtanchu"].ToString();
+                }
+                foreach (DataRow dr in AccessHelper.ExecuteDataTable(SQL, "select bei6jin from jinchuhuo").Rows)
+                {
+                    bei6jin = dr["bei6jin"].ToString();
                 }
             }
             catch

@@ -464,7 +464,7 @@ namespace JALBELIO
         }
 
         // Jet 连接串用 OleDb 和 ?，其余用 SqlClient，? 依次换成 @p0、@p1…
-        private static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
+        internal static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
         {
             if (lianjie.Contains("Microsoft.Jet.OLEDB"))
             {
@@ -489,7 +489,7 @@ namespace JALBELIO
             return scmd;
         }
 
-        private static int canshuzhixing(string lianjie, string sql, params object[] zhi)
+        internal static int canshuzhixing(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)
@@ -499,7 +499,7 @@ namespace JALBELIO
             }
         }
 
-        private static object canshuchaxun(string lianjie, string sql, params object[] zhi)
+        internal static object canshuchaxun(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)

@@ -20,6 +20,8 @@ namespace JALBELIO
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yucunkuanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pinmingjiageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,8 +64,23 @@ namespace JALBELIO
             // 
             // caiwuToolStripMenuItem
             // 
+            this.caiwuToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.yucunkuanToolStripMenuItem,
+            this.pinmingjiageToolStripMenuItem});
             this.caiwuToolStripMenuItem.Name = "caiwuToolStripMenuItem";
             this.caiwuToolStripMenuItem.Text = "财务(&M)";
+            this.caiwuToolStripMenuItem.DropDownOpening += new System.EventHandler(this.caiwuToolStripMenuItem_DropDownOpening);
+            // 
+            // yucunkuanToolStripMenuItem
+            // 
+            this.yucunkuanToolStripMenuItem.Name = "yucunkuanToolStripMenuItem";
+            this.yucunkuanToolStripMenuItem.Text = "预存款管理";
+            this.yucunkuanToolStripMenuItem.Click += new System.EventHandler(this.yucunkuanToolStripMenuItem_Click);
+            // 
+            // pinmingjiageToolStripMenuItem
+            // 
+            this.pinmingjiageToolStripMenuItem.Name = "pinmingjiageToolStripMenuItem";
+            this.pinmingjiageToolStripMenuItem.Text = "品名单价扣率";
             // 
             // shezhiToolStripMenuItem
             // 
@@ -169,6 +186,8 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yucunkuanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pinmingjiageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace JALBELIO
@@ -176,6 +177,53 @@ namespace JALBELIO
         {
             Tongxunshezhi txsz = new Tongxunshezhi();
             txsz.ShowDialog(this);
+        }
+
+        private void yucunkuanToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Yucunkuan yck = new Yucunkuan();
+            yck.ShowDialog(this);
+        }
+
+        //财务菜单打开时列出品名，点一个修改它的单价、方量系数、扣率与助记符
+        private void caiwuToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        {
+            pinmingjiageToolStripMenuItem.DropDownItems.Clear();
+            try
+            {
+                foreach (DataRow dr in AccessHelper.ExecuteDataTable(SQL, "select pinmingname from pinming order by pinmingname").Rows)
+                {
+                    pinmingjiageToolStripMenuItem.DropDownItems.Add(dr[0].ToString(), null, pinmingjiage_Click);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void pinmingjiage_Click(object sender, EventArgs e)
+        {
+            xiugaipinmingjiage(((ToolStripItem)sender).Text);
+        }
+
+        public void xiugaipinmingjiage(string pinming)
+        {
+            DataTable dt = Zengjiayucunkuan.canshubiao(SQL, "select pinmingname,pinmingdanjia,danjia2,danjia3,fangxi,koulv,zhujifu from pinming where pinmingname=?", pinming);
+            if (dt.Rows.Count == 0)
+            {
+                return;
+            }
+            string[] s = new string[7];
+            for (int i = 0; i < 7; i++)
+            {
+                s[i] = dt.Rows[0][i].ToString();
+            }
+            Xiugaijinekoulv xgjk = new Xiugaijinekoulv(s);
+            if (xgjk.ShowDialog(this, ref s) == DialogResult.OK)
+            {
+                canshuzhixing(SQL, "UPDATE pinming set pinmingname=?,pinmingdanjia=?,danjia2=?,danjia3=?,fangxi=?,koulv=?,zhujifu=? where pinmingname=?",
+                    s[0], double.Parse(s[1]), double.Parse(s[2]), double.Parse(s[3]), double.Parse(s[4]), double.Parse(s[5]), s[6], pinming);
+            }
         }
 
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)

@@ -323,7 +323,7 @@ baobiaotaitou9 nvarchar(32) DEFAULT '0', huizong7 nvarchar(32) DEFAULT '0', huiz
 huizong9 nvarchar(32) DEFAULT '0', guanliankoulv nvarchar(1) DEFAULT '0', pinming1 nvarchar(50) DEFAULT '',
 pinming2 nvarchar(50) DEFAULT '', pinming3 nvarchar(50) DEFAULT '', xianshijine nvarchar(2) DEFAULT '0',
 pingbirejian nvarchar(2) DEFAULT '0', diqu nvarchar(10) DEFAULT '未设置', bianhao nvarchar(2) DEFAULT '1',
-gongsi nvarchar(50) DEFAULT '未设置');
+gongsi nvarchar(50) DEFAULT '未设置', zhuanzhang nvarchar(2) DEFAULT '0');
 CREATE TABLE guige (ID INTEGER PRIMARY KEY AUTOINCREMENT, name nvarchar(22), leibie nvarchar(12), jine float,
 danjia float, zhujifu nvarchar(4), danjia2 float, danjia3 float,
 gengxinshijian datetime DEFAULT (datetime('now','localtime')), gongsi nvarchar(15), bianhao nvarchar(2),
