@@ -108,6 +108,11 @@ namespace JALBELIO
             Text = qpg + "称重软件10.48";
             toolStripStatusLabel1.Text = "操作员：" + name;
             dakaiyibiao();
+            string dukatishi = lianjieduka();
+            if (dukatishi.Length > 0)
+            {
+                MessageBox.Show(dukatishi, "读卡器");
+            }
             timer1.Start();
         }
 
@@ -171,6 +176,7 @@ namespace JALBELIO
             wendingd2 = shuju2 != "000000" && shuju2 == label2.Text;
             label1.Text = shuju;
             label2.Text = shuju2;
+            shangchuanjiance();
         }
 
         private void tongxunshezhiToolStripMenuItem_Click(object sender, EventArgs e)
@@ -226,16 +232,71 @@ namespace JALBELIO
             }
         }
 
+        private void ledToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LED led = new LED();
+            led.ShowDialog(this);
+        }
+
+        private void zongheshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Zongheshezhi zhsz = new Zongheshezhi();
+            zhsz.ShowDialog(this);
+        }
+
+        private void shoufeishezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duiwaishoufei dwsf = new Duiwaishoufei();
+            dwsf.ShowDialog(this);
+        }
+
+        private void bangdanshezhiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bangdan bd = new Bangdan("");
+            bd.ShowDialog(this);
+        }
+
+        private void yuanchenglianwangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Duoji dj = new Duoji();
+            dj.ShowDialog(this);
+        }
+
+        private void daochutaozhangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Daochutaozhang dczz = new Daochutaozhang();
+            dczz.ShowDialog(this);
+        }
+
         private void shujuhuifuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Banbenshengji bbsj = new Banbenshengji("特殊");
             bbsj.ShowDialog(this);
         }
 
+        //中级版称重：毛重 / 皮重
+        private void zhongjimaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "mz");
+            zj.ShowDialog(this);
+        }
+
+        private void zhongjipizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAzhongji zj = new AAzhongji(name, "pz");
+            zj.ShowDialog(this);
+        }
+
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Bangzhu bz = new Bangzhu();
             bz.ShowDialog(this);
+        }
+
+        private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Picidayin pcdy = new Picidayin();
+            pcdy.ShowDialog(this);
         }
     }
 }
