@@ -97,6 +97,7 @@ namespace JALBELIO
         /// <summary>
         /// 存入(负数为转出)：本客户(启用预存吨时为本客户本品名)正在执行的合同转为历史，新合同批次
         /// 正在执行：本次存入、存后余额与当前剩余=原余额+本次；余额提醒为空时沿用原合同的。
+        /// 原余额按钱为客户表的余额(称重从它扣)，没有时为正在执行合同的余额；按吨为合同的余吨。
         /// 客户表的余额与合同批次随之改写，没有该客户时增加。返回新合同批次。
         /// </summary>
         public static string cunru(string danwei, string pinming, double jine, double dun, string yukuantixing, string yuduntixing, string beizhu)
@@ -112,6 +113,12 @@ namespace JALBELIO
                 yudun = shuzhi(dr[1]);
                 tixing = shuzhi(dr[2]);
                 tixingdun = shuzhi(dr[3]);
+            }
+            // 按钱时称重扣的是客户表的余额(danwei.yukuan)，以它为原余额
+            object kehuyue = anpinming ? null : Form2main.canshuchaxun(SQL, "select yukuan from danwei where danweiname=?", danwei);
+            if (kehuyue != null && kehuyue != DBNull.Value)
+            {
+                yue = shuzhi(kehuyue);
             }
             if (yukuantixing != null)
             {

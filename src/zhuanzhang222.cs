@@ -35,8 +35,14 @@ namespace JALBELIO
             label4.Text = "余额:" + yue(comboBox1.Text.Trim());
         }
 
+        //可转的余额：客户表的余额(称重从它扣)，没有该客户时为正在执行合同的余额
         private static double yue(string danwei)
         {
+            object kehuyue = Form2main.canshuchaxun(Form1denglu.main.SQL, "select yukuan from danwei where danweiname=?", danwei);
+            if (kehuyue != null && kehuyue != DBNull.Value)
+            {
+                return Zengjiayucunkuan.shuzhi(kehuyue);
+            }
             double y = 0;
             foreach (DataRow dr in Zengjiayucunkuan.canshubiao(Form1denglu.main.SQL, "select yukuan from yucunkuan where danwei=? and biaozhi='正在执行'", danwei).Rows)
             {

@@ -240,16 +240,23 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void Zaicunru_leijia_yuanhetongzhuanlishi()
+        public void Chengzhongkouyue_zaicunru_leijia()
         {
             Kaishi();
             Cunru("张三", "5000", "800");
-            Chengzhong("张三", "水泥", 10, 0);
-            AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, "UPDATE yucunkuan set yukuan=4200 where danwei='张三'");
+            // the 中级版 weighing screen draws the customer's balance down by the ticket's amount
+            using (AAzhongji zj = new AAzhongji("管理员", "mz"))
+            {
+                Chuangkou.Ziduan<ComboBox>(zj, "comboBox3").Text = "张三";
+                Chuangkou.Ziduan<TextBox>(zj, "textBox9").Text = "800";
+                Chuangkou.Diaoyong(zj, "chuliyucun");
+            }
+            Assert.Equal(4200.0, Convert.ToDouble(Biao("select yukuan from danwei where danweiname='张三'").Rows[0][0]));
             Cunru("张三", "1000");
-            DataTable dt = Biao("select biaozhi,bencicunkuan,shangciyue,yukuan,yukuantixing from yucunkuan where danwei='张三' order by 编号");
-            Assert.Equal(new object[] { "历史", 5000.0, 5000.0, 4200.0, 800.0 }, dt.Rows[0].ItemArray);
-            Assert.Equal(new object[] { "正在执行", 1000.0, 5200.0, 5200.0, 800.0 }, dt.Rows[1].ItemArray);
+            DataTable dt = Biao("select biaozhi,bencicunkuan,shangciyue,yukuantixing from yucunkuan where danwei='张三' order by 编号");
+            Assert.Equal(new object[] { "历史", 5000.0, 5000.0, 800.0 }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "正在执行", 1000.0, 5200.0, 800.0 }, dt.Rows[1].ItemArray);
+            Assert.Equal(5200, Yue("张三"));
             DataRow kehu = Biao("select yukuan,liushui from danwei where danweiname='张三'").Rows[0];
             Assert.Equal(5200.0, kehu[0]);
             Assert.Equal(Biao("select yucunliushui from yucunkuan where biaozhi='正在执行'").Rows[0][0], kehu[1]);
