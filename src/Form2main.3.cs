@@ -531,7 +531,7 @@ namespace JALBELIO
         }
 
         // Jet 连接串用 OleDb 和 ?，其余用 SqlClient，? 依次换成 @p0、@p1…
-        private static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
+        internal static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
         {
             if (lianjie.Contains("Microsoft.Jet.OLEDB"))
             {
@@ -566,7 +566,7 @@ namespace JALBELIO
             }
         }
 
-        private static object canshuchaxun(string lianjie, string sql, params object[] zhi)
+        internal static object canshuchaxun(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)
