@@ -4,7 +4,7 @@ using System.Globalization;
 namespace JALBELIO
 {
     //金额大写：元以上的数字用 Daxie 的 ConvertData，角、分用 Daxie 的 ConvertChinese
-    class JinDaxie
+    public class JinDaxie
     {
         /// <summary>
         /// 18000.5 → 壹萬捌仟元伍角；0 → 零元整；空的或不是数字 → ""（没有金额）。
