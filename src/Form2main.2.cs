@@ -233,6 +233,7 @@ namespace JALBELIO
             {
                 DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
+                    + ",qiyongbei1,qiyongbei2,qiyongyucunkuan,qiyongfangliang"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -263,6 +264,10 @@ namespace JALBELIO
                     xitongshijian = dr["xitongshijian"].ToString();
                     banbenhao = dr["banbenhao"].ToString();
                     bianbhao = dr["bianhao"].ToString();
+                    qiyongbei1 = dr["qiyongbei1"].ToString();
+                    qiyongbei2 = dr["qiyongbei2"].ToString();
+                    qiyongyucunkuan = dr["qiyongyucunkuan"].ToString();
+                    qiyongfangliang = dr["qiyongfangliang"].ToString();
                     chehaoname = dr["chehaoname"].ToString();
                     bei2name = dr["bei2name"].ToString();
                     maozhongname = dr["maozhongname"].ToString();
@@ -461,7 +466,7 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
                     koukuanname = dr["koukuanname"].ToString();
@@ -484,6 +489,9 @@ namespace JALBELIO
                     bdgeshijin = dr["bdgeshijin"].ToString();
                     bei6name = dr["bei6name"].ToString();
                     bei7name = dr["bei7name"].ToString();
+                    qiyongbei6 = dr["qiyongbei6"].ToString();
+                    qiyongbei7 = dr["qiyongbei7"].ToString();
+                    qiyongyunfei = dr["qiyongyunfei"].ToString();
                     bjingR = Convert.ToDouble(dr["bjingR"]);
                     bdkuanjin = Convert.ToDouble(dr["bdkuanjin"]);
                 }

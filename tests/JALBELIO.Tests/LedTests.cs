@@ -101,8 +101,6 @@ namespace JALBELIO.Tests
         {
             Form2main main = Chuangkou.Zhujiemian();
             main.qiyongdanjia = "1";
-            main.qiyongyucunkuan = "0";
-            main.qiyongyunfei = "0";
             main.qiyongbei1 = "1";
             using (LED led = Dakai())
             {
