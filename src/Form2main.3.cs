@@ -407,12 +407,14 @@ namespace JALBELIO
             }
             canshuzhixing(yuancheng, shanchu, tiaojianzhi);
 
+            // 只传服务器表里有的列 (本机升级时加的列，如 jiesuanliushui，服务器表可能没有)
+            DataTable fuwu = AccessHelper.ExecuteDataTable(yuancheng, "select * from " + biao + " where 1=0");
             List<string> lie = new List<string>();
             List<string> wenhao = new List<string>();
             List<object> zhi = new List<object>();
             foreach (DataColumn c in row.Table.Columns)
             {
-                if (c.ColumnName == zhujian)
+                if (c.ColumnName == zhujian || !fuwu.Columns.Contains(c.ColumnName))
                 {
                     continue;
                 }

@@ -630,3 +630,5 @@ pizhongsibang, maozhongsibang, kahao, zhuangtai, daxie, caiwujiesuan, jiesuanriq
 fangliang, zhefangxishu, leiji, shizhong, zongkouliang)
 VALUES ('1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1',
 '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1');
+-- the site's own row in the remote-networking list: '000' until Duoji registers the site on the server
+INSERT INTO gongsiliebiao (liushuihao, diqu, quhao, gongsi, diqu2, quhao2, gongsi2) VALUES ('000', '未设置', '未设置', '未设置', '未修改', '未修改', '未修改');

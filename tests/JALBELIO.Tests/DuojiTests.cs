@@ -74,7 +74,6 @@ namespace JALBELIO.Tests
             Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Checked = true;
             Chuangkou.Ziduan<TextBox>(dj, "textBox36").Text = "山东";
             Chuangkou.Ziduan<TextBox>(dj, "textBox37").Text = "一号公司";
-            Chuangkou.Ziduan<TextBox>(dj, "textBox38").Text = "001";
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "toolStripButton1_Click", dj, EventArgs.Empty));
             return dj;
         }
@@ -136,6 +135,26 @@ namespace JALBELIO.Tests
             Chuangkou.Diaoyong(dj, "Duoji_Load", dj, EventArgs.Empty);
             Assert.False(Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Enabled);
             Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
+        }
+
+        [Fact]
+        public void InSqlServerModeTheLoginUsesTheServersDatabase()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            Baocun();
+            AccessHelper.ExecuteNonQuery(Fuwu, "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun,baobiao,chaxun,shoufei,shezhi,dayinquan,beiquan1,beiquan2,yonghu,canshu,xiugaizhong,beiyongquan1,beiyongquan2) values('管理员','123','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1')");
+            AccessHelper.ExecuteNonQuery(Fuwu, "UPDATE Color set gongsi='服务器上的公司'");
+            string lianjie = "Data Source=127.0.0.1;Initial Catalog=db1;User Id=sa;Password=sa";
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='" + lianjie + "'");
+            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
+            Form1denglu denglu = Chuangkou.Dakai();
+            Assert.Equal("SQL服务器端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Assert.Equal(lianjie, Form1denglu.main.SQL);
+            Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
         }
     }
 }
