@@ -32,6 +32,8 @@ namespace JALBELIO.Tests
 
         static Daochutaozhang Dakai()
         {
+            // the blank template shezhi\db1.mdb an install carries; the Jet stand-in makes it from db1.sql when first opened
+            AccessHelper.ExecuteScalar(Chuangkou.StrDSN.Replace("data\\db1.mdb", "shezhi\\db1.mdb"), "select count(*) from Gongsi");
             Daochutaozhang dc = new Daochutaozhang();
             Chuangkou.Diaoyong(dc, "Dochutaozhang_Load", dc, EventArgs.Empty);
             return dc;
