@@ -156,5 +156,18 @@ namespace JALBELIO.Tests
             Assert.Equal(lianjie, Form1denglu.main.SQL);
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
         }
+
+        [Fact]
+        public void AServerNamedOtherThanThisMachineMakesThisPcASqlClient()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='Data Source=localhost;Initial Catalog=db1;User Id=sa;Password=sa'");
+            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
+            Form1denglu denglu = Chuangkou.Dakai();
+            Assert.Equal("SQL联网客户端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
+            Assert.True(Chuangkou.Ziduan<bool>(denglu, "sqlchaxunduan"));
+        }
     }
 }
