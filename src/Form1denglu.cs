@@ -1452,7 +1452,7 @@ namespace JALBELIO
                     mainSQL = rootname;
                     try
                     {
-                        labelX4.Image = Image.FromFile(Application.StartupPath + "\\ico\\sql.gif");
+                        labelX4.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "ico", "sql.gif"));
                         shujukuDAL wsa2 = new shujukuDAL();
                         if (wsa2.shifoufuwuqi(mainSQL))
                         {

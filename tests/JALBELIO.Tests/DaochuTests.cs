@@ -49,7 +49,9 @@ namespace JALBELIO.Tests
             Chuangkou.Diaoyong(dc, anniu, dc, EventArgs.Empty);
             typeof(Daochutaozhang).GetField("wenjianjia", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(dc, Mulu);
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dc, "button3_Click", dc, EventArgs.Empty));
-            return Directory.GetFiles(Mulu, "*.mdb").Single();
+            string[] wenjian = Directory.GetFiles(Mulu, "*.mdb");
+            Assert.True(wenjian.Length == 1, string.Join("\n", kanjian));
+            return wenjian[0];
         }
 
         static string Lianjie(string wenjian)
