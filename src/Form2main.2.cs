@@ -124,7 +124,7 @@ namespace JALBELIO
             dujinchuhuo();
             duemp();
             duftp();
-            duduka();
+            dushebei();
         }
 
         //单位名单（预存款查询的自动完成）
@@ -518,14 +518,17 @@ namespace JALBELIO
             }
         }
 
-        //读卡器 (rfidDAL)：网口读卡器 1、2 和副读卡器 1、2 的 IP、端口、读写器地址(16进制)
-        private void duduka()
+        //设备：读卡器 (rfidDAL) 网口读卡器 1、2 和副读卡器 1、2 的 IP、端口、读写器地址(16进制)；上传图片 ("1": 过磅图片传到 FTP)；硬盘录像路数
+        public string shangchuantupian;
+
+        private void dushebei()
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select IPAddress,IPduankou,IPduxiedizhi,IPAddress2,IPduankou2,IPduxiedizhi2,fu1IPAddress,fu1IPduankou,fu1IPduxiedizhi,fu2IPAddress,fu2IPduankou,fu2IPduxiedizhi from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select IPAddress,IPduankou,IPduxiedizhi,IPAddress2,IPduankou2,IPduxiedizhi2,fu1IPAddress,fu1IPduankou,fu1IPduxiedizhi,fu2IPAddress,fu2IPduankou,fu2IPduxiedizhi,shangchuantupian from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
+                    shangchuantupian = dr["shangchuantupian"].ToString();
                     IPAddress = dr["IPAddress"].ToString();
                     IPduankou = dr["IPduankou"].ToString();
                     IPduxiedizhi = dr["IPduxiedizhi"].ToString();
@@ -539,6 +542,8 @@ namespace JALBELIO
                     fu2IPduankou = dr["fu2IPduankou"].ToString();
                     fu2IPduxiedizhi = dr["fu2IPduxiedizhi"].ToString();
                 }
+                //硬盘录像抓拍的路数 (硬盘录像窗口保存)
+                lushu = Convert.ToString(AccessHelper.ExecuteScalar(SQL, "select lushu from Gongsi"));
             }
             catch
             {

@@ -557,7 +557,7 @@ namespace JALBELIO
             return scmd;
         }
 
-        private static int canshuzhixing(string lianjie, string sql, params object[] zhi)
+        internal static int canshuzhixing(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)

@@ -156,9 +156,30 @@ namespace JALBELIO
                     cmd.Connection.Open();
                     cmd.ExecuteNonQuery();
                 }
+                shangchuanftp(liushuihao, lujing, maopi);
             }
             catch
             {
+            }
+        }
+
+        /// <summary>
+        /// 上传图片 (shangchuantupian "1")：流水号+mao/pi+1..4.JPG 传到 FTP 服务器 (Form2main.ftp* 设置) 的登录目录，同名覆盖。
+        /// </summary>
+        private void shangchuanftp(string liushuihao, string lujing, string maopi)
+        {
+            if (shangchuantupian != "1" || string.IsNullOrEmpty(ftpServerIP) || ftpServerIP.Trim().Length == 0 || ftpServerIP == "未设置")
+            {
+                return;
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                string mingzi = liushuihao + maopi + (i + 1) + ".JPG";
+                string wenjian = bendilujing(lujing + "\\" + mingzi);
+                if (File.Exists(wenjian))
+                {
+                    FtpOperator.FtpFileUpLoad(mingzi, wenjian);
+                }
             }
         }
 

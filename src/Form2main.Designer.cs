@@ -24,6 +24,7 @@ namespace JALBELIO
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yingpanluxiangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
@@ -87,8 +88,16 @@ namespace JALBELIO
             // 
             // shipinToolStripMenuItem
             // 
+            this.shipinToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.yingpanluxiangToolStripMenuItem});
             this.shipinToolStripMenuItem.Name = "shipinToolStripMenuItem";
             this.shipinToolStripMenuItem.Text = "视频(&V)";
+            // 
+            // yingpanluxiangToolStripMenuItem
+            // 
+            this.yingpanluxiangToolStripMenuItem.Name = "yingpanluxiangToolStripMenuItem";
+            this.yingpanluxiangToolStripMenuItem.Text = "硬盘录像";
+            this.yingpanluxiangToolStripMenuItem.Click += new System.EventHandler(this.yingpanluxiangToolStripMenuItem_Click);
             // 
             // bangzhuToolStripMenuItem
             // 
@@ -173,6 +182,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yingpanluxiangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
         private System.Windows.Forms.Label label1;

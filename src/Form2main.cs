@@ -194,5 +194,11 @@ namespace JALBELIO
             Bangzhu bz = new Bangzhu();
             bz.ShowDialog(this);
         }
+
+        private void yingpanluxiangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Yingpanluxiang yplx = new Yingpanluxiang();
+            yplx.ShowDialog(this);
+        }
     }
 }

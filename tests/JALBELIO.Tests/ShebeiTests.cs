@@ -1,9 +1,12 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using JALBELIO;
 using Xunit;
 
@@ -127,6 +130,79 @@ namespace JALBELIO.Tests
                 Assert.Equal("操作成功", rfid.writeToEpcch("E2000017000000000000BEEF", "00000000"));
                 Assert.Equal("E2000017000000000000BEEF", rfid.Inventorych(false));
                 rfid.CloseSerialPort();
+            }
+        }
+
+        [Fact]
+        public void TwoRecorderChannelsArePickedAndSaved()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.yingpanip = "127.0.0.1";
+            main.ypadmin = "admin";
+            using (Yingpanluxiang yp = new Yingpanluxiang())
+            {
+                Chuangkou.Diaoyong(yp, "Yingpanluxiang_Load", yp, EventArgs.Empty);
+                ListView tongdao = Chuangkou.Ziduan<ListView>(yp, "listViewIPChannel");
+                Assert.Equal(4, tongdao.Items.Count);
+                foreach (int hang in new[] { 2, 0 })
+                {
+                    tongdao.Items[hang].Selected = true;
+                    Chuangkou.Diaoyong(yp, "button1_Click", yp, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "视频3", "视频1" }, Chuangkou.Ziduan<ListBox>(yp, "listBox1").Items.Cast<string>());
+                var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(yp, "toolStripButton1_Click", yp, EventArgs.Empty));
+                Assert.Contains(kanjian, k => k.Contains("保存成功"));
+            }
+            DataRow r = AccessHelper.ExecuteDataTable(main.SQL, "select yingpanip,tongdao1,tongdao2,tongdao3,qiyongyingpan from jinchuhuo").Rows[0];
+            Assert.Equal("127.0.0.1|3|1|0|1", string.Join("|", r.ItemArray));
+            Assert.Equal("2", AccessHelper.ExecuteScalar(main.SQL, "select lushu from Gongsi").ToString());
+            Assert.Equal(3, main.tongdao1);
+        }
+
+        [Fact]
+        public void RecorderNotOnThisMachineGivesNoChannelsToPick()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.yingpanip = "192.0.2.1";
+            using (Yingpanluxiang yp = new Yingpanluxiang())
+            {
+                Chuangkou.Diaoyong(yp, "Yingpanluxiang_Load", yp, EventArgs.Empty);
+                Assert.Equal("连接失败！错误号：7", Chuangkou.Ziduan<Label>(yp, "label4").Text);
+                var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(yp, "button1_Click", yp, EventArgs.Empty));
+                Assert.Contains(kanjian, k => k.Contains("没有可用视频通道!请先设置好IP 账户密码 测试连接！"));
+            }
+        }
+
+        [Fact]
+        public void WeighingPictureGoesUpToTheFtpServerAndComesBack()
+        {
+            string mulu = Path.Combine(Path.GetTempPath(), "ftp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(mulu, "fuwuqi"));
+            Directory.CreateDirectory(Path.Combine(mulu, "linshi"));
+            int duankou = Kongduankou();
+            using (Process ftp = Process.Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + duankou + " -w -d " + Path.Combine(mulu, "fuwuqi") + " -u jalbelio -P mima"))
+            {
+                try
+                {
+                    Assert.True(Dengdai(() => Tingdao(duankou)));
+                    Form2main main = Chuangkou.Zhujiemian();
+                    AccessHelper.ExecuteNonQuery(main.SQL, "UPDATE jinchuhuo set shangchuantupian='1'");
+                    AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO gongsiliebiao(ftpServerIP,ftpUser,ftpPassword) values('127.0.0.1:" + duankou + "','jalbelio','mima')");
+                    main.zongheshezhi1();
+                    byte[] tupian = { 0xFF, 0xD8, 1, 2, 3, 0xFF, 0xD9 };
+                    File.WriteAllBytes(Path.Combine(mulu, "linshi", "20261213 000001mao1.JPG"), tupian);
+                    main.imgToDB("20261213 000001", mulu + "\\linshi", "mao", "insert");
+                    Assert.True(FtpOperator.FtpFileExist("20261213 000001mao1.JPG"));
+                    Assert.False(FtpOperator.FtpFileExist("20261213 000001mao2.JPG"));
+                    string xiazai = Path.Combine(mulu, "xiazai.JPG");
+                    Assert.True(FtpOperator.FtpFileDownLoad("/20261213 000001mao1.JPG", xiazai));
+                    Assert.Equal(tupian, File.ReadAllBytes(xiazai));
+                }
+                finally
+                {
+                    ftp.Kill();
+                    Directory.Delete(mulu, true);
+                }
             }
         }
 
