@@ -23,6 +23,7 @@ namespace JALBELIO
         // null: 还没测过；"": 能上网；其它: 不能上网的原因
         private string wangluojieguo;
         private Thread shengyinxiancheng;
+        private Thread shangchuanxiancheng;
 
         /// <summary>
         /// 值班流水：本次登录在 denglurizhi(值班日志) 里那一行的 ID。本次登录第一次取用时登记一行
@@ -98,8 +99,8 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 测一次能否连上远程服务器（FuwuqiSql 的 server，没有时用 fuwiqiip；端口默认 1433），结果给 shifoukeshangwang()。
-        /// 没有网络、没设服务器地址、解析或连接 1.5 秒内不成功，都算不能上网。
+        /// 测一次能否上网，结果给 shifoukeshangwang()：设了远程服务器 (FuwuqiSql 的 server，没有时用 fuwiqiip) 时 ping 它，
+        /// 1.5 秒内有回答算能上网；没设服务器时有可用的网络就算能上网。
         /// </summary>
         public void pintong()
         {
@@ -111,10 +112,8 @@ namespace JALBELIO
                 {
                     zhuji = fuwuqidizhi("server=" + fuwiqiip);
                 }
-                int duankou = 1433;
                 if (zhuji.Contains(","))
                 {
-                    duankou = int.Parse(zhuji.Substring(zhuji.IndexOf(",") + 1).Trim());
                     zhuji = zhuji.Substring(0, zhuji.IndexOf(",")).Trim();
                 }
                 if (zhuji.Contains("\\"))
@@ -125,35 +124,20 @@ namespace JALBELIO
                 {
                     zhuji = "127.0.0.1";
                 }
-                if (zhuji.Length > 0 && zhuji != "未开通" && zhuji != "未设置" && NetworkInterface.GetIsNetworkAvailable())
+                if (NetworkInterface.GetIsNetworkAvailable())
                 {
-                    System.Net.IPAddress dizhi = null;
-                    if (!System.Net.IPAddress.TryParse(zhuji, out dizhi))
+                    if (zhuji.Length == 0 || zhuji == "未开通" || zhuji == "未设置")
                     {
-                        IAsyncResult jiexi = Dns.BeginGetHostAddresses(zhuji, null, null);
-                        if (jiexi.AsyncWaitHandle.WaitOne(1500))
-                        {
-                            System.Net.IPAddress[] dizhis = Dns.EndGetHostAddresses(jiexi);
-                            if (dizhis.Length > 0)
-                            {
-                                dizhi = dizhis[0];
-                            }
-                        }
+                        jieguo = "";
                     }
-                    if (dizhi != null)
+                    else
                     {
-                        TcpClient tcp = new TcpClient(dizhi.AddressFamily);
-                        try
+                        using (Ping ping = new Ping())
                         {
-                            IAsyncResult lianjie = tcp.BeginConnect(dizhi, duankou, null, null);
-                            if (lianjie.AsyncWaitHandle.WaitOne(1500) && tcp.Connected)
+                            if (ping.Send(zhuji, 1500).Status == IPStatus.Success)
                             {
                                 jieguo = "";
                             }
-                        }
-                        finally
-                        {
-                            tcp.Close();
                         }
                     }
                 }
@@ -437,6 +421,21 @@ namespace JALBELIO
             }
         }
 
+        /// <summary>
+        /// 称重窗体保存完一车 (启用远程、保存即上传时) 置上 Runningshangchuan 和 shangchuan；主窗口的 timer1 见到后在后台线程上传一次。
+        /// </summary>
+        public void shangchuanjiance()
+        {
+            if (!Runningshangchuan || !shangchuan || (shangchuanxiancheng != null && shangchuanxiancheng.IsAlive))
+            {
+                return;
+            }
+            shangchuan = false;
+            shangchuanxiancheng = new Thread(shangchuanshuju);
+            shangchuanxiancheng.IsBackground = true;
+            shangchuanxiancheng.Start();
+        }
+
         private string yuanchenglianjie()
         {
             if (qiyongyuancheng != "1" || string.IsNullOrEmpty(FuwuqiSql))
@@ -557,7 +556,7 @@ namespace JALBELIO
             return scmd;
         }
 
-        internal static int canshuzhixing(string lianjie, string sql, params object[] zhi)
+        public static int canshuzhixing(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)
