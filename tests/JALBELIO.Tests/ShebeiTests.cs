@@ -141,11 +141,12 @@ namespace JALBELIO.Tests
             main.ypadmin = "admin";
             using (Yingpanluxiang yp = new Yingpanluxiang())
             {
-                Chuangkou.Diaoyong(yp, "Yingpanluxiang_Load", yp, EventArgs.Empty);
+                yp.Show();
                 ListView tongdao = Chuangkou.Ziduan<ListView>(yp, "listViewIPChannel");
                 Assert.Equal(4, tongdao.Items.Count);
                 foreach (int hang in new[] { 2, 0 })
                 {
+                    tongdao.SelectedItems.Clear();
                     tongdao.Items[hang].Selected = true;
                     Chuangkou.Diaoyong(yp, "button1_Click", yp, EventArgs.Empty);
                 }
