@@ -306,6 +306,12 @@ namespace JALBELIO
             bz.ShowDialog(this);
         }
 
+        private void yingpanluxiangToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Yingpanluxiang yplx = new Yingpanluxiang();
+            yplx.ShowDialog(this);
+        }
+
         private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Picidayin pcdy = new Picidayin();
