@@ -577,5 +577,20 @@ namespace JALBELIO
                 return cmd.ExecuteScalar();
             }
         }
+
+        internal static DataTable canshubiao(string lianjie, string sql, params object[] zhi)
+        {
+            using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
+            using (cmd.Connection)
+            {
+                cmd.Connection.Open();
+                DataTable dt = new DataTable();
+                using (DbDataReader dr = cmd.ExecuteReader())
+                {
+                    dt.Load(dr);
+                }
+                return dt;
+            }
+        }
     }
 }

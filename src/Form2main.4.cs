@@ -109,7 +109,7 @@ namespace JALBELIO
             }
         }
 
-        private string bendilujing(string lujing)
+        public string bendilujing(string lujing)
         {
             return lujing.Replace('\\', Path.DirectorySeparatorChar);
         }

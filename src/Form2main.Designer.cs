@@ -24,6 +24,7 @@ namespace JALBELIO
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.jiluchaxunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.yucunkuanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pinmingjiageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,7 +97,11 @@ namespace JALBELIO
             // 
             this.jiluToolStripMenuItem.Name = "jiluToolStripMenuItem";
             this.jiluToolStripMenuItem.Text = "记录报表(&R)";
+            this.jiluToolStripMenuItem.DropDownItems.Add(this.jiluchaxunToolStripMenuItem);
             this.jiluToolStripMenuItem.DropDownItems.Add(this.piliangdayinToolStripMenuItem);
+            this.jiluchaxunToolStripMenuItem.Name = "jiluchaxunToolStripMenuItem";
+            this.jiluchaxunToolStripMenuItem.Text = "记录查询";
+            this.jiluchaxunToolStripMenuItem.Click += new System.EventHandler(this.jiluchaxunToolStripMenuItem_Click);
             this.piliangdayinToolStripMenuItem.Name = "piliangdayinToolStripMenuItem";
             this.piliangdayinToolStripMenuItem.Text = "批量打印";
             this.piliangdayinToolStripMenuItem.Click += new System.EventHandler(this.piliangdayinToolStripMenuItem_Click);
@@ -293,6 +298,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem jiluchaxunToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.StatusStrip statusStrip1;

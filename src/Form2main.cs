@@ -312,6 +312,12 @@ namespace JALBELIO
             yplx.ShowDialog(this);
         }
 
+        private void jiluchaxunToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            JiluChaxun jlcx = new JiluChaxun(name, "", zimu);
+            jlcx.ShowDialog(this);
+        }
+
         private void piliangdayinToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Picidayin pcdy = new Picidayin();
