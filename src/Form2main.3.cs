@@ -583,11 +583,14 @@ namespace JALBELIO
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)
             {
-                cmd.Connection.Open();
                 DataTable dt = new DataTable();
-                using (DbDataReader dr = cmd.ExecuteReader())
+                if (cmd is OleDbCommand)
                 {
-                    dt.Load(dr);
+                    new OleDbDataAdapter((OleDbCommand)cmd).Fill(dt);
+                }
+                else
+                {
+                    new SqlDataAdapter((SqlCommand)cmd).Fill(dt);
                 }
                 return dt;
             }
