@@ -109,10 +109,19 @@ namespace JALBELIO
             baocunhanshu();
         }
 
-        //打印本地 emp 里的本车过磅单
+        //打印
         private void button6_Click(object sender, EventArgs e)
         {
-            yulan2.dayin(liushuihaol.Text.Trim(), 0.0);
+            dayin();
+        }
+
+        //打印本地 emp 里的本车过磅单(yulan2 的小票预览，在那里打印)
+        private void dayin()
+        {
+            if (liushuihaol.Text.Trim().Length > 0)
+            {
+                yulan2.yulan1(Form1denglu.main.xpbangdan, liushuihaol.Text.Trim(), dayincishu);
+            }
         }
 
         //毛重显示到 label21，并重算净重(同 textBox1_TextChanged)
@@ -509,7 +518,7 @@ namespace JALBELIO
         {
             if (Form1denglu.main.zidongdayin == "1")
             {
-                yulan2.dayin(liushuihaol.Text.Trim(), 0.0);
+                dayin();
             }
         }
 
