@@ -104,7 +104,8 @@ namespace JALBELIO
             + ",yuzhuangdan,guigeduodanjia,suodingmaopi,dayinmoshi,jiluB";
         private const string emplie = "yundanjianame,yunfeiname,kouyunfeiname,dianhua,pinmingname,danweiname,danjianame,bei1name"
             + ",bangfeiname,dibuwenzi,sunhaoname,yuanfaname,taitou,fangliangxishuname,fangliangname,yilian"
-            + ",erlian,sanlian,silian,wulian,siji,jianbang,baoguan,gongsiname,rengongname";
+            + ",erlian,sanlian,silian,wulian,siji,jianbang,baoguan,gongsiname,rengongname"
+            + ",chehaoname,maozhongname,pizhongname,jingzhongname";
 
         //读设置：登录传来的值已经放好以后，读各设置表里的值
         public void duqushezhi()
@@ -125,7 +126,8 @@ namespace JALBELIO
             dujinchuhuo();
             duemp();
             duftp();
-            duduka();
+            duyucun();
+            dushebei();
         }
 
         //单位名单（预存款查询的自动完成）
@@ -233,8 +235,9 @@ namespace JALBELIO
             {
                 DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeiGongsi + ",kgdun,xitongshijian,banbenhao,bianhao"
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
+                    + ",qiyongbei1,qiyongbei2,qiyongyucunkuan,qiyongfangliang"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
-                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu from Gongsi");
+                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -269,6 +272,10 @@ namespace JALBELIO
                     guigetanchu = dr["guigetanchu"].ToString();
                     bei1tanchu = dr["bei1tanchu"].ToString();
                     bei2tanchu = dr["bei2tanchu"].ToString();
+                    qiyongbei1 = dr["qiyongbei1"].ToString();
+                    qiyongbei2 = dr["qiyongbei2"].ToString();
+                    qiyongyucunkuan = dr["qiyongyucunkuan"].ToString();
+                    qiyongfangliang = dr["qiyongfangliang"].ToString();
                     chehaoname = dr["chehaoname"].ToString();
                     bei2name = dr["bei2name"].ToString();
                     maozhongname = dr["maozhongname"].ToString();
@@ -281,6 +288,9 @@ namespace JALBELIO
                     pizhongsibangname = dr["pizhongsibangname"].ToString();
                     mingchengname = dr["mingchengname"].ToString();
                     xpbangdan = dr["xpbangdan"].ToString();
+                    picibangdan = dr["picibangdan"].ToString();
+                    morenbangdan = dr["morenbangdan"].ToString();
+                    qiyongxp = dr["qiyongxp"].ToString();
                     bangdangeshi = dr["bangdangeshi"].ToString();
                     bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
                     bei33 = Convert.ToInt32(dr["bei33"]);
@@ -327,6 +337,7 @@ namespace JALBELIO
                     zitipiG = dr["zitipiG"].ToString();
                     zitipiB = dr["zitipiB"].ToString();
                     tupianlujing = dr["tupianlujing"].ToString();
+                    tupianduanfile = tupianlujing;
                     zhuomianlujing = dr["zhuomianlujing"].ToString();
                     bangdanlujing = dr["bangdanlujing"].ToString();
                     xianzhitiaoshu = dr["tupiandaxiao"].ToString();
@@ -467,7 +478,7 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
                     koukuanname = dr["koukuanname"].ToString();
@@ -490,6 +501,9 @@ namespace JALBELIO
                     bdgeshijin = dr["bdgeshijin"].ToString();
                     bei6name = dr["bei6name"].ToString();
                     bei7name = dr["bei7name"].ToString();
+                    qiyongbei6 = dr["qiyongbei6"].ToString();
+                    qiyongbei7 = dr["qiyongbei7"].ToString();
+                    qiyongyunfei = dr["qiyongyunfei"].ToString();
                     bjingR = Convert.ToDouble(dr["bjingR"]);
                     bdkuanjin = Convert.ToDouble(dr["bdkuanjin"]);
                 }
@@ -511,6 +525,10 @@ namespace JALBELIO
                     kouyunfeiname = dr["kouyunfeiname"].ToString();
                     dianhua = dr["dianhua"].ToString();
                     pinmingname = dr["pinmingname"].ToString();
+                    chehaoname = dr["chehaoname"].ToString();
+                    maozhongname = dr["maozhongname"].ToString();
+                    pizhongname = dr["pizhongname"].ToString();
+                    jingzhongname = dr["jingzhongname"].ToString();
                     danweiname = dr["danweiname"].ToString();
                     danjianame = dr["danjianame"].ToString();
                     bei1name = dr["bei1name"].ToString();
@@ -556,14 +574,41 @@ namespace JALBELIO
             }
         }
 
-        //读卡器 (rfidDAL)：网口读卡器 1、2 和副读卡器 1、2 的 IP、端口、读写器地址(16进制)
-        private void duduka()
+        //预存款(钱、吨)、转账的开关与料单标志；品名定价窗口用的扣率、方量、助记符开关
+        private void duyucun()
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select IPAddress,IPduankou,IPduxiedizhi,IPAddress2,IPduankou2,IPduxiedizhi2,fu1IPAddress,fu1IPduankou,fu1IPduxiedizhi,fu2IPAddress,fu2IPduankou,fu2IPduxiedizhi from jinchuhuo");
+                foreach (DataRow dr in AccessHelper.ExecuteDataTable(SQL, "select qiyongyucunkuan,qiyongyucundun,zhuanzhang,guanliankoulv,qiyongfangliang,pinmingtanchu from Gongsi").Rows)
+                {
+                    qiyongyucunkuan = dr["qiyongyucunkuan"].ToString();
+                    qiyongyucundun = dr["qiyongyucundun"].ToString();
+                    zhuanzhang = dr["zhuanzhang"].ToString();
+                    guanliankoulv = dr["guanliankoulv"].ToString();
+                    qiyongfangliang = dr["qiyongfangliang"].ToString();
+                    pinmingtanchu = dr["pinmingtanchu"].ToString();
+                }
+                foreach (DataRow dr in AccessHelper.ExecuteDataTable(SQL, "select bei6jin from jinchuhuo").Rows)
+                {
+                    bei6jin = dr["bei6jin"].ToString();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        //设备：读卡器 (rfidDAL) 网口读卡器 1、2 和副读卡器 1、2 的 IP、端口、读写器地址(16进制)；上传图片 ("1": 过磅图片传到 FTP)；硬盘录像路数
+        public string shangchuantupian;
+
+        private void dushebei()
+        {
+            try
+            {
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select IPAddress,IPduankou,IPduxiedizhi,IPAddress2,IPduankou2,IPduxiedizhi2,fu1IPAddress,fu1IPduankou,fu1IPduxiedizhi,fu2IPAddress,fu2IPduankou,fu2IPduxiedizhi,shangchuantupian from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
+                    shangchuantupian = dr["shangchuantupian"].ToString();
                     IPAddress = dr["IPAddress"].ToString();
                     IPduankou = dr["IPduankou"].ToString();
                     IPduxiedizhi = dr["IPduxiedizhi"].ToString();
@@ -577,6 +622,8 @@ namespace JALBELIO
                     fu2IPduankou = dr["fu2IPduankou"].ToString();
                     fu2IPduxiedizhi = dr["fu2IPduxiedizhi"].ToString();
                 }
+                //硬盘录像抓拍的路数 (硬盘录像窗口保存)
+                lushu = Convert.ToString(AccessHelper.ExecuteScalar(SQL, "select lushu from Gongsi"));
             }
             catch
             {

@@ -475,12 +475,14 @@ namespace JALBELIO
             }
             canshuzhixing(yuancheng, shanchu, tiaojianzhi);
 
+            // 只传服务器表里有的列 (本机升级时加的列，如 jiesuanliushui，服务器表可能没有)
+            DataTable fuwu = AccessHelper.ExecuteDataTable(yuancheng, "select * from " + biao + " where 1=0");
             List<string> lie = new List<string>();
             List<string> wenhao = new List<string>();
             List<object> zhi = new List<object>();
             foreach (DataColumn c in row.Table.Columns)
             {
-                if (c.ColumnName == zhujian)
+                if (c.ColumnName == zhujian || !fuwu.Columns.Contains(c.ColumnName))
                 {
                     continue;
                 }
@@ -531,7 +533,7 @@ namespace JALBELIO
         }
 
         // Jet 连接串用 OleDb 和 ?，其余用 SqlClient，? 依次换成 @p0、@p1…
-        private static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
+        internal static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
         {
             if (lianjie.Contains("Microsoft.Jet.OLEDB"))
             {
@@ -566,7 +568,7 @@ namespace JALBELIO
             }
         }
 
-        private static object canshuchaxun(string lianjie, string sql, params object[] zhi)
+        internal static object canshuchaxun(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))
             using (cmd.Connection)

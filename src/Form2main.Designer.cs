@@ -18,11 +18,15 @@ namespace JALBELIO
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.chengzhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chengmaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chengpizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yucunkuanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pinmingjiageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shujuhuifuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tongxunshezhiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,6 +37,7 @@ namespace JALBELIO
             this.yuanchenglianwangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.daochutaozhangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shipinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yingpanluxiangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ruanjianbangzhuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
@@ -61,6 +66,9 @@ namespace JALBELIO
             // 
             // chengzhongToolStripMenuItem
             // 
+            this.chengzhongToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.chengmaozhongToolStripMenuItem,
+            this.chengpizhongToolStripMenuItem});
             this.chengzhongToolStripMenuItem.Name = "chengzhongToolStripMenuItem";
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjimaozhongToolStripMenuItem);
@@ -71,6 +79,18 @@ namespace JALBELIO
             this.zhongjipizhongToolStripMenuItem.Name = "zhongjipizhongToolStripMenuItem";
             this.zhongjipizhongToolStripMenuItem.Text = "中级版 皮重称重";
             this.zhongjipizhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjipizhongToolStripMenuItem_Click);
+            // 
+            // chengmaozhongToolStripMenuItem
+            // 
+            this.chengmaozhongToolStripMenuItem.Name = "chengmaozhongToolStripMenuItem";
+            this.chengmaozhongToolStripMenuItem.Text = "毛重称重";
+            this.chengmaozhongToolStripMenuItem.Click += new System.EventHandler(this.chengmaozhongToolStripMenuItem_Click);
+            // 
+            // chengpizhongToolStripMenuItem
+            // 
+            this.chengpizhongToolStripMenuItem.Name = "chengpizhongToolStripMenuItem";
+            this.chengpizhongToolStripMenuItem.Text = "皮重称重";
+            this.chengpizhongToolStripMenuItem.Click += new System.EventHandler(this.chengpizhongToolStripMenuItem_Click);
             // 
             // jiluToolStripMenuItem
             // 
@@ -83,8 +103,23 @@ namespace JALBELIO
             // 
             // caiwuToolStripMenuItem
             // 
+            this.caiwuToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.yucunkuanToolStripMenuItem,
+            this.pinmingjiageToolStripMenuItem});
             this.caiwuToolStripMenuItem.Name = "caiwuToolStripMenuItem";
             this.caiwuToolStripMenuItem.Text = "财务(&M)";
+            this.caiwuToolStripMenuItem.DropDownOpening += new System.EventHandler(this.caiwuToolStripMenuItem_DropDownOpening);
+            // 
+            // yucunkuanToolStripMenuItem
+            // 
+            this.yucunkuanToolStripMenuItem.Name = "yucunkuanToolStripMenuItem";
+            this.yucunkuanToolStripMenuItem.Text = "预存款管理";
+            this.yucunkuanToolStripMenuItem.Click += new System.EventHandler(this.yucunkuanToolStripMenuItem_Click);
+            // 
+            // pinmingjiageToolStripMenuItem
+            // 
+            this.pinmingjiageToolStripMenuItem.Name = "pinmingjiageToolStripMenuItem";
+            this.pinmingjiageToolStripMenuItem.Text = "品名单价扣率";
             // 
             // shezhiToolStripMenuItem
             // 
@@ -148,8 +183,16 @@ namespace JALBELIO
             // 
             // shipinToolStripMenuItem
             // 
+            this.shipinToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.yingpanluxiangToolStripMenuItem});
             this.shipinToolStripMenuItem.Name = "shipinToolStripMenuItem";
             this.shipinToolStripMenuItem.Text = "视频(&V)";
+            // 
+            // yingpanluxiangToolStripMenuItem
+            // 
+            this.yingpanluxiangToolStripMenuItem.Name = "yingpanluxiangToolStripMenuItem";
+            this.yingpanluxiangToolStripMenuItem.Text = "硬盘录像";
+            this.yingpanluxiangToolStripMenuItem.Click += new System.EventHandler(this.yingpanluxiangToolStripMenuItem_Click);
             // 
             // bangzhuToolStripMenuItem
             // 
@@ -228,10 +271,14 @@ namespace JALBELIO
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem chengzhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chengmaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem chengpizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yucunkuanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pinmingjiageToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shezhiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shujuhuifuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tongxunshezhiToolStripMenuItem;
@@ -242,6 +289,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem yuanchenglianwangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem daochutaozhangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shipinToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yingpanluxiangToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;

@@ -32,6 +32,8 @@ namespace JALBELIO.Tests
 
         static Daochutaozhang Dakai()
         {
+            // the blank template shezhi\db1.mdb an install carries; the Jet stand-in makes it from db1.sql when first opened
+            AccessHelper.ExecuteScalar(Chuangkou.StrDSN.Replace("data\\db1.mdb", "shezhi\\db1.mdb"), "select count(*) from Gongsi");
             Daochutaozhang dc = new Daochutaozhang();
             Chuangkou.Diaoyong(dc, "Dochutaozhang_Load", dc, EventArgs.Empty);
             return dc;
@@ -47,7 +49,9 @@ namespace JALBELIO.Tests
             Chuangkou.Diaoyong(dc, anniu, dc, EventArgs.Empty);
             typeof(Daochutaozhang).GetField("wenjianjia", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(dc, Mulu);
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dc, "button3_Click", dc, EventArgs.Empty));
-            return Directory.GetFiles(Mulu, "*.mdb").Single();
+            string[] wenjian = Directory.GetFiles(Mulu, "*.mdb");
+            Assert.True(wenjian.Length == 1, string.Join("\n", kanjian));
+            return wenjian[0];
         }
 
         static string Lianjie(string wenjian)
