@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace JALBELIO
 {
     /// <summary>
-    /// 余额提醒充值：正在执行的合同中，当前剩余不足存后余额20%的客户(只启用预存吨时按吨)；
+    /// 余额提醒充值：正在执行的合同中，当前剩余(客户表的余额)不足存后余额20%的客户(只启用预存吨时按合同的余吨)；
     /// 选中一个客户可直接充值。
     /// </summary>
     public partial class Tixingchongzhi : ImeForm
@@ -29,7 +29,8 @@ namespace JALBELIO
             }
             else
             {
-                sql = "select danwei as " + Form1denglu.main.danweiname + ",yukuan as 当前剩余,shangciyue as 存后余额,yucunliushui as 合同批次,cunkuanriqi as 合同日期 from yucunkuan where biaozhi='正在执行' and yukuan < shangciyue * 0.2 order by yukuan";
+                // 按钱时当前剩余取客户表的余额：称重从它扣
+                sql = "select y.danwei as " + Form1denglu.main.danweiname + ",d.yukuan as 当前剩余,y.shangciyue as 存后余额,y.yucunliushui as 合同批次,y.cunkuanriqi as 合同日期 from yucunkuan y,danwei d where y.danwei=d.danweiname and y.biaozhi='正在执行' and d.yukuan < y.shangciyue * 0.2 order by d.yukuan";
             }
             DataTable dt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql);
             dataGridView1.DataSource = dt;

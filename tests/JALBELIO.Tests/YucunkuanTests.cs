@@ -268,8 +268,9 @@ namespace JALBELIO.Tests
             Kaishi();
             Cunru("张三", "5000");
             Cunru("李四", "5000");
-            AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, "UPDATE yucunkuan set yukuan=999.99 where danwei='张三'");
-            AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, "UPDATE yucunkuan set yukuan=1000 where danwei='李四'");
+            // the weighing screens draw down the customer's balance in danwei
+            AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, "UPDATE danwei set yukuan=999.99 where danweiname='张三'");
+            AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, "UPDATE danwei set yukuan=1000 where danweiname='李四'");
             string[] kehu = null;
             Yunxing(() => new Tixingchongzhi().ShowDialog(), f =>
                 kehu = Biaoge(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray());
