@@ -235,15 +235,18 @@ namespace JALBELIO.Tests
         {
             Form2main main = Chuangkou.Zhujiemian();
             main.kgdun = "吨";
-            main.xiaoshuweis = "1";
             main.zhongliangweishu = "2";
             using (Shangcheng(30000))
             {
+                //仪表读数按 kg 给出，称重窗体按 xiaoshuweis "1" 换成吨
+                main.xiaoshuweis = "1";
                 Guobang(Dakai("mz"), "鲁A12345");
             }
             Assert.Equal(30000.0, Convert.ToDouble(Jilu().Rows[0]["maozhong"]));
+            main.xiaoshuweis = "0";
             using (Shangcheng(12340))
             {
+                main.xiaoshuweis = "1";
                 Ellanor cz = Dakai("pz");
                 Guobang(cz, "鲁A12345", false);
                 Assert.Equal("30", Wenzi(cz, "textBox8"));
