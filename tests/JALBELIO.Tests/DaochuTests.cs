@@ -34,8 +34,10 @@ namespace JALBELIO.Tests
         {
             // the blank template shezhi\db1.mdb an install carries; the Jet stand-in makes it from db1.sql when first opened
             AccessHelper.ExecuteScalar(Chuangkou.StrDSN.Replace("data\\db1.mdb", "shezhi\\db1.mdb"), "select count(*) from Gongsi");
+            // shown, because Mono's DateTimePicker gives its Text (which the range is read from) only with a handle
             Daochutaozhang dc = new Daochutaozhang();
-            Chuangkou.Diaoyong(dc, "Dochutaozhang_Load", dc, EventArgs.Empty);
+            dc.Show();
+            Application.DoEvents();
             return dc;
         }
 

@@ -152,8 +152,8 @@ namespace JALBELIO.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
             Form1denglu denglu = Chuangkou.Dakai();
             Assert.Equal("SQL服务器端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Assert.Equal(lianjie, Form1denglu.main.SQL);
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Assert.True(lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
         }
 
