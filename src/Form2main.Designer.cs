@@ -22,6 +22,7 @@ namespace JALBELIO
             this.chengpizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shougongludanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluchaxunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -74,6 +75,10 @@ namespace JALBELIO
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjimaozhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjipizhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.shougongludanToolStripMenuItem);
+            this.shougongludanToolStripMenuItem.Name = "shougongludanToolStripMenuItem";
+            this.shougongludanToolStripMenuItem.Text = "手工录单";
+            this.shougongludanToolStripMenuItem.Click += new System.EventHandler(this.shougongludanToolStripMenuItem_Click);
             this.zhongjimaozhongToolStripMenuItem.Name = "zhongjimaozhongToolStripMenuItem";
             this.zhongjimaozhongToolStripMenuItem.Text = "中级版 毛重称重";
             this.zhongjimaozhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjimaozhongToolStripMenuItem_Click);
@@ -279,6 +284,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem chengmaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem chengpizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shougongludanToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;

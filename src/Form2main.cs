@@ -312,6 +312,12 @@ namespace JALBELIO
             yplx.ShowDialog(this);
         }
 
+        private void shougongludanToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Shougongludan sgld = new Shougongludan(name);
+            sgld.ShowDialog(this);
+        }
+
         private void jiluchaxunToolStripMenuItem_Click(object sender, EventArgs e)
         {
             JiluChaxun jlcx = new JiluChaxun(name, "", zimu);

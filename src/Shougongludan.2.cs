@@ -1,4 +1,3 @@
-using ImeControls;
 using System;
 using System.ComponentModel;
 using System.Data;

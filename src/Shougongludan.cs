@@ -9,7 +9,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.IO;
 using System.Data.OleDb;
-using YXU1861CSharp;
 using System.IO.Ports;
 
 namespace JALBELIO

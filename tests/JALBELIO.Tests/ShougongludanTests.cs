@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using JALBELIO;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    /// <summary>Manual ticket entry: weights and times typed in, no scale.</summary>
+    [Collection("chuangkou")]
+    public class ShougongludanTests
+    {
+        static Shougongludan Luru(string chehao, string mao, string pi, string jing)
+        {
+            Shougongludan f = new Shougongludan("管理员");
+            Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = chehao.Substring(0, 1);
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = chehao.Substring(1);
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = mao;
+            Chuangkou.Ziduan<TextBox>(f, "textBox7").Text = pi;
+            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = jing;
+            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = jing;
+            Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
+            return f;
+        }
+
+        [Fact]
+        public void TypedTicketIsSavedCompleteAndMarkedManual()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shougongludan f = Luru("鲁A12345", "30000", "12000", "18000");
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
+            Assert.Equal("鲁A12345", dr["chehao"].ToString());
+            Assert.Equal(30000.0, Convert.ToDouble(dr["maozhong"]));
+            Assert.Equal(18000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal("1", dr["wancheng"].ToString());
+            Assert.Contains("手工录入", dr["yichangxinxi"].ToString());
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());
+            Assert.True(Chuangkou.Ziduan<Button>(f, "button6").Enabled);
+        }
+
+        [Fact]
+        public void SerialNumberCountsOnWithinTheDay()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            foreach (string chehao in new[] { "鲁A11111", "鲁A22222" })
+            {
+                Shougongludan f = Luru(chehao, "30000", "12000", "18000");
+                Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            }
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0002", AccessHelper.ExecuteScalar(main.SQL, "select liushuihao from chengzhong where chehao='鲁A22222'").ToString());
+        }
+    }
+}
