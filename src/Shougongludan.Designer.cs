@@ -562,7 +562,7 @@ namespace JALBELIO
             this.label25.Location = new System.Drawing.Point(732, 440);
             this.label25.Size = new System.Drawing.Size(170, 20);
             this.label25.Name = "label25";
-            this.pictureBox1.Location = new System.Drawing.Point(940, 40);
+            this.pictureBox1.Location = new System.Drawing.Point(940, 80);
             this.pictureBox1.Size = new System.Drawing.Size(240, 180);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
