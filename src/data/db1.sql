@@ -274,7 +274,7 @@ bei2tanchu nvarchar(2) DEFAULT '0', kgdun nvarchar(2) DEFAULT '0', xianshikgdun 
 zhijiedanjia nvarchar(2) DEFAULT '0', kgdunshoufei nvarchar(2) DEFAULT '0', dibuwenzi nvarchar(252) DEFAULT '',
 xiankaleixing nvarchar(2) DEFAULT '0', danshuang nvarchar(2) DEFAULT '0', zhengpian1 float DEFAULT 0,
 zhengpian2 float DEFAULT 0, fupian1 float DEFAULT 0, fupian2 float DEFAULT 0, pici int DEFAULT 0,
-qiyongxp nvarchar(2) DEFAULT '0', xpdayinji nvarchar(50) DEFAULT '', xpbangdan nvarchar(20) DEFAULT '',
+qiyongxp nvarchar(2) DEFAULT '0', xpdayinji nvarchar(50) DEFAULT '', xpbangdan nvarchar(20) DEFAULT 'xp01',
 taitou nvarchar(50) DEFAULT '', zidongxp nvarchar(2) DEFAULT '0', zidongqingchuxp nvarchar(2) DEFAULT '0',
 zhongliangweishu nvarchar(2) DEFAULT '0', renqing nvarchar(2) DEFAULT '0', qiyongwending nvarchar(2) DEFAULT '0',
 zdbeifen nvarchar(1) DEFAULT '0', danshuangxuanzhong nvarchar(2) DEFAULT '0',
