@@ -270,59 +270,14 @@ namespace JALBELIO
             return zuida;
         }
 
-        private static DbCommand canshumingling(string lianjie, string sql, object[] zhi)
-        {
-            if (lianjie.Contains("Microsoft.Jet.OLEDB"))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, new OleDbConnection(lianjie));
-                foreach (object z in zhi)
-                {
-                    cmd.Parameters.AddWithValue("?", z ?? DBNull.Value);
-                }
-                return cmd;
-            }
-            string[] duan = sql.Split('?');
-            string sqlwenben = duan[0];
-            for (int i = 1; i < duan.Length; i++)
-            {
-                sqlwenben = sqlwenben + "@p" + (i - 1) + duan[i];
-            }
-            SqlCommand scmd = new SqlCommand(sqlwenben, new SqlConnection(lianjie));
-            for (int i = 0; i < zhi.Length; i++)
-            {
-                scmd.Parameters.AddWithValue("@p" + i, zhi[i] ?? DBNull.Value);
-            }
-            return scmd;
-        }
-
         private static DataTable canshuchaxun(string sql, params object[] zhi)
         {
-            DataTable dt = new DataTable();
-            using (DbCommand cmd = canshumingling(Form1denglu.main.SQL, sql, zhi))
-            using (cmd.Connection)
-            {
-                DbDataAdapter adapter;
-                if (cmd is OleDbCommand)
-                {
-                    adapter = new OleDbDataAdapter((OleDbCommand)cmd);
-                }
-                else
-                {
-                    adapter = new SqlDataAdapter((SqlCommand)cmd);
-                }
-                adapter.Fill(dt);
-            }
-            return dt;
+            return Form2main.canshubiao(Form1denglu.main.SQL, sql, zhi);
         }
 
         private static int canshuzhixing(string sql, params object[] zhi)
         {
-            using (DbCommand cmd = canshumingling(Form1denglu.main.SQL, sql, zhi))
-            using (cmd.Connection)
-            {
-                cmd.Connection.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            return Form2main.canshuzhixing(Form1denglu.main.SQL, sql, zhi);
         }
 
         //界面上的数，空或不是数时为 0

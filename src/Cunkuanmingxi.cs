@@ -27,7 +27,7 @@ namespace JALBELIO
         private void shuaxin()
         {
             string sql = "select yucunliushui as 合同批次,pinming as " + Form1denglu.main.pinmingname + ",bencicunkuan as 存入金额,shangciyue as 存后余额,yukuan as 当前剩余,bencicundun as 存入吨,shangciyudun as 存后余吨,yudun as 当前余吨,cunkuanriqi as 合同日期,biaozhi as 状态,caozuoyuan as 经办人员,beizhu as 备注 from yucunkuan where danwei=? order by cunkuanriqi desc, 编号 desc";
-            DataTable dt = Zengjiayucunkuan.canshubiao(Form1denglu.main.SQL, sql, danwei);
+            DataTable dt = Form2main.canshubiao(Form1denglu.main.SQL, sql, danwei);
             double cunru = 0;
             foreach (DataRow dr in dt.Rows)
             {
@@ -58,7 +58,7 @@ namespace JALBELIO
             {
                 double yue = 0, yudun = 0;
                 string xin = "0";
-                foreach (DataRow dr in Zengjiayucunkuan.canshubiao(SQL, "select top 1 yucunliushui,yukuan,yudun from yucunkuan where danwei=? order by cunkuanriqi desc, 编号 desc", danwei).Rows)
+                foreach (DataRow dr in Form2main.canshubiao(SQL, "select top 1 yucunliushui,yukuan,yudun from yucunkuan where danwei=? order by cunkuanriqi desc, 编号 desc", danwei).Rows)
                 {
                     xin = dr[0].ToString();
                     yue = Zengjiayucunkuan.shuzhi(dr[1]);

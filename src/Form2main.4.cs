@@ -150,7 +150,7 @@ namespace JALBELIO
                     sql = "INSERT INTO tupian(liushuihao," + maopi + "1," + maopi + "2," + maopi + "3," + maopi + "4) values(?,?,?,?,?)";
                     canshu = new object[] { liushuihao, tupians[0], tupians[1], tupians[2], tupians[3] };
                 }
-                using (DbCommand cmd = tupianmingling(sql, canshu))
+                using (DbCommand cmd = canshumingling(SQL, sql, canshu))
                 using (cmd.Connection)
                 {
                     cmd.Connection.Open();
@@ -197,7 +197,7 @@ namespace JALBELIO
                 string zhuapailujing = tupianduanfile + "\\zhuapai\\" + liushuihao.Substring(0, liushuihao.IndexOf(" "));
                 Directory.CreateDirectory(bendilujing(zhuapailujing));
                 string sql = "select " + maopi + "1," + maopi + "2," + maopi + "3," + maopi + "4 from tupian where liushuihao=? order by ID";
-                using (DbCommand cmd = tupianmingling(sql, new object[] { liushuihao }))
+                using (DbCommand cmd = canshumingling(SQL, sql, new object[] { liushuihao }))
                 using (cmd.Connection)
                 {
                     cmd.Connection.Open();
@@ -219,32 +219,6 @@ namespace JALBELIO
             catch
             {
             }
-        }
-
-        private DbCommand tupianmingling(string sql, object[] canshu)
-        {
-            if (SQL.Contains("Microsoft.Jet.OLEDB"))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, new OleDbConnection(SQL));
-                for (int i = 0; i < canshu.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, canshu[i]);
-                }
-                return cmd;
-            }
-            string[] duan = sql.Split('?');
-            StringBuilder sqlserver = new StringBuilder(duan[0]);
-            for (int i = 1; i < duan.Length; i++)
-            {
-                sqlserver.Append("@p" + (i - 1)).Append(duan[i]);
-            }
-            SqlCommand scmd = new SqlCommand(sqlserver.ToString(), new SqlConnection(SQL));
-            for (int i = 0; i < canshu.Length; i++)
-            {
-                SqlParameter p = scmd.Parameters.Add("@p" + i, canshu[i] is string ? SqlDbType.NVarChar : SqlDbType.Image);
-                p.Value = canshu[i];
-            }
-            return scmd;
         }
 
         /// <summary>

@@ -227,7 +227,7 @@ namespace JALBELIO
 
         public void xiugaipinmingjiage(string pinming)
         {
-            DataTable dt = Zengjiayucunkuan.canshubiao(SQL, "select pinmingname,pinmingdanjia,danjia2,danjia3,fangxi,koulv,zhujifu from pinming where pinmingname=?", pinming);
+            DataTable dt = Form2main.canshubiao(SQL, "select pinmingname,pinmingdanjia,danjia2,danjia3,fangxi,koulv,zhujifu from pinming where pinmingname=?", pinming);
             if (dt.Rows.Count == 0)
             {
                 return;

@@ -107,7 +107,7 @@ namespace JALBELIO
             string tiaojian = " where danwei=? and biaozhi='正在执行'" + (anpinming ? " and pinming=?" : "");
             object[] zhi = anpinming ? new object[] { danwei, pinming } : new object[] { danwei };
             double yue = 0, yudun = 0, tixing = 0, tixingdun = 0;
-            foreach (DataRow dr in canshubiao(SQL, "select yukuan,yudun,yukuantixing,yuduntixing from yucunkuan" + tiaojian, zhi).Rows)
+            foreach (DataRow dr in Form2main.canshubiao(SQL, "select yukuan,yudun,yukuantixing,yuduntixing from yucunkuan" + tiaojian, zhi).Rows)
             {
                 yue = shuzhi(dr[0]);
                 yudun = shuzhi(dr[1]);
@@ -153,21 +153,6 @@ namespace JALBELIO
         {
             double d;
             return o != null && double.TryParse(o.ToString(), out d) ? d : 0;
-        }
-
-        /// <summary>
-        /// 带 ? 参数的查询。
-        /// </summary>
-        internal static DataTable canshubiao(string lianjie, string sql, params object[] zhi)
-        {
-            using (DbCommand cmd = Form2main.canshumingling(lianjie, sql, zhi))
-            using (cmd.Connection)
-            {
-                DbDataAdapter adapter = cmd is OleDbCommand ? (DbDataAdapter)new OleDbDataAdapter((OleDbCommand)cmd) : new SqlDataAdapter((SqlCommand)cmd);
-                DataTable dt = new DataTable();
-                adapter.Fill(dt);
-                return dt;
-            }
         }
     }
 }

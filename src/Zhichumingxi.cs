@@ -26,12 +26,12 @@ namespace JALBELIO
             DataTable dt;
             if (yucunliushui == "全部记录")
             {
-                dt = Zengjiayucunkuan.canshubiao(Form1denglu.main.SQL, sql + " order by riqi", danwei);
+                dt = Form2main.canshubiao(Form1denglu.main.SQL, sql + " order by riqi", danwei);
                 Text = danwei + " 全部支出明细";
             }
             else
             {
-                dt = Zengjiayucunkuan.canshubiao(Form1denglu.main.SQL, sql + " and yucunliushui=? order by riqi", danwei, yucunliushui);
+                dt = Form2main.canshubiao(Form1denglu.main.SQL, sql + " and yucunliushui=? order by riqi", danwei, yucunliushui);
                 Text = danwei + " 合同批次 " + yucunliushui + " 支出明细";
             }
             double zhong = 0, jine = 0;

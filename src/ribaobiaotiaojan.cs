@@ -56,14 +56,14 @@ namespace JALBELIO
             {
                 hang[dr[0].ToString()] = dt.Rows.Add(dr[0].ToString(), 0, 0, 0, 0);
             }
-            foreach (DataRow dr in Zengjiayucunkuan.canshubiao(SQL, "select danwei,sum(bencicunkuan) from yucunkuan where cunkuanriqi >= ? and cunkuanriqi <= ? group by danwei", qishi, jieshu).Rows)
+            foreach (DataRow dr in Form2main.canshubiao(SQL, "select danwei,sum(bencicunkuan) from yucunkuan where cunkuanriqi >= ? and cunkuanriqi <= ? group by danwei", qishi, jieshu).Rows)
             {
                 if (hang.ContainsKey(dr[0].ToString()))
                 {
                     hang[dr[0].ToString()][1] = Zengjiayucunkuan.shuzhi(dr[1]);
                 }
             }
-            foreach (DataRow dr in Zengjiayucunkuan.canshubiao(SQL, "select danwei,sum(feiyong),count(*) from chengzhong where wancheng='1' and riqi >= ? and riqi <= ? group by danwei", qishi, jieshu).Rows)
+            foreach (DataRow dr in Form2main.canshubiao(SQL, "select danwei,sum(feiyong),count(*) from chengzhong where wancheng='1' and riqi >= ? and riqi <= ? group by danwei", qishi, jieshu).Rows)
             {
                 if (hang.ContainsKey(dr[0].ToString()))
                 {

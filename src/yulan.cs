@@ -44,34 +44,7 @@ namespace JALBELIO
         /// <summary>Runs one statement with ? parameters on the main database (Jet or SQL Server).</summary>
         public static int canshuzhixing(string sql, params object[] zhi)
         {
-            if (Form1denglu.main.SQL.Contains("Provider="))
-            {
-                using (OleDbConnection conn = new OleDbConnection(Form1denglu.main.SQL))
-                using (OleDbCommand cmd = new OleDbCommand(sql, conn))
-                {
-                    foreach (object z in zhi)
-                    {
-                        cmd.Parameters.AddWithValue("?", z);
-                    }
-                    conn.Open();
-                    return cmd.ExecuteNonQuery();
-                }
-            }
-            string[] duan = sql.Split('?');
-            using (SqlConnection conn = new SqlConnection(Form1denglu.main.SQL))
-            using (SqlCommand cmd = new SqlCommand())
-            {
-                string sqlming = duan[0];
-                for (int i = 0; i < zhi.Length; i++)
-                {
-                    sqlming = sqlming + "@p" + i + duan[i + 1];
-                    cmd.Parameters.AddWithValue("@p" + i, zhi[i]);
-                }
-                cmd.CommandText = sqlming;
-                cmd.Connection = conn;
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            return Form2main.canshuzhixing(Form1denglu.main.SQL, sql, zhi);
         }
     }
 }

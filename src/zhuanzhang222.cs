@@ -44,7 +44,7 @@ namespace JALBELIO
                 return Zengjiayucunkuan.shuzhi(kehuyue);
             }
             double y = 0;
-            foreach (DataRow dr in Zengjiayucunkuan.canshubiao(Form1denglu.main.SQL, "select yukuan from yucunkuan where danwei=? and biaozhi='正在执行'", danwei).Rows)
+            foreach (DataRow dr in Form2main.canshubiao(Form1denglu.main.SQL, "select yukuan from yucunkuan where danwei=? and biaozhi='正在执行'", danwei).Rows)
             {
                 y = Zengjiayucunkuan.shuzhi(dr[0]);
             }
