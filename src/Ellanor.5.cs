@@ -67,6 +67,19 @@ namespace JALBELIO
             textBox3.Text = Form1denglu.main.zimu.Trim();
             textBox3.Focus();
             textBox3.SelectionStart = textBox3.Text.Length;
+            //刷卡：读卡器上有卡时显示卡号，填入卡绑定的车号并查找
+            string kahao = Form1denglu.main.dukahao();
+            if (kahao.Length > 4)
+            {
+                string chehao = Form1denglu.main.kahaochehao(kahao);
+                if (chehao.Length > 1)
+                {
+                    chehaoBox.Text = chehao.Substring(0, 1);
+                    textBox3.Text = chehao.Substring(1);
+                    shuruchehao();
+                }
+                lab_kahao.Text = kahao;
+            }
         }
 
         //车号输入完按回车：查找车辆信息

@@ -116,6 +116,11 @@ namespace JALBELIO.Tests
                 Assert.Equal("E2000017", kahao);
                 Assert.Equal("京A12345", main.kahaochehao(kahao));
                 Assert.Equal("E2000017", main.duka.duCaozuo(kahao, "2", "2", "00000000", "EPC")[0]);
+                //称重窗体打开时读卡：显示卡号，填入绑定的车号
+                Ellanor cz = new Ellanor(main.name, "mz");
+                Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "Ellanor_Load", cz, EventArgs.Empty));
+                Assert.Equal("E2000017", Chuangkou.Ziduan<Label>(cz, "lab_kahao").Text);
+                Assert.Equal("A12345", Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text);
             }
         }
 
