@@ -21,6 +21,11 @@ namespace JALBELIO.Tests
         /// </summary>
         public static readonly string Mulu = Application.StartupPath;
 
+        static Chuangkou()
+        {
+            Dayinji.Qidong();
+        }
+
         public static string StrDSN
         {
             get

@@ -16,11 +16,24 @@ namespace JALBELIO.Tests
     /// </summary>
     public sealed class Dayinji : IDisposable
     {
-        readonly string mulu = Path.Combine(Path.GetTempPath(), "jalbelio-dayinji-" + Process.GetCurrentProcess().Id);
+        static readonly string mulu = Path.Combine(Path.GetTempPath(), "jalbelio-dayinji-" + Process.GetCurrentProcess().Id);
+        static bool qidongguo;
         public readonly string Pdfmulu = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
 
         public Dayinji()
         {
+            Qidong();
+        }
+
+        /// <summary>Starts the scheduler once a test run, before anything prints: Mono's printing
+        /// keeps the CUPS server it first talked to.</summary>
+        public static void Qidong()
+        {
+            if (qidongguo)
+            {
+                return;
+            }
+            qidongguo = true;
             string gen = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(gen, "stubs", "CupsPdf", "dayinji.sh")))
             {
@@ -78,6 +91,11 @@ namespace JALBELIO.Tests
         }
 
         public void Dispose()
+        {
+            Tingzhi();
+        }
+
+        static void Tingzhi()
         {
             try
             {
