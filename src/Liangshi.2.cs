@@ -1,0 +1,400 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace JALBELIO
+{
+    /// <summary>
+    /// 粮食版称重窗体：输入车号 → 确定(取毛重或皮重) → 保存 → 打印，与 Ellanor 同样打开。
+    /// maopi 为 "mz" 时称毛重，"pz" 时称皮重；name 为司磅员(登录的操作员)。
+    /// 这里的帮手按 Ellanor 的写法，对着本窗体的控件。
+    /// </summary>
+    public partial class Liangshi : ImeForm
+    {
+        //司磅员、毛皮("mz"/"pz")
+        string name, maopi;
+        //本车的记录状态与异常
+        string ycxinxi = "", pzyichang = "0", tiaomacode = "", huayanlishui = "";
+        string yucunliushui = "", shijikouliang = "0", zhongliang = "";
+        string yuanlaiyunfei = "0", yuanlaiyunfeidaxie = "";
+        double hetongyue, fengding, tebieshu1, tebieshu2;
+        double bencicunshu, leijifahuo, dayincishu, chalv;
+        //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
+        double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
+        int maoi, pii;
+        bool lishipi, yucunyichulu;
+
+        public Liangshi(string name, string maopi)
+        {
+            InitializeComponent();
+            this.name = name;
+            this.maopi = maopi;
+        }
+
+        private void Liangshi_Load(object sender, EventArgs e)
+        {
+            if (maopi == "mz")
+            {
+                Text = Form1denglu.main.maozhongname + "称重";
+            }
+            else
+            {
+                Text = Form1denglu.main.pizhongname + "称重";
+            }
+            qingchu();
+            textBox3.Text = Form1denglu.main.zimu.Trim();
+            textBox3.Focus();
+            textBox3.SelectionStart = textBox3.Text.Length;
+        }
+
+        //车号输入完按回车：到确定
+        private void textBox3_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                button4.Focus();
+            }
+        }
+
+        //确定：取重量
+        private void button4_Click(object sender, EventArgs e)
+        {
+            queding();
+        }
+
+        //保存
+        private void button5_Click(object sender, EventArgs e)
+        {
+            baocunhanshu();
+        }
+
+        //打印
+        private void button6_Click(object sender, EventArgs e)
+        {
+            dayin();
+        }
+
+        /// <summary>
+        /// 确定：车号为空时不取重。本车有未完成的一次称重(称毛重找 wancheng '2' 的皮重，称皮重找 wancheng '0' 的毛重)时
+        /// 接着那条记录，净重 = 毛重 - 皮重(label23，实重 label38)；否则是第一次称重。仪表读数(getshuju)填入本次的重量框。
+        /// </summary>
+        public void queding()
+        {
+            string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
+            if (chehao.Length == 0)
+            {
+                MessageBox.Show("请输入车号！");
+                textBox3.Focus();
+                return;
+            }
+            string zhong = Form1denglu.main.getshuju().Trim();
+            string shijian = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            DataTable dt = Form2main.canshubiao(Form1denglu.main.SQL, "select liushuihao,maozhong,pizhong,maozhongshijian,pizhongshijian,maozhongsibang,pizhongsibang,pinming,danwei,guige from chengzhong where chehao=? and wancheng=?", chehao, maopi == "mz" ? "2" : "0");
+            if (maopi == "mz")
+            {
+                textBox8.Text = zhong;
+                maozhongshijianl.Text = shijian;
+                maozhongsibangl.Text = name;
+            }
+            else
+            {
+                textBox1.Text = zhong;
+                pizhongshijianl.Text = shijian;
+                pizhongsibangl.Text = name;
+            }
+            label23.Text = "";
+            label38.Text = "";
+            if (dt.Rows.Count > 0)
+            {
+                DataRow row = dt.Rows[dt.Rows.Count - 1];
+                liushuihaol.Text = row[0].ToString();
+                if (maopi == "mz")
+                {
+                    textBox1.Text = row[2].ToString();
+                    pizhongshijianl.Text = row[4].ToString();
+                    pizhongsibangl.Text = row[6].ToString();
+                }
+                else
+                {
+                    textBox8.Text = row[1].ToString();
+                    maozhongshijianl.Text = row[3].ToString();
+                    maozhongsibangl.Text = row[5].ToString();
+                }
+                comboBox2.Text = row[7].ToString();
+                comboBox3.Text = row[8].ToString();
+                comboBox4.Text = row[9].ToString();
+                double jing = Math.Abs(shuzhi(textBox8.Text) - shuzhi(textBox1.Text));
+                label23.Text = jing.ToString();
+                label38.Text = jing.ToString();
+            }
+            button5.Enabled = true;
+            button5.BackColor = Color.PaleGreen;
+            button5.Focus();
+        }
+
+        //打印：本地 emp 里的本车过磅单按小票磅单预览，在预览里打印
+        private void dayin()
+        {
+            if (liushuihaol.Text.Trim().Length > 0)
+            {
+                yulan2.yulan1(Form1denglu.main.xpbangdan, liushuihaol.Text.Trim(), dayincishu);
+            }
+        }
+
+        //流水号里空格的位置
+        private int kongge(string sss)
+        {
+            return Form1denglu.main.kongge(sss);
+        }
+
+        //界面上的数，空或不是数时为 0
+        private static double shuzhi(string s)
+        {
+            double d;
+            if (double.TryParse(s.Replace(",", "").Trim(), out d))
+            {
+                return d;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 清空上一车的数据：重量、金额、流水号、时间、司磅员及本车的标记，车号不动。
+        /// </summary>
+        private void qingchu()
+        {
+            textBox8.Text = "";
+            textBox1.Text = "";
+            label21.Text = "";
+            label23.Text = "";
+            label38.Text = "";
+            label25.Text = "";
+            textBox10.Text = "";
+            foreach (TextBox t in new TextBox[] { textBox2, textBox4, textBox5, textBox6, textBox7, textBox9, textBox11, textBox12, textBox37, textBox39, textBox41, textBox43, textBox48, textBox55, textBox57, textBox60, textBox62, textBox64, textBox66, textBox68, textBox70 })
+            {
+                t.Text = "0";
+            }
+            foreach (ComboBox c in new ComboBox[] { comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6, comboBox7, comboBox8, comboBox9, comboBox10, comboBox11, comboBox12 })
+            {
+                c.Text = "";
+            }
+            foreach (Label l in new Label[] { liushuihaol, maozhongshijianl, pizhongshijianl, maozhongsibangl, pizhongsibangl, jinxiaoneil, zidingliushui, chazhangliushui, lab_kahao, label2 })
+            {
+                l.Text = "";
+            }
+            label39.Text = "0";
+            button5.Enabled = false;
+            button5.BackColor = Color.Transparent;
+            button6.Enabled = false;
+            button6.BackColor = Color.Transparent;
+            maoi = 0;
+            pii = 0;
+            hetongyue = 0;
+            bencicunshu = 0;
+            leijifahuo = 0;
+            chalv = 0;
+            tebieshu1 = 0;
+            tebieshu2 = 0;
+            dayincishu = 0;
+            yucunyichulu = false;
+            lishipi = false;
+            ycxinxi = "";
+            pzyichang = "0";
+            tiaomacode = "";
+            huayanlishui = "";
+            yucunliushui = "";
+            shijikouliang = "0";
+            zhongliang = "";
+            yuanlaiyunfei = "0";
+            yuanlaiyunfeidaxie = "";
+        }
+
+        /// <summary>
+        /// 新记录的流水号。liushuihao：当天日期 + 空格 + 当天第几车(4位)，如 "2026-12-13 0007"；
+        /// 自定流水(liushuiguize "ziding")：设置的前缀 + 空格 + 总第几车(6位)，其余规则与流水号相同；
+        /// 查账流水(liushuiguize "chazhang")：yyyyMMdd + 当天第几车(4位)。
+        /// </summary>
+        private void chanshengliushuihao()
+        {
+            string riqi = DateTime.Now.ToString("yyyy-MM-dd");
+            int dangri = zuidahao("select liushuihao from chengzhong where liushuihao like ?", riqi + " %") + 1;
+            liushuihaol.Text = riqi + " " + dangri.ToString().PadLeft(4, '0');
+            if (Form1denglu.main.liushuiguize == "ziding")
+            {
+                string qianzhui = Form1denglu.main.zidingliushui.Trim();
+                int zong = zuidahao("select zidingliushui from chengzhong where zidingliushui like ?", qianzhui + " %") + 1;
+                zidingliushui.Text = qianzhui + " " + zong.ToString().PadLeft(6, '0');
+            }
+            else
+            {
+                zidingliushui.Text = liushuihaol.Text;
+            }
+            if (Form1denglu.main.liushuiguize == "chazhang")
+            {
+                chazhangliushui.Text = DateTime.Now.ToString("yyyyMMdd") + dangri.ToString().PadLeft(4, '0');
+            }
+            else
+            {
+                chazhangliushui.Text = "";
+            }
+        }
+
+        //取出号码中空格后的数字里最大的一个，没有时为 0
+        private int zuidahao(string sql, string tiaojian)
+        {
+            int zuida = 0;
+            foreach (DataRow dr in Form2main.canshubiao(Form1denglu.main.SQL, sql, tiaojian).Rows)
+            {
+                string hao = dr[0].ToString();
+                int n;
+                if (kongge(hao) >= 0 && int.TryParse(hao.Substring(kongge(hao) + 1), out n) && n > zuida)
+                {
+                    zuida = n;
+                }
+            }
+            return zuida;
+        }
+
+        /// <summary>
+        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时直接打印本车过磅单。
+        /// </summary>
+        private void zidongzhuangtai()
+        {
+            if (Form1denglu.main.zidongdayin == "1")
+            {
+                dayin();
+            }
+        }
+
+        /// <summary>
+        /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
+        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 tixing/tixingdun。
+        /// </summary>
+        private void chuliyucun()
+        {
+            string danwei = comboBox3.Text.Trim();
+            DataTable dt = Form2main.canshubiao(Form1denglu.main.SQL, "select yukuan,yudun,liushui from danwei where danweiname=?", danwei);
+            if (dt.Rows.Count == 0)
+            {
+                return;
+            }
+            ccd = shuzhi(dt.Rows[0][0].ToString());
+            yudundun = shuzhi(dt.Rows[0][1].ToString());
+            yucunliushui = dt.Rows[0][2].ToString();
+            em = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
+            dun = 0;
+            if (Form1denglu.main.qiyongyucundun == "1")
+            {
+                double shi = shuzhi(label38.Text) > 0 ? shuzhi(label38.Text) : shuzhi(label23.Text);
+                dun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+            }
+            hetongyue = ccd - em;
+            yudundun = yudundun - dun;
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", hetongyue, yudundun, danwei);
+            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
+            if (tx.Rows.Count > 0)
+            {
+                yukuantixing = shuzhi(tx.Rows[0][0].ToString());
+                yuduntixing = shuzhi(tx.Rows[0][1].ToString());
+            }
+            yucunyichulu = true;
+        }
+
+        //合同：本单位本年累计加上本次实重(吨)
+        private void gengxinhetong()
+        {
+            try
+            {
+                double shi = shuzhi(label38.Text) > 0 ? shuzhi(label38.Text) : shuzhi(label23.Text);
+                double dunshu = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+                Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set bennianleiji=IIf(bennianleiji is null,0,bennianleiji)+? where danweiname=?", dunshu, comboBox3.Text.Trim());
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Stores the current time in the Gongsi table and the in-memory copy, formatted as
+        /// yyyy-MM-dd HH:mm:ss. A failure is ignored.
+        /// </summary>
+        private void gengxinbaocunshijian()
+        {
+            try
+            {
+                // The UPDATE has no WHERE clause, so every row of Gongsi gets the new time.
+                string Sql = "UPDATE Gongsi set xitongshijian='" + (System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")) + "'";
+                Form1denglu.main.xitongshijian = (System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, Sql);
+            }
+            catch
+            {
+            }
+
+        }
+
+        //化验单已过磅
+        private void ChangeZhuangTai(string liushuihao)
+        {
+            try
+            {
+                Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE huayan set biaoji='已过磅' where liushuihao=?", liushuihao.Trim());
+            }
+            catch
+            {
+            }
+        }
+
+        //卡号对应的车辆记下本次流水号
+        private void SaveCard(string kahao)
+        {
+            try
+            {
+                Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE chechehao set liushuihao=? where kahaoepc=?", liushuihaol.Text.Trim(), kahao.Trim());
+            }
+            catch
+            {
+            }
+        }
+
+        //语音播报本车车号与重量
+        private void bobaohanshu()
+        {
+            string[] nei = Form1denglu.main.Ledneirong1;
+            if (nei[0] != "11" || Ledsdk.LED_Connect(1, (nei[3] + ":" + nei[5]).ToCharArray()) != 0)
+            {
+                return;
+            }
+            string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
+            string zhong = shuzhi(label23.Text) > 0 ? "净重" + label23.Text.Trim() : (maopi == "mz" ? Form1denglu.main.maozhongname + textBox8.Text.Trim() : Form1denglu.main.pizhongname + textBox1.Text.Trim());
+            Ledsdk.LED_SendSound((chehao + " " + zhong + Form1denglu.main.kgdun + " 过磅完毕").ToCharArray());
+        }
+
+		private void buchongpaishe()
+		{
+			try
+			{
+				// The supplementary snapshot is taken only when video is on and this serial has
+				// not been captured yet (label44 holds the last captured serial).
+				if (((Form1denglu.main.shipin == "1") && (label44.Text != liushuihaol.Text)))
+				{
+					string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
+					if (maopi == "mz")
+					{
+						Form1denglu.main.zhuatupian("mao", liushuihaol.Text.Trim(), chehao, textBox8.Text, liushuihaol.Text.Trim());
+						Form1denglu.main.maopibangfei = "mao";
+					}
+					else
+					{
+						Form1denglu.main.zhuatupian("pi", liushuihaol.Text.Trim(), chehao, textBox1.Text, liushuihaol.Text.Trim());
+						Form1denglu.main.maopibangfei = "pi";
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+    }
+}
