@@ -300,6 +300,19 @@ namespace JALBELIO
             zj.ShowDialog(this);
         }
 
+        //粮食版称重：毛重 / 皮重
+        private void liangshimaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Liangshi ls = new Liangshi(name, "mz");
+            ls.ShowDialog(this);
+        }
+
+        private void liangshipizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Liangshi ls = new Liangshi(name, "pz");
+            ls.ShowDialog(this);
+        }
+
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Bangzhu bz = new Bangzhu();
