@@ -22,6 +22,8 @@ namespace JALBELIO
             this.chengpizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.qiyemaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.qiyepizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shougongludanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -75,6 +77,8 @@ namespace JALBELIO
             this.chengzhongToolStripMenuItem.Text = "称重(&W)";
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjimaozhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjipizhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.qiyemaozhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.qiyepizhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.shougongludanToolStripMenuItem);
             this.shougongludanToolStripMenuItem.Name = "shougongludanToolStripMenuItem";
             this.shougongludanToolStripMenuItem.Text = "手工录单";
@@ -85,6 +89,12 @@ namespace JALBELIO
             this.zhongjipizhongToolStripMenuItem.Name = "zhongjipizhongToolStripMenuItem";
             this.zhongjipizhongToolStripMenuItem.Text = "中级版 皮重称重";
             this.zhongjipizhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjipizhongToolStripMenuItem_Click);
+            this.qiyemaozhongToolStripMenuItem.Name = "qiyemaozhongToolStripMenuItem";
+            this.qiyemaozhongToolStripMenuItem.Text = "企业版 毛重称重";
+            this.qiyemaozhongToolStripMenuItem.Click += new System.EventHandler(this.qiyemaozhongToolStripMenuItem_Click);
+            this.qiyepizhongToolStripMenuItem.Name = "qiyepizhongToolStripMenuItem";
+            this.qiyepizhongToolStripMenuItem.Text = "企业版 皮重称重";
+            this.qiyepizhongToolStripMenuItem.Click += new System.EventHandler(this.qiyepizhongToolStripMenuItem_Click);
             // 
             // chengmaozhongToolStripMenuItem
             // 
@@ -286,6 +296,8 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shougongludanToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem qiyemaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem qiyepizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem yucunkuanToolStripMenuItem;

@@ -300,6 +300,19 @@ namespace JALBELIO
             zj.ShowDialog(this);
         }
 
+        //企业版称重：毛重 / 皮重
+        private void qiyemaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Qiyeban qy = new Qiyeban(name, "mz");
+            qy.ShowDialog(this);
+        }
+
+        private void qiyepizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Qiyeban qy = new Qiyeban(name, "pz");
+            qy.ShowDialog(this);
+        }
+
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Bangzhu bz = new Bangzhu();
