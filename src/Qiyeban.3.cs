@@ -112,7 +112,7 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 确定：空车号不取重；取秤上的重量(kgdun 为吨时换成吨)，称毛重写 textBox8、称皮重写 textBox1，
+        /// 确定：空车号不取重；取秤上的重量(kgdun 为吨时换成吨)，称毛重写 textBox8、称皮重写 textBox1(连同时间、司磅员)，
         /// 两个都有时净重 = 毛重 - 皮重写 label23，再算费用，可以保存。
         /// </summary>
         private void queding()
@@ -134,11 +134,15 @@ namespace JALBELIO
             {
                 textBox8.Text = zhongwenben;
                 label21.Text = zhongwenben;
+                maozhongshijianl.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                maozhongsibangl.Text = name;
             }
             else
             {
                 textBox1.Text = zhongwenben;
                 label22.Text = zhongwenben;
+                pizhongshijianl.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                pizhongsibangl.Text = name;
             }
             double mao = shuzhi(textBox8.Text);
             double pi = shuzhi(textBox1.Text);

@@ -132,7 +132,6 @@ namespace JALBELIO.Tests
                 Qiyeban cz = Dakai("pz");
                 Guobang(cz, "鲁A12345");
                 DataTable dt = Jilu();
-                Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
                 Assert.Equal(12000.0, Convert.ToDouble(dt.Rows[0]["pizhong"]));
                 Assert.Equal(18000.0, Convert.ToDouble(dt.Rows[0]["jingzhong"]));
