@@ -423,6 +423,7 @@ namespace JALBELIO
         /// <summary>
         /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
         /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 tixing/tixingdun。
+        /// 与 Tishi 的参数一致：ccd 原余额、em 扣后余额(hetongyue 同)、yudundun 原余吨、dun 扣后余吨。
         /// </summary>
         private void chuliyucun()
         {
@@ -435,16 +436,17 @@ namespace JALBELIO
             ccd = shuzhi(dt.Rows[0][0].ToString());
             yudundun = shuzhi(dt.Rows[0][1].ToString());
             yucunliushui = dt.Rows[0][2].ToString();
-            em = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
-            dun = 0;
+            double bencijine = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
+            double bencidun = 0;
             if (Form1denglu.main.qiyongyucundun == "1")
             {
                 double shi = shuzhi(label38.Text) > 0 ? shuzhi(label38.Text) : shuzhi(label23.Text);
-                dun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+                bencidun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
             }
-            hetongyue = ccd - em;
-            yudundun = yudundun - dun;
-            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", hetongyue, yudundun, danwei);
+            em = ccd - bencijine;
+            hetongyue = em;
+            dun = yudundun - bencidun;
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
             DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {
