@@ -10,7 +10,6 @@ namespace JALBELIO
 	using Microsoft.Win32;
 	using System.Windows.Forms;
 	using System.Security.Principal;
-	using DevComponents.Editors;
 	using DevComponents.DotNetBar;
 	using NPOI.HSSF.Util;
 	using NPOI.HSSF.UserModel;

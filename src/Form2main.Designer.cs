@@ -23,6 +23,7 @@ namespace JALBELIO
             this.zhongjimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shougongludanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aaliangshishougongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluchaxunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -79,6 +80,10 @@ namespace JALBELIO
             this.shougongludanToolStripMenuItem.Name = "shougongludanToolStripMenuItem";
             this.shougongludanToolStripMenuItem.Text = "手工录单";
             this.shougongludanToolStripMenuItem.Click += new System.EventHandler(this.shougongludanToolStripMenuItem_Click);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.aaliangshishougongToolStripMenuItem);
+            this.aaliangshishougongToolStripMenuItem.Name = "aaliangshishougongToolStripMenuItem";
+            this.aaliangshishougongToolStripMenuItem.Text = "粮食手工录单";
+            this.aaliangshishougongToolStripMenuItem.Click += new System.EventHandler(this.aaliangshishougongToolStripMenuItem_Click);
             this.zhongjimaozhongToolStripMenuItem.Name = "zhongjimaozhongToolStripMenuItem";
             this.zhongjimaozhongToolStripMenuItem.Text = "中级版 毛重称重";
             this.zhongjimaozhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjimaozhongToolStripMenuItem_Click);
@@ -285,6 +290,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem chengpizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shougongludanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aaliangshishougongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;

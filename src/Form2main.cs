@@ -318,6 +318,12 @@ namespace JALBELIO
             sgld.ShowDialog(this);
         }
 
+        private void aaliangshishougongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAliangshishougong lssg = new AAliangshishougong(name);
+            lssg.ShowDialog(this);
+        }
+
         private void jiluchaxunToolStripMenuItem_Click(object sender, EventArgs e)
         {
             JiluChaxun jlcx = new JiluChaxun(name, "", zimu);
