@@ -97,10 +97,12 @@ namespace JALBELIO
             {
                 c.Text = "";
             }
-            foreach (Label l in new Label[] { liushuihaol, jinxiaoneil, zidingliushui, chazhangliushui, lab_kahao, label21, label22, label25, label36 })
+            foreach (Label l in new Label[] { liushuihaol, jinxiaoneil, zidingliushui, chazhangliushui, lab_kahao, label25, label36 })
             {
                 l.Text = "";
             }
+            //label21 其它费用、label22 为数值，保存时按数字读
+            label21.Text = label22.Text = "0";
             dateTimePicker1.Value = dateTimePicker2.Value = dateTimePicker3.Value = dateTimePicker5.Value = DateTime.Now;
             if (showPicture != null)
             {

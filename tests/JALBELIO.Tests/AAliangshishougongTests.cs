@@ -1,0 +1,37 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using JALBELIO;
+using Xunit;
+
+namespace JALBELIO.Tests
+{
+    /// <summary>Grain edition manual ticket entry: weights and times typed in, no scale.</summary>
+    [Collection("chuangkou")]
+    public class AAliangshishougongTests
+    {
+        [Fact]
+        public void TypedTicketIsSavedCompleteAndMarkedManual()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            AAliangshishougong f = new AAliangshishougong("管理员");
+            Chuangkou.Diaoyong(f, "AAliangshishougong_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "A12345";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "25000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox7").Text = "10000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "15000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = "15000";
+            Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng,zhuangtai,liushuihao from chengzhong").Rows[0];
+            Assert.Equal("鲁A12345", dr["chehao"].ToString());
+            Assert.Equal(25000.0, Convert.ToDouble(dr["maozhong"]));
+            Assert.Equal(15000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal("1", dr["wancheng"].ToString());
+            Assert.Equal("手工录单", dr["zhuangtai"].ToString());
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());
+        }
+    }
+}
