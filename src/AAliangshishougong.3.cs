@@ -37,10 +37,10 @@ namespace JALBELIO
             label104.Text = Form1denglu.main.guigename;
             label105.Text = Form1denglu.main.bei1name;
             label106.Text = Form1denglu.main.bei2name;
-            label114.Text = Form1denglu.main.maozhongname;
-            label115.Text = Form1denglu.main.pizhongname;
-            label116.Text = Form1denglu.main.jingzhongname;
-            label117.Text = Form1denglu.main.shizhongname;
+            label113.Text = Form1denglu.main.maozhongname;
+            label114.Text = Form1denglu.main.pizhongname;
+            label115.Text = Form1denglu.main.jingzhongname;
+            label116.Text = Form1denglu.main.shizhongname;
             qingchu();
             textBox3.Text = Form1denglu.main.zimu.Trim();
             textBox3.Focus();
