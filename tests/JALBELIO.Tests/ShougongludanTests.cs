@@ -53,5 +53,43 @@ namespace JALBELIO.Tests
             }
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0002", AccessHelper.ExecuteScalar(main.SQL, "select liushuihao from chengzhong where chehao='鲁A22222'").ToString());
         }
+
+        [Fact]
+        public void PresetTareIsLoadedAndSaved()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.bei5jin = "1";
+            AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO chechehao(chehao,pizhong,pinming,danwei) values('鲁A12345',12000,'沙子','甲公司')");
+            Shougongludan f = new Shougongludan("管理员");
+            Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "A12345";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Assert.Equal("12000", Chuangkou.Ziduan<TextBox>(f, "textBox7").Text);
+            Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "30000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "18000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = "18000";
+            Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,jingzhong,wancheng from chengzhong where chehao='鲁A12345'").Rows[0];
+            Assert.Equal(12000.0, Convert.ToDouble(dr["pizhong"]));
+            Assert.Equal(18000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal("1", dr["wancheng"].ToString());
+        }
+
+        [Fact]
+        public void SecondWeighingInsideTheLimitIsRefused()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.xianzhishijian = 10;
+            string shijian = DateTime.Now.AddMinutes(-2).ToString("yyyy-MM-dd HH:mm:ss");
+            AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng) values('x 1','鲁A12345',30000,'" + shijian + "','" + shijian + "','0')");
+            Shougongludan f = new Shougongludan("管理员");
+            Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "A12345";
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Assert.Contains(kanjian, k => k.Contains("10分钟内不允许二次称重!"));
+        }
     }
 }
