@@ -95,6 +95,8 @@ namespace JALBELIO.Tests
         public void GrainTruckWeighsInThenOutCompleteWithNet()
         {
             Form2main main = Chuangkou.Zhujiemian();
+            //不自动打印：这里只看记录(打印由 DayinTests 在它的打印机替身上测)
+            main.zidongdayin = "0";
             using (Shangcheng(30000))
             {
                 Guobang(Dakai("mz"), "鲁A12345");
