@@ -24,7 +24,10 @@ namespace JALBELIO
             this.zhongjipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.liangshimaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.liangshipizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.qiyemaozhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.qiyepizhongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shougongludanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aaliangshishougongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluchaxunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -79,10 +82,16 @@ namespace JALBELIO
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.zhongjipizhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.liangshimaozhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.liangshipizhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.qiyemaozhongToolStripMenuItem);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.qiyepizhongToolStripMenuItem);
             this.chengzhongToolStripMenuItem.DropDownItems.Add(this.shougongludanToolStripMenuItem);
             this.shougongludanToolStripMenuItem.Name = "shougongludanToolStripMenuItem";
             this.shougongludanToolStripMenuItem.Text = "手工录单";
             this.shougongludanToolStripMenuItem.Click += new System.EventHandler(this.shougongludanToolStripMenuItem_Click);
+            this.chengzhongToolStripMenuItem.DropDownItems.Add(this.aaliangshishougongToolStripMenuItem);
+            this.aaliangshishougongToolStripMenuItem.Name = "aaliangshishougongToolStripMenuItem";
+            this.aaliangshishougongToolStripMenuItem.Text = "粮食手工录单";
+            this.aaliangshishougongToolStripMenuItem.Click += new System.EventHandler(this.aaliangshishougongToolStripMenuItem_Click);
             this.zhongjimaozhongToolStripMenuItem.Name = "zhongjimaozhongToolStripMenuItem";
             this.zhongjimaozhongToolStripMenuItem.Text = "中级版 毛重称重";
             this.zhongjimaozhongToolStripMenuItem.Click += new System.EventHandler(this.zhongjimaozhongToolStripMenuItem_Click);
@@ -95,6 +104,12 @@ namespace JALBELIO
             this.liangshipizhongToolStripMenuItem.Name = "liangshipizhongToolStripMenuItem";
             this.liangshipizhongToolStripMenuItem.Text = "粮食版 皮重称重";
             this.liangshipizhongToolStripMenuItem.Click += new System.EventHandler(this.liangshipizhongToolStripMenuItem_Click);
+            this.qiyemaozhongToolStripMenuItem.Name = "qiyemaozhongToolStripMenuItem";
+            this.qiyemaozhongToolStripMenuItem.Text = "企业版 毛重称重";
+            this.qiyemaozhongToolStripMenuItem.Click += new System.EventHandler(this.qiyemaozhongToolStripMenuItem_Click);
+            this.qiyepizhongToolStripMenuItem.Name = "qiyepizhongToolStripMenuItem";
+            this.qiyepizhongToolStripMenuItem.Text = "企业版 皮重称重";
+            this.qiyepizhongToolStripMenuItem.Click += new System.EventHandler(this.qiyepizhongToolStripMenuItem_Click);
             // 
             // chengmaozhongToolStripMenuItem
             // 
@@ -295,9 +310,12 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem chengpizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjimaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem shougongludanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aaliangshishougongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zhongjipizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem liangshimaozhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem liangshipizhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem qiyemaozhongToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem qiyepizhongToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem caiwuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem yucunkuanToolStripMenuItem;

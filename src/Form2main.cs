@@ -227,7 +227,7 @@ namespace JALBELIO
 
         public void xiugaipinmingjiage(string pinming)
         {
-            DataTable dt = Zengjiayucunkuan.canshubiao(SQL, "select pinmingname,pinmingdanjia,danjia2,danjia3,fangxi,koulv,zhujifu from pinming where pinmingname=?", pinming);
+            DataTable dt = Form2main.canshubiao(SQL, "select pinmingname,pinmingdanjia,danjia2,danjia3,fangxi,koulv,zhujifu from pinming where pinmingname=?", pinming);
             if (dt.Rows.Count == 0)
             {
                 return;
@@ -313,6 +313,19 @@ namespace JALBELIO
             ls.ShowDialog(this);
         }
 
+        //企业版称重：毛重 / 皮重
+        private void qiyemaozhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Qiyeban qy = new Qiyeban(name, "mz");
+            qy.ShowDialog(this);
+        }
+
+        private void qiyepizhongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Qiyeban qy = new Qiyeban(name, "pz");
+            qy.ShowDialog(this);
+        }
+
         private void ruanjianbangzhuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Bangzhu bz = new Bangzhu();
@@ -329,6 +342,12 @@ namespace JALBELIO
         {
             Shougongludan sgld = new Shougongludan(name);
             sgld.ShowDialog(this);
+        }
+
+        private void aaliangshishougongToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AAliangshishougong lssg = new AAliangshishougong(name);
+            lssg.ShowDialog(this);
         }
 
         private void jiluchaxunToolStripMenuItem_Click(object sender, EventArgs e)
