@@ -578,6 +578,22 @@ namespace JALBELIO
             }
         }
 
+        //取出号码中空格后的数字里最大的一个，没有时为 0 (称重窗体产生流水号用)
+        public int zuidahao(string sql, string tiaojian)
+        {
+            int zuida = 0;
+            foreach (DataRow dr in canshubiao(SQL, sql, tiaojian).Rows)
+            {
+                string hao = dr[0].ToString();
+                int n;
+                if (kongge(hao) >= 0 && int.TryParse(hao.Substring(kongge(hao) + 1), out n) && n > zuida)
+                {
+                    zuida = n;
+                }
+            }
+            return zuida;
+        }
+
         internal static DataTable canshubiao(string lianjie, string sql, params object[] zhi)
         {
             using (DbCommand cmd = canshumingling(lianjie, sql, zhi))

@@ -138,12 +138,12 @@ namespace JALBELIO
         private void chanshengliushuihao()
         {
             string riqi = DateTime.Now.ToString("yyyy-MM-dd");
-            int dangri = zuidahao("select liushuihao from chengzhong where liushuihao like ?", riqi + " %") + 1;
+            int dangri = Form1denglu.main.zuidahao("select liushuihao from chengzhong where liushuihao like ?", riqi + " %") + 1;
             liushuihaol.Text = riqi + " " + dangri.ToString().PadLeft(4, '0');
             if (Form1denglu.main.liushuiguize == "ziding")
             {
                 string qianzhui = Form1denglu.main.zidingliushui.Trim();
-                int zong = zuidahao("select zidingliushui from chengzhong where zidingliushui like ?", qianzhui + " %") + 1;
+                int zong = Form1denglu.main.zuidahao("select zidingliushui from chengzhong where zidingliushui like ?", qianzhui + " %") + 1;
                 zidingliushui.Text = qianzhui + " " + zong.ToString().PadLeft(6, '0');
             }
             else
@@ -154,22 +154,6 @@ namespace JALBELIO
             nianl.Text = DateTime.Now.ToString("yyyy");
             yuel.Text = DateTime.Now.ToString("MM");
             ril.Text = DateTime.Now.ToString("dd");
-        }
-
-        //取出号码中空格后的数字里最大的一个，没有时为 0
-        private int zuidahao(string sql, string tiaojian)
-        {
-            int zuida = 0;
-            foreach (DataRow dr in Form2main.canshubiao(Form1denglu.main.SQL, sql, tiaojian).Rows)
-            {
-                string hao = dr[0].ToString();
-                int n;
-                if (kongge(hao) >= 0 && int.TryParse(hao.Substring(kongge(hao) + 1), out n) && n > zuida)
-                {
-                    zuida = n;
-                }
-            }
-            return zuida;
         }
 
         private static double shuzhi(string s)
