@@ -14,22 +14,29 @@ namespace JALBELIO
     {
         //司磅员、毛皮("mz"/"pz")
         string name, maopi;
+        string key = "", cheche = "", beijingshezhi = "";
         //本车的记录状态与异常
         string ycxinxi = "", pzyichang = "0", tiaomacode = "", huayanlishui = "";
-        string yucunliushui = "", shijikouliang = "0", zhongliang = "";
-        string yuanlaiyunfei = "0", yuanlaiyunfeidaxie = "";
-        double hetongyue, fengding, tebieshu1, tebieshu2;
-        double bencicunshu, leijifahuo, dayincishu, chalv;
+        string yucunliushui = "", xianzhixinxi = "", shijikouliang = "0", zhongliang = "";
+        string yuanlaiyunfei = "0", yuanlaiyunfeidaxie = "", shangcipiliu = "", shangcizidingliu = "";
+        string maozhongshijias = "", pizhongshijias = "", yiqianpinming = "", yiqiandanwei = "";
+        double quzhong, chaoxianzhong, qiuhe, hetongyue, fengding, tebieshu1, tebieshu2;
+        double bencicunshu, leijifahuo, dayincishu, chalv, yuanlaifeiyong, yiqiandanjia;
         //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
-        int maoi, pii;
-        bool lishipi, yucunyichulu;
+        double chexingjine, yunfeijine;
+        int maoi, pii, leijichecc, xianzhishijian, cishusiji;
+        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu;
+        bool shougongxiala, shuaguozheng, chexingxuan, chexingjianse;
+        Image showPicture;
 
         public Liangshi(string name, string maopi)
         {
             InitializeComponent();
             this.name = name;
             this.maopi = maopi;
+            beijingshezhi = Form1denglu.main.beijingshezhi;
+            xianzhishijian = Form1denglu.main.xianzhishijian;
         }
 
         private void Liangshi_Load(object sender, EventArgs e)
@@ -43,17 +50,22 @@ namespace JALBELIO
                 Text = Form1denglu.main.pizhongname + "称重";
             }
             qingchu();
+            button4.Enabled = false;
             textBox3.Text = Form1denglu.main.zimu.Trim();
             textBox3.Focus();
             textBox3.SelectionStart = textBox3.Text.Length;
         }
 
-        //车号输入完按回车：到确定
+        //车号输入完按回车：查找车辆信息
         private void textBox3_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                button4.Focus();
+                shuruchehao();
+                if (button4.Enabled)
+                {
+                    button4.Focus();
+                }
             }
         }
 
@@ -73,64 +85,6 @@ namespace JALBELIO
         private void button6_Click(object sender, EventArgs e)
         {
             dayin();
-        }
-
-        /// <summary>
-        /// 确定：车号为空时不取重。本车有未完成的一次称重(称毛重找 wancheng '2' 的皮重，称皮重找 wancheng '0' 的毛重)时
-        /// 接着那条记录，净重 = 毛重 - 皮重(label23，实重 label38)；否则是第一次称重。仪表读数(getshuju)填入本次的重量框。
-        /// </summary>
-        public void queding()
-        {
-            string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
-            if (chehao.Length == 0)
-            {
-                MessageBox.Show("请输入车号！");
-                textBox3.Focus();
-                return;
-            }
-            string zhong = Form1denglu.main.getshuju().Trim();
-            string shijian = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            DataTable dt = Form2main.canshubiao(Form1denglu.main.SQL, "select liushuihao,maozhong,pizhong,maozhongshijian,pizhongshijian,maozhongsibang,pizhongsibang,pinming,danwei,guige from chengzhong where chehao=? and wancheng=?", chehao, maopi == "mz" ? "2" : "0");
-            if (maopi == "mz")
-            {
-                textBox8.Text = zhong;
-                maozhongshijianl.Text = shijian;
-                maozhongsibangl.Text = name;
-            }
-            else
-            {
-                textBox1.Text = zhong;
-                pizhongshijianl.Text = shijian;
-                pizhongsibangl.Text = name;
-            }
-            label23.Text = "";
-            label38.Text = "";
-            if (dt.Rows.Count > 0)
-            {
-                DataRow row = dt.Rows[dt.Rows.Count - 1];
-                liushuihaol.Text = row[0].ToString();
-                if (maopi == "mz")
-                {
-                    textBox1.Text = row[2].ToString();
-                    pizhongshijianl.Text = row[4].ToString();
-                    pizhongsibangl.Text = row[6].ToString();
-                }
-                else
-                {
-                    textBox8.Text = row[1].ToString();
-                    maozhongshijianl.Text = row[3].ToString();
-                    maozhongsibangl.Text = row[5].ToString();
-                }
-                comboBox2.Text = row[7].ToString();
-                comboBox3.Text = row[8].ToString();
-                comboBox4.Text = row[9].ToString();
-                double jing = Math.Abs(shuzhi(textBox8.Text) - shuzhi(textBox1.Text));
-                label23.Text = jing.ToString();
-                label38.Text = jing.ToString();
-            }
-            button5.Enabled = true;
-            button5.BackColor = Color.PaleGreen;
-            button5.Focus();
         }
 
         //打印：本地 emp 里的本车过磅单按小票磅单预览，在预览里打印
@@ -167,6 +121,7 @@ namespace JALBELIO
             textBox8.Text = "";
             textBox1.Text = "";
             label21.Text = "";
+            label22.Text = "";
             label23.Text = "";
             label38.Text = "";
             label25.Text = "";
@@ -179,17 +134,31 @@ namespace JALBELIO
             {
                 c.Text = "";
             }
-            foreach (Label l in new Label[] { liushuihaol, maozhongshijianl, pizhongshijianl, maozhongsibangl, pizhongsibangl, jinxiaoneil, zidingliushui, chazhangliushui, lab_kahao, label2 })
+            foreach (Label l in new Label[] { liushuihaol, maozhongshijianl, pizhongshijianl, maozhongsibangl, pizhongsibangl, jinxiaoneil, zidingliushui, chazhangliushui, lab_kahao, label2, label8, label29, label31, label37, label42 })
             {
                 l.Text = "";
             }
             label39.Text = "0";
+            textBox6.ForeColor = textBox7.ForeColor = Color.Black;
+            if (showPicture != null)
+            {
+                pictureBox2.Image = null;
+                showPicture.Dispose();
+                showPicture = null;
+            }
             button5.Enabled = false;
             button5.BackColor = Color.Transparent;
             button6.Enabled = false;
             button6.BackColor = Color.Transparent;
             maoi = 0;
             pii = 0;
+            tishiyunxu = false;
+            tihuanguo = false;
+            tongyi = false;
+            zhuanhuanguo = false;
+            quzhong = 0;
+            chaoxianzhong = 0;
+            qiuhe = 0;
             hetongyue = 0;
             bencicunshu = 0;
             leijifahuo = 0;
@@ -197,6 +166,11 @@ namespace JALBELIO
             tebieshu1 = 0;
             tebieshu2 = 0;
             dayincishu = 0;
+            yuanlaifeiyong = 0;
+            chexingjine = 0;
+            yunfeijine = 0;
+            chexingjianse = false;
+            cishusiji = 0;
             yucunyichulu = false;
             lishipi = false;
             ycxinxi = "";
@@ -204,10 +178,13 @@ namespace JALBELIO
             tiaomacode = "";
             huayanlishui = "";
             yucunliushui = "";
+            xianzhixinxi = "";
             shijikouliang = "0";
             zhongliang = "";
             yuanlaiyunfei = "0";
             yuanlaiyunfeidaxie = "";
+            maozhongshijias = "";
+            pizhongshijias = "";
         }
 
         /// <summary>
@@ -345,8 +322,7 @@ namespace JALBELIO
         //语音播报本车车号与重量
         private void bobaohanshu()
         {
-            string[] nei = Form1denglu.main.Ledneirong1;
-            if (nei[0] != "11" || Ledsdk.LED_Connect(1, (nei[3] + ":" + nei[5]).ToCharArray()) != 0)
+            if (!lianjieLED())
             {
                 return;
             }
@@ -354,31 +330,5 @@ namespace JALBELIO
             string zhong = shuzhi(label23.Text) > 0 ? "净重" + label23.Text.Trim() : (maopi == "mz" ? Form1denglu.main.maozhongname + textBox8.Text.Trim() : Form1denglu.main.pizhongname + textBox1.Text.Trim());
             Ledsdk.LED_SendSound((chehao + " " + zhong + Form1denglu.main.kgdun + " 过磅完毕").ToCharArray());
         }
-
-		private void buchongpaishe()
-		{
-			try
-			{
-				// The supplementary snapshot is taken only when video is on and this serial has
-				// not been captured yet (label44 holds the last captured serial).
-				if (((Form1denglu.main.shipin == "1") && (label44.Text != liushuihaol.Text)))
-				{
-					string chehao = chehaoBox.Text.Trim() + textBox3.Text.Trim();
-					if (maopi == "mz")
-					{
-						Form1denglu.main.zhuatupian("mao", liushuihaol.Text.Trim(), chehao, textBox8.Text, liushuihaol.Text.Trim());
-						Form1denglu.main.maopibangfei = "mao";
-					}
-					else
-					{
-						Form1denglu.main.zhuatupian("pi", liushuihaol.Text.Trim(), chehao, textBox1.Text, liushuihaol.Text.Trim());
-						Form1denglu.main.maopibangfei = "pi";
-					}
-				}
-			}
-			catch
-			{
-			}
-		}
     }
 }
