@@ -237,7 +237,8 @@ namespace JALBELIO
                     + ",chehaoname,bei2name,maozhongname,pizhongname,jingzhongname,shizhongname,kouliangname,lingkou2name"
                     + ",qiyongbei1,qiyongbei2,qiyongyucunkuan,qiyongfangliang"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
-                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp from Gongsi");
+                    + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp"
+                    + ",qiyonglingkou,gongshikouzhong from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -291,6 +292,8 @@ namespace JALBELIO
                     picibangdan = dr["picibangdan"].ToString();
                     morenbangdan = dr["morenbangdan"].ToString();
                     qiyongxp = dr["qiyongxp"].ToString();
+                    qiyonglingkou = dr["qiyonglingkou"].ToString();
+                    gongshikouzhong = dr["gongshikouzhong"].ToString();
                     bangdangeshi = dr["bangdangeshi"].ToString();
                     bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
                     bei33 = Convert.ToInt32(dr["bei33"]);

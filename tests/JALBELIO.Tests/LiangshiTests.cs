@@ -78,44 +78,127 @@ namespace JALBELIO.Tests
             return ls;
         }
 
-        //输入车号回车，确定，保存
-        static List<string> Guobang(Liangshi ls, string chehao)
+        //输入车号回车(查找本车)，填上质检扣重等，确定，保存
+        static List<string> Guobang(Liangshi ls, string chehao, Action tianxie = null)
         {
             Chuangkou.Ziduan<ComboBox>(ls, "chehaoBox").Text = chehao.Substring(0, 1);
             Chuangkou.Ziduan<TextBox>(ls, "textBox3").Text = chehao.Substring(1);
             return Chuangkou.Yunxing(() =>
             {
                 Chuangkou.Diaoyong(ls, "textBox3_KeyDown", ls, new KeyEventArgs(Keys.Enter));
+                tianxie?.Invoke();
                 Chuangkou.Diaoyong(ls, "button4_Click", ls, EventArgs.Empty);
                 Chuangkou.Diaoyong(ls, "button5_Click", ls, EventArgs.Empty);
             });
         }
 
+        static void Tian(Liangshi ls, string kuang, string zhi)
+        {
+            Chuangkou.Ziduan<TextBox>(ls, kuang).Text = zhi;
+        }
+
+        static DataRow Jilu(Form2main main)
+        {
+            DataTable dt = AccessHelper.ExecuteDataTable(main.SQL, "select * from chengzhong");
+            Assert.Equal(1, dt.Rows.Count);
+            return dt.Rows[0];
+        }
+
+        //进重车、出空车：回皮时填水分杂质(附件)、扣重百分数和单价
         [Fact]
-        public void GrainTruckWeighsInThenOutCompleteWithNet()
+        public void GrainTruckWeighsInThenOutWithDeductionNetAndAmount()
         {
             Form2main main = Chuangkou.Zhujiemian();
             //不自动打印：这里只看记录(打印由 DayinTests 在它的打印机替身上测)
             main.zidongdayin = "0";
+            //启用零扣，按净重的百分数扣；按单价(元/吨)收费
+            main.qiyonglingkou = "1";
+            main.gongshikouzhong = "%";
+            main.qiyongdanjia = "1";
+            main.kgdunshoufei = "吨";
             using (Shangcheng(30000))
             {
                 Guobang(Dakai("mz"), "鲁A12345");
                 main.guanbiyibiao();
             }
-            DataTable dt = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng from chengzhong");
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal("0", dt.Rows[0]["wancheng"].ToString());
+            Assert.Equal("0", Jilu(main)["wancheng"].ToString());
             using (Shangcheng(12000))
             {
-                Guobang(Dakai("pz"), "鲁A12345");
+                Liangshi ls = Dakai("pz");
+                Guobang(ls, "鲁A12345", () =>
+                {
+                    Tian(ls, "textBox60", "14.5");
+                    Tian(ls, "textBox62", "1.2");
+                    Tian(ls, "textBox5", "2");
+                    Tian(ls, "textBox4", "2400");
+                });
                 main.guanbiyibiao();
             }
-            dt = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng from chengzhong");
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
-            Assert.Equal(30000.0, Convert.ToDouble(dt.Rows[0]["maozhong"]));
-            Assert.Equal(12000.0, Convert.ToDouble(dt.Rows[0]["pizhong"]));
-            Assert.Equal(18000.0, Convert.ToDouble(dt.Rows[0]["jingzhong"]));
+            DataRow r = Jilu(main);
+            Assert.Equal("1", r["wancheng"].ToString());
+            Assert.Equal(30000.0, Convert.ToDouble(r["maozhong"]));
+            Assert.Equal(12000.0, Convert.ToDouble(r["pizhong"]));
+            Assert.Equal(18000.0, Convert.ToDouble(r["jingzhong"]));
+            //扣 2%：18000 - 360 = 17640，金额 = 2400 × 17.64 吨
+            Assert.Equal("2", r["lingkou"].ToString());
+            Assert.Equal(360.0, Convert.ToDouble(r["shijikouliang"]));
+            Assert.Equal(17640.0, Convert.ToDouble(r["shizhong"]));
+            Assert.Equal(42336.0, Convert.ToDouble(r["feiyong"]));
+            Assert.Equal(14.5, Convert.ToDouble(r["fujian1"]));
+            Assert.Equal(1.2, Convert.ToDouble(r["fujian2"]));
+        }
+
+        //吨为单位、"相加"扣重：扣的是重量(吨)，存盘时扣重与实重都换成 kg
+        [Fact]
+        public void TonneWeightDeductionIsSubtractedAndSavedInKg()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.zidongdayin = "0";
+            main.qiyonglingkou = "1";
+            main.gongshikouzhong = "相加";
+            main.kgdun = "吨";
+            main.xiaoshuweis = "1";
+            main.zhongliangweishu = "2";
+            using (Shangcheng(30000))
+            {
+                Guobang(Dakai("mz"), "鲁A12345");
+                main.guanbiyibiao();
+            }
+            using (Shangcheng(12000))
+            {
+                Liangshi ls = Dakai("pz");
+                Guobang(ls, "鲁A12345", () => Tian(ls, "textBox5", "0.3"));
+                main.guanbiyibiao();
+            }
+            DataRow r = Jilu(main);
+            Assert.Equal(18000.0, Convert.ToDouble(r["jingzhong"]));
+            //18 吨 - 0.3 吨 = 17.7 吨(当百分数扣会是 17.946)
+            Assert.Equal(17700.0, Convert.ToDouble(r["shizhong"]));
+            Assert.Equal(300.0, Convert.ToDouble(r["lingkou"]));
+            Assert.Equal(300.0, Convert.ToDouble(r["shijikouliang"]));
+        }
+
+        //车号空着点确定：提示输入车号，不取重也不能保存
+        [Fact]
+        public void EmptyPlateIsRefused()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            main.zidongdayin = "0";
+            Liangshi ls = Dakai("mz");
+            List<string> kanjian;
+            using (Shangcheng(30000))
+            {
+                kanjian = Chuangkou.Yunxing(() =>
+                {
+                    Chuangkou.Diaoyong(ls, "textBox3_KeyDown", ls, new KeyEventArgs(Keys.Enter));
+                    Chuangkou.Diaoyong(ls, "button4_Click", ls, EventArgs.Empty);
+                });
+                main.guanbiyibiao();
+            }
+            Assert.Contains(kanjian, k => k.Contains("请输入" + main.chehaoname));
+            Assert.Equal("", Chuangkou.Ziduan<TextBox>(ls, "textBox8").Text);
+            Assert.False(Chuangkou.Ziduan<Button>(ls, "button5").Enabled);
+            Assert.Equal(0, AccessHelper.ExecuteDataTable(main.SQL, "select * from chengzhong").Rows.Count);
         }
     }
 }
