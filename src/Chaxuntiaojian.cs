@@ -7,7 +7,8 @@ namespace JALBELIO
     /// Query conditions for weighing records: date range, vehicle, product, customer, and (for the
     /// record query) whether to list the retained records that never got a net weight. Hands back
     /// "select <columns> from chengzhong where <conditions> and wancheng... order by riqi desc": the
-    /// columns in the order JiluChaxun's grid reads them; Picidayin keeps only the conditions.
+    /// columns in the order JiluChaxun's grid reads them (the weights and fee named as its Excel
+    /// export's totals row looks them up); Picidayin keeps only the conditions.
     /// </summary>
     public partial class Chaxuntiaojian : ImeForm
     {
@@ -44,10 +45,11 @@ namespace JALBELIO
 
         private string liebiao()
         {
-            string z = Form1denglu.main.kgdun == "kg" ? "" : "/1000";
+            Form2main m = Form1denglu.main;
+            string z = m.kgdun == "kg" ? "" : "/1000";
             return "liushuihao,zidingliushui,riqi,maozhongshijian as maopibangshi,jiesuan,jiesuanriqi,jiesuanbeizhu,kahao,chehao,pinming,danwei,guige,bei1,bei2,"
-                + "maozhong" + z + " as maozhong,pizhong" + z + " as pizhong,jingzhong" + z + " as jingzhong,yuanfa,sunhao,danjia,feiyong2,kouhuokuan,feiyong,beiyongjine,"
-                + "shijikouliang" + z + " as shijikouliang,lingkou,lingkou2,shizhong" + z + " as shizhong,yunfeidanjia,yingjieyunfei,kouyunfei,yunfeijine,(feiyong+yunfeijine) as hejijine,"
+                + "maozhong" + z + "  as " + m.maozhongname + ",pizhong" + z + " as " + m.pizhongname + ",jingzhong" + z + " as " + m.jingzhongname + ",yuanfa,sunhao,danjia,feiyong2,kouhuokuan,feiyong as " + m.bangfeiname + ",beiyongjine,"
+                + "shijikouliang" + z + " as 总扣量,lingkou,lingkou2,shizhong" + z + " as " + m.shizhongname + ",yunfeidanjia,yingjieyunfei,kouyunfei,yunfeijine,(feiyong+yunfeijine) as hejijine,"
                 + "zhefangxishu,fangliang,bei3,bei4,bei5,zhuangtai,yucunliushui as 合同编号,xiugaishijian,erpdouble as dayincishu,"
                 + "leijicheci as 累计车次,leijifang as 累计方量,leijizhong as 累计重量,leijijine as 累计金额,maozhongsibang as 毛重司磅,pizhongsibang as 皮重司磅,"
                 + "maozhongshijian as 毛重时间,pizhongshijian as 皮重时间,wancheng as 完成,yucunliushui,shangchuan,id,fujian1,fujian2,fujian3,fujian4,fujian5,fujian6,tiaoma";
