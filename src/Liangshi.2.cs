@@ -49,6 +49,15 @@ namespace JALBELIO
             {
                 Text = Form1denglu.main.pizhongname + "称重";
             }
+            label103.Text = Form1denglu.main.chehaoname;
+            label108.Text = Form1denglu.main.maozhongname;
+            label101.Text = Form1denglu.main.pizhongname;
+            label128.Text = Form1denglu.main.pinmingname;
+            label129.Text = Form1denglu.main.danweiname;
+            label130.Text = Form1denglu.main.guigename;
+            label104.Text = Form1denglu.main.danjianame;
+            textBox22.Text = Form1denglu.main.danjianame;
+            label106.Text = Form1denglu.main.yuanfaname;
             qingchu();
             button4.Enabled = false;
             textBox3.Text = Form1denglu.main.zimu.Trim();
