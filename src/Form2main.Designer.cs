@@ -30,6 +30,7 @@ namespace JALBELIO
             this.aaliangshishougongToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piliangdayinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.shanchujiluToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.jiluchaxunToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.caiwuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.yucunkuanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -135,6 +136,10 @@ namespace JALBELIO
             this.piliangdayinToolStripMenuItem.Name = "piliangdayinToolStripMenuItem";
             this.piliangdayinToolStripMenuItem.Text = "批量打印";
             this.piliangdayinToolStripMenuItem.Click += new System.EventHandler(this.piliangdayinToolStripMenuItem_Click);
+            this.jiluToolStripMenuItem.DropDownItems.Add(this.shanchujiluToolStripMenuItem);
+            this.shanchujiluToolStripMenuItem.Name = "shanchujiluToolStripMenuItem";
+            this.shanchujiluToolStripMenuItem.Text = "删除记录";
+            this.shanchujiluToolStripMenuItem.Click += new System.EventHandler(this.shanchujiluToolStripMenuItem_Click);
             // 
             // caiwuToolStripMenuItem
             // 
@@ -334,6 +339,7 @@ namespace JALBELIO
         private System.Windows.Forms.ToolStripMenuItem bangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ruanjianbangzhuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem piliangdayinToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem shanchujiluToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem jiluchaxunToolStripMenuItem;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;

@@ -361,5 +361,20 @@ namespace JALBELIO
             Picidayin pcdy = new Picidayin();
             pcdy.ShowDialog(this);
         }
+
+        // 记录查询的作废提示："作废选中的记录 管理员 可以在 主界面[删除记录] 中永久删除"。
+        private void shanchujiluToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (name != "管理员")
+            {
+                MessageBox.Show("只有管理员可以删除记录！");
+                return;
+            }
+            object shu = canshuchaxun(strDSNbendi, "select count(*) from chengzhong where wancheng=?", "4");
+            if (DialogResult.Yes == MessageBox.Show("永久删除 " + shu + " 条已作废的记录吗？", "删除记录", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
+            {
+                canshuzhixing(strDSNbendi, "delete from chengzhong where wancheng=?", "4");
+            }
+        }
     }
 }

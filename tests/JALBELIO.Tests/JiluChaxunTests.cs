@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -149,15 +149,20 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void VoidMarksTheRecordVoided()
+        public void VoidMarksTheRecordVoidedAndTheAdministratorDeletesIt()
         {
-            Form2main main = Jilu(1);
+            Form2main main = Jilu(2);
             JiluChaxun f = Chaxun("鲁A10001");
             DataGridView dgv = Biao(f);
             dgv.CurrentCell = dgv[8, 0];
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "shanshanchu"), d => d.DialogResult = DialogResult.Yes);
             Assert.Equal("已作废", AccessHelper.ExecuteScalar(main.SQL, "select zhuangtai from chengzhong where chehao='鲁A10001' and riqi>'2021-01-01'").ToString());
             Assert.Equal(0, dgv.Rows.Count);
+            // 记录报表 → 删除记录 removes the voided record for good, and only it
+            List<string> tishi = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(main, "shanchujiluToolStripMenuItem_Click", main, EventArgs.Empty), d => d.DialogResult = DialogResult.Yes);
+            Assert.Contains(tishi, t => t.Contains("1 条"));
+            Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong where chehao='鲁A10001' and riqi>'2021-01-01'").ToString());
+            Assert.Equal("1", AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong where chehao='鲁A10002'").ToString());
         }
 
         [Fact]
