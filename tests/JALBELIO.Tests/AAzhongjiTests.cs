@@ -113,6 +113,27 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void The_automatic_print_after_a_gross_shows_this_truck()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Assert.Equal("1", main.zidongdayin);
+            using (new Bang(main, 30000))
+            {
+                AAzhongji zj = Dakai("mz", "鲁B22222");
+                Dian(zj, "button4");
+                string yulanshi = null;
+                Chuangkou.Yunxing(() => Chuangkou.Diaoyong(zj, "button5_Click", zj, EventArgs.Empty), f =>
+                {
+                    if (f is MaopiView2)
+                    {
+                        yulanshi = AccessHelper.ExecuteScalar(main.strDSNbendi, "select chehao from emp").ToString();
+                    }
+                });
+                Assert.Equal("鲁B22222", yulanshi);
+            }
+        }
+
+        [Fact]
         public void Manual_tare_is_stored_and_loaded_for_the_plate()
         {
             Form2main main = Chuangkou.Zhujiemian();
