@@ -478,7 +478,7 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei,bei5jin from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
                     koukuanname = dr["koukuanname"].ToString();
@@ -504,6 +504,7 @@ namespace JALBELIO
                     qiyongbei6 = dr["qiyongbei6"].ToString();
                     qiyongbei7 = dr["qiyongbei7"].ToString();
                     qiyongyunfei = dr["qiyongyunfei"].ToString();
+                    bei5jin = dr["bei5jin"].ToString();
                     bjingR = Convert.ToDouble(dr["bjingR"]);
                     bdkuanjin = Convert.ToDouble(dr["bdkuanjin"]);
                 }

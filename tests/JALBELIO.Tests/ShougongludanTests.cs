@@ -54,12 +54,18 @@ namespace JALBELIO.Tests
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0002", AccessHelper.ExecuteScalar(main.SQL, "select liushuihao from chengzhong where chehao='鲁A22222'").ToString());
         }
 
+        // a preset tare as the manual-tare dialog stores it: a 预存 serial and the tare time
+        static void Yuzhipi(Form2main main, string chehao, string pizhong)
+        {
+            Form2main.canshuzhixing(main.SQL, "INSERT INTO chechehao(chehao,liushuihao,pizhong,pizhongshijian,pinming,danwei) values(?,?,?,?,?,?)",
+                chehao, "预存20261201080000", pizhong, "2026-12-01 08:00:00", "沙子", "甲公司");
+        }
+
         [Fact]
         public void PresetTareIsLoadedAndSaved()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            main.bei5jin = "1";
-            AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO chechehao(chehao,pizhong,pinming,danwei) values('鲁A12345',12000,'沙子','甲公司')");
+            Yuzhipi(main, "鲁A12345", "12000");
             Shougongludan f = new Shougongludan("管理员");
             Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
             Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
@@ -69,12 +75,44 @@ namespace JALBELIO.Tests
             Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "30000";
             Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "18000";
             Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = "18000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox55").Text = "50";
             Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,jingzhong,wancheng from chengzhong where chehao='鲁A12345'").Rows[0];
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,jingzhong,wancheng,qitafei from chengzhong where chehao='鲁A12345'").Rows[0];
             Assert.Equal(12000.0, Convert.ToDouble(dr["pizhong"]));
             Assert.Equal(18000.0, Convert.ToDouble(dr["jingzhong"]));
             Assert.Equal("1", dr["wancheng"].ToString());
+            // yuzhipizhongbaocun stores no other fee (qitafei); the new-record branch would store the 50
+            Assert.Equal(0.0, Convert.ToDouble(dr["qitafei"]));
+        }
+
+        [Fact]
+        public void PresetTareGivesWayToAPendingGross()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Yuzhipi(main, "鲁A12345", "12000");
+            string shijian = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss");
+            AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng) values('x 1','鲁A12345',30000,'" + shijian + "','" + shijian + "','0')");
+            Shougongludan f = new Shougongludan("管理员");
+            Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "A12345";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Assert.Equal("mao", Chuangkou.Ziduan<string>(f, "maopibb"));
+            Assert.Equal("x 1", Chuangkou.Ziduan<Label>(f, "liushuihaol").Text);
+        }
+
+        [Fact]
+        public void EmptyGrossIsNotTakenAsACompleteTicket()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shougongludan f = Luru("鲁A12345", "", "10000", "");
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            // with no gross the typed tare is kept as a first weighing that waits for its gross
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,wancheng from chengzhong").Rows[0];
+            Assert.Equal(0.0, Convert.ToDouble(dr["maozhong"]));
+            Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
+            Assert.Equal("2", dr["wancheng"].ToString());
         }
 
         [Fact]
