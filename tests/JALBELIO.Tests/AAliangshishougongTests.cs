@@ -33,5 +33,23 @@ namespace JALBELIO.Tests
             Assert.Equal("手工录单", dr["zhuangtai"].ToString());
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());
         }
+
+        [Fact]
+        public void EmptyGrossIsRefused()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            AAliangshishougong f = new AAliangshishougong("管理员");
+            Chuangkou.Diaoyong(f, "AAliangshishougong_Load", f, EventArgs.Empty);
+            Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
+            Chuangkou.Ziduan<TextBox>(f, "textBox3").Text = "A12345";
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
+            Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "";
+            Chuangkou.Ziduan<TextBox>(f, "textBox7").Text = "10000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "";
+            Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
+            var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
+            Assert.Contains(kanjian, k => k.Contains("只输入" + main.maozhongname + "即可出单!"));
+            Assert.Equal(0, Convert.ToInt32(AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong")));
+        }
     }
 }

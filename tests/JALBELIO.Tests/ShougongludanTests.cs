@@ -103,12 +103,12 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void EmptyGrossIsNotTakenAsACompleteTicket()
+        public void ANewTruckWithOnlyATareWaitsForItsGross()
         {
             Form2main main = Chuangkou.Zhujiemian();
             Shougongludan f = Luru("鲁A12345", "", "10000", "");
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            // with no gross the typed tare is kept as a first weighing that waits for its gross
+            // the new-record branch keeps a typed tare without gross as a first weighing (wancheng '2')
             DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,wancheng from chengzhong").Rows[0];
             Assert.Equal(0.0, Convert.ToDouble(dr["maozhong"]));
             Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
