@@ -29,7 +29,7 @@ namespace JALBELIO
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         double chexingjine, yunfeijine;
         int maoi, pii, leijichecc, youce, zuoce, xianzhishijian, cishusiji;
-        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu;
+        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu, daidayin;
         bool shougongxiala, shuaguozheng, chexingxuan, chexingjianse, teshufenbian, zhangdun;
         Image showPicture;
 
@@ -106,7 +106,12 @@ namespace JALBELIO
         //保存
         private void button5_Click(object sender, EventArgs e)
         {
+            daidayin = false;
             baocunhanshu();
+            if (daidayin)
+            {
+                dayin();
+            }
         }
 
         //打印
@@ -454,14 +459,12 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时直接打印本车过磅单。
+        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时记下要打印本车过磅单；
+        /// 保存(button5) 写完 emp 之后才打印，因为这一步在写 emp 之前调用。
         /// </summary>
         private void zidongzhuangtai()
         {
-            if (Form1denglu.main.zidongdayin == "1")
-            {
-                dayin();
-            }
+            daidayin = Form1denglu.main.zidongdayin == "1";
         }
 
         /// <summary>

@@ -170,6 +170,34 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void TheAutomaticPrintAfterAGrossShowsThisTruck()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Assert.Equal("1", main.zidongdayin);
+            using (Shangcheng(30000))
+            {
+                Ellanor cz = Dakai("mz");
+                Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = "鲁";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = "B22222";
+                string yulanshi = null;
+                Chuangkou.Yunxing(() =>
+                {
+                    Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
+                    Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
+                    Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
+                }, f =>
+                {
+                    if (f is MaopiView2)
+                    {
+                        yulanshi = AccessHelper.ExecuteScalar(main.strDSNbendi, "select chehao from emp").ToString();
+                    }
+                });
+                Assert.Equal("鲁B22222", yulanshi);
+                main.guanbiyibiao();
+            }
+        }
+
+        [Fact]
         public void ZeroWeightIsRefused()
         {
             Form2main main = Chuangkou.Zhujiemian();
