@@ -137,7 +137,7 @@ namespace JALBELIO.Tests
             Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
         }
 
-        [Fact(Skip = "open fault (issue 14): after this login Form1denglu.main still holds the local Access string; the new main window is not made on the server database")]
+        [Fact]
         public void InSqlServerModeTheLoginUsesTheServersDatabase()
         {
             Chuangkou.Zhujiemian();
@@ -152,6 +152,10 @@ namespace JALBELIO.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
             Form1denglu denglu = Chuangkou.Dakai();
             Assert.Equal("SQL服务器端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
+            // Duoji's CREATE TABLE pass has no gaipizhong/gaikouzhong/tebie1: the first login fails on them and
+            // its catch adds them (as on a real server); the second login opens the main window
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Assert.Equal("1", AccessHelper.ExecuteScalar(Fuwu, "select gaipizhong from pass where name='管理员'"));
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
             Assert.True(lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
