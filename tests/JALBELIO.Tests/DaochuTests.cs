@@ -13,7 +13,7 @@ namespace JALBELIO.Tests
     [Collection("chuangkou")]
     public class DaochuTests
     {
-        static readonly string Mulu = Path.Combine(Path.GetTempPath(), "duoji-taozhang");
+        static readonly string Mulu = Path.Combine(Chuangkou.Mulu, "taozhang");
 
         static string Benyue(int tian)
         {

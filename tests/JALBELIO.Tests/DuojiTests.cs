@@ -20,7 +20,7 @@ namespace JALBELIO.Tests
 
         static void XinFuwuqi()
         {
-            string mulu = Path.Combine(Path.GetTempPath(), "duoji-sqlserver");
+            string mulu = Path.Combine(Chuangkou.Mulu, "sqlserver");
             GC.Collect();
             GC.WaitForPendingFinalizers();
             if (Directory.Exists(mulu))
