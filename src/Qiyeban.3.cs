@@ -14,19 +14,19 @@ namespace JALBELIO
     {
         //司磅员、毛皮("mz"/"pz")
         string name, maopi;
-        string cheche = "", beijingshezhi = "";
+        string key = "", cheche = "", beijingshezhi = "";
         //本车的记录状态与异常
         string ycxinxi = "", pzyichang = "0", tiaomacode = "", huayanlishui = "";
         string yucunliushui = "", linshiyucunliushui = "", xianzhixinxi = "", shijikouliang = "0", zhongliang = "";
         string yuanlaiyunfeidaxie = "", shangcipiliu = "", shangcizidingliu = "";
         string yiqianpinming = "", yiqiandanwei = "", dangqianbili = "";
-        double chaoxianzhong, hetongyue, fengding, tebieshu1, tebieshu2;
+        double quzhong, chaoxianzhong, qiuhe, hetongyue, fengding, tebieshu1, tebieshu2;
         double bencicunshu, leijifahuo, dayincishu, chalv, yiqiandanjia;
         //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         double chexingjine;
         int maoi, pii, xianzhishijian;
-        bool zhuanhuanguo, lishipi, yucunyichulu;
+        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu;
         bool shougongxiala, shuaguozheng, chexingxuan;
         Image showPicture;
 
@@ -87,6 +87,8 @@ namespace JALBELIO
         //确定：取重量
         private void button4_Click(object sender, EventArgs e)
         {
+            tishiyunxu = false;
+            tihuanguo = false;
             queding();
         }
 
@@ -111,53 +113,61 @@ namespace JALBELIO
             }
         }
 
-        /// <summary>
-        /// 确定：空车号不取重；取秤上的重量(kgdun 为吨时换成吨)，称毛重写 textBox8、称皮重写 textBox1(连同时间、司磅员)，
-        /// 两个都有时净重 = 毛重 - 皮重写 label23，再算费用，可以保存。
-        /// </summary>
-        private void queding()
+        //皮重显示到 label22，毛重、皮重都有时重算净重、实重、费用、方量、损耗
+        private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            if ((chehaoBox.Text.Trim() + textBox3.Text.Trim()).Length == 0)
+            if (textBox1.Text.Length > 0)
             {
-                MessageBox.Show("请输入车号！", "提示");
-                textBox3.Focus();
-                return;
+                label22.Text = textBox1.Text;
+                if (Form1denglu.main.qiyongshurupizhong == "1")
+                {
+                    label22.Visible = false;
+                }
+                else
+                {
+                    label22.Visible = true;
+                }
+                try
+                {
+                    if (((textBox8.Text.Length > 0) && (double.Parse(textBox8.Text) > 0.0) && ((textBox1.Text.Length > 0) && (double.Parse(textBox1.Text) > 0.0))))
+                    {
+                        double num = double.Parse(textBox8.Text) - double.Parse(textBox1.Text);
+                        if (Form1denglu.main.kgdun == "kg")
+                        {
+                            label23.Text = num.ToString();
+                        }
+                        else
+                        {
+                            label23.Text = num.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+                        }
+                        shizhong(double.Parse(label23.Text));
+                        try
+                        {
+                            shoufeipanduan();
+                        }
+                        catch
+                        { }
+                        if (Form1denglu.main.qiyongfangliang == "1")
+                        {
+                            fangshu();
+                        }
+                        sunhao();
+                    }
+                }
+                catch
+                {
+                }
             }
-            double zhong;
-            if (!double.TryParse(Form1denglu.main.getshuju().Trim(), out zhong))
+        }
+
+        //毛重显示到 label21，并重算净重(同 textBox1_TextChanged)
+        private void textBox8_TextChanged(object sender, EventArgs e)
+        {
+            if (textBox8.Text.Length > 0)
             {
-                MessageBox.Show("取不到重量！", "提示");
-                return;
+                label21.Text = textBox8.Text;
+                textBox1_TextChanged(sender, e);
             }
-            string zhongwenben = Form1denglu.main.kgdun == "kg" ? zhong.ToString() : (zhong / 1000).ToString("F" + Form1denglu.main.zhongliangweishu);
-            if (maopi == "mz")
-            {
-                textBox8.Text = zhongwenben;
-                label21.Text = zhongwenben;
-                maozhongshijianl.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                maozhongsibangl.Text = name;
-            }
-            else
-            {
-                textBox1.Text = zhongwenben;
-                label22.Text = zhongwenben;
-                pizhongshijianl.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                pizhongsibangl.Text = name;
-            }
-            double mao = shuzhi(textBox8.Text);
-            double pi = shuzhi(textBox1.Text);
-            if (mao > 0 && pi > 0)
-            {
-                label23.Text = zhongliangwenben(mao - pi);
-            }
-            shoufeipanduan();
-            if (liushuihaol.Text.Trim().Length == 0)
-            {
-                chanshengliushuihao();
-            }
-            button5.Enabled = true;
-            button5.BackColor = Color.PaleGreen;
-            button5.Focus();
         }
 
         /// <summary>
@@ -198,8 +208,13 @@ namespace JALBELIO
             button6.BackColor = Color.Transparent;
             maoi = 0;
             pii = 0;
+            tishiyunxu = false;
+            tihuanguo = false;
+            tongyi = false;
             zhuanhuanguo = false;
+            quzhong = 0;
             chaoxianzhong = 0;
+            qiuhe = 0;
             hetongyue = 0;
             bencicunshu = 0;
             leijifahuo = 0;
@@ -276,6 +291,71 @@ namespace JALBELIO
                 return d.ToString();
             }
             return d.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+        }
+
+        /// <summary>
+        /// 实重 = 净重扣去零扣(textBox5)与第二扣(textBox2)后的重量，写到 label38，扣掉的重量记入 shijikouliang。
+        /// gongshikouzhong 为 "相加" 时扣的是重量；"%"(或 "相乘") 时扣的是净重的百分数。
+        /// 第二扣在 wulianxiao 为 "重量" 时是重量，否则是百分数。
+        /// </summary>
+        private double shizhong(double jingzhong)
+        {
+            double kou = shuzhi(textBox5.Text);
+            double shi;
+            if (Form1denglu.main.gongshikouzhong.Trim() == "相加")
+            {
+                shi = jingzhong - kou;
+            }
+            else
+            {
+                shi = jingzhong - jingzhong * kou / 100;
+            }
+            if (Form1denglu.main.qiyongkou2 == "1")
+            {
+                double kou2 = shuzhi(textBox2.Text);
+                if (Form1denglu.main.wulianxiao == "重量")
+                {
+                    shi = shi - kou2;
+                }
+                else
+                {
+                    shi = shi - jingzhong * kou2 / 100;
+                }
+            }
+            shi = double.Parse(zhongliangwenben(shi));
+            shijikouliang = zhongliangwenben(jingzhong - shi);
+            label38.Text = zhongliangwenben(shi);
+            return shi;
+        }
+
+        //方量 = 实重(未启用零扣时为净重) / 折方系数(textBox11)
+        private void fangshu()
+        {
+            double xishu = shuzhi(textBox11.Text);
+            double zhong = Form1denglu.main.qiyonglingkou == "1" ? shuzhi(label38.Text) : shuzhi(label23.Text);
+            if (xishu > 0 && zhong > 0)
+            {
+                textBox12.Text = (zhong / xishu).ToString("f2").Replace(".00", "");
+            }
+            else
+            {
+                textBox12.Text = "0";
+            }
+        }
+
+        //损耗 = 原发(textBox6) - 净重，没有原发时为 0
+        private void sunhao()
+        {
+            double yuanfa = shuzhi(textBox6.Text);
+            double jingzhong = shuzhi(label23.Text);
+            if (yuanfa > 0 && jingzhong > 0)
+            {
+                textBox7.Text = zhongliangwenben(yuanfa - jingzhong);
+            }
+            else
+            {
+                textBox7.Text = "0";
+            }
         }
 
         //界面重量(kgdun 单位) 换成计价单位(kgdunshoufei) 的数
@@ -557,6 +637,15 @@ namespace JALBELIO
                 return false;
             }
             return Ledsdk.LED_Connect(1, (nei[3] + ":" + nei[5]).ToCharArray()) == 0;
+        }
+
+        //在主屏上显示一句提示
+        private void xianglingLED(string wenzi)
+        {
+            if (lianjieLED())
+            {
+                Ledsdk.LED_SendText('0', 0, 4, 3, wenzi.ToCharArray());
+            }
         }
 
         //保存后在主屏上显示本车车号和本次重量

@@ -236,6 +236,7 @@ namespace JALBELIO
             this.textBox8.Location = new System.Drawing.Point(97, 76);
             this.textBox8.Name = "textBox8";
             this.textBox8.Size = new System.Drawing.Size(200, 24);
+            this.textBox8.TextChanged += new System.EventHandler(this.textBox8_TextChanged);
             this.label101.Location = new System.Drawing.Point(12, 112);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(80, 20);
@@ -243,6 +244,7 @@ namespace JALBELIO
             this.textBox1.Location = new System.Drawing.Point(97, 108);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(200, 24);
+            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             this.label123.Location = new System.Drawing.Point(12, 144);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(80, 20);
