@@ -486,7 +486,7 @@ namespace JALBELIO
 
         /// <summary>
         /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
-        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 tixing/tixingdun。
+        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 yukuantixing/yuduntixing(存款窗口写的列)。
         /// 与 Tishi 的参数一致：ccd 原余额、em 扣后余额(hetongyue 同)、yudundun 原余吨、dun 扣后余吨。
         /// </summary>
         private void chuliyucun()
@@ -511,7 +511,7 @@ namespace JALBELIO
             hetongyue = em;
             dun = yudundun - bencidun;
             Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
-            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
+            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {
                 yukuantixing = shuzhi(tx.Rows[0][0].ToString());

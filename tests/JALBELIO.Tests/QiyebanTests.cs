@@ -78,20 +78,24 @@ namespace JALBELIO.Tests
             return cz;
         }
 
-        //输入车号回车，确定，保存；返回弹出的窗口
-        static List<string> Guobang(Qiyeban cz, string chehao, bool baocun = true)
+        //输入车号回车(有 danwei 时再填单位)，确定，保存；返回弹出的窗口
+        static List<string> Guobang(Qiyeban cz, string chehao, bool baocun = true, string danwei = null, Action<Form> caozuo = null)
         {
-            Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = chehao.Substring(0, 1);
-            Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = chehao.Substring(1);
+            Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = chehao.Length > 0 ? chehao.Substring(0, 1) : "";
+            Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = chehao.Length > 0 ? chehao.Substring(1) : "";
             return Chuangkou.Yunxing(() =>
             {
                 Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
+                if (danwei != null)
+                {
+                    Chuangkou.Ziduan<ComboBox>(cz, "comboBox3").Text = danwei;
+                }
                 Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
                 if (baocun && Chuangkou.Ziduan<Button>(cz, "button5").Enabled)
                 {
                     Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
                 }
-            });
+            }, caozuo);
         }
 
         static DataTable Jilu()
@@ -139,6 +143,89 @@ namespace JALBELIO.Tests
                 Assert.True(Chuangkou.Ziduan<Button>(cz, "button6").Enabled);
                 main.guanbiyibiao();
             }
+        }
+
+        //预存款：启用预存款、保存后出预存提示(bei7namenei "1")，张三存 1000 元、余额提醒 950
+        static double Yucun(double cunru)
+        {
+            Form2main main = Form1denglu.main;
+            main.qiyongyucunkuan = "1";
+            main.bei7namenei = "1";
+            Zengjiayucunkuan.cunru("张三", "默认", cunru, 0, "950", null, "");
+            return Yue();
+        }
+
+        static double Yue()
+        {
+            return Convert.ToDouble(AccessHelper.ExecuteScalar(Form1denglu.main.SQL, "select yukuan from danwei where danweiname='张三'"));
+        }
+
+        [Fact]
+        public void PrepaidCustomerPaysTheFeeFromTheBalanceAndIsWarnedBelowTheLevel()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shoufei();
+            Assert.Equal(1000.0, Yucun(1000));
+            using (Shangcheng(30000))
+            {
+                Guobang(Dakai("mz"), "鲁A12345", danwei: "张三");
+            }
+            Assert.Equal(1000.0, Yue());
+            string tixing = null;
+            List<string> kanjian;
+            using (Shangcheng(12000))
+            {
+                kanjian = Guobang(Dakai("pz"), "鲁A12345", caozuo: f => { if (f is Tishi) tixing = Chuangkou.Ziduan<Label>(f, "label4").Text; });
+                main.guanbiyibiao();
+            }
+            Assert.Equal(910.0, Yue());
+            Assert.Contains(kanjian, k => k.StartsWith("Tishi|") && k.Contains("|1000|90|910|"));
+            Assert.Equal("余额不足 950 元，请及时充值！", tixing);
+            DataTable dt = Jilu();
+            Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
+            Assert.Equal(90.0, Convert.ToDouble(dt.Rows[0]["feiyong"]));
+        }
+
+        [Fact]
+        public void EmptyPlateIsRefusedAtConfirm()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Shangcheng(30000))
+            {
+                Qiyeban cz = Dakai("mz");
+                List<string> kanjian = Guobang(cz, "");
+                main.guanbiyibiao();
+                Assert.Contains(kanjian, k => k.Contains("请输入" + main.chehaoname));
+                Assert.Equal("", Wenzi(cz, "textBox8"));
+                Assert.False(Chuangkou.Ziduan<Button>(cz, "button5").Enabled);
+            }
+            Assert.Equal(0, Jilu().Rows.Count);
+        }
+
+        //料单(bei6jin "11")：余额减本次金额不大于 0 时提示余额不足(Tishijinggaochuang)，不保存也不扣款
+        [Fact]
+        public void BalanceBelowTheFeeRefusesTheSaveWhenBalanceIsChecked()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shoufei();
+            Yucun(50);
+            main.bei6jin = "11";
+            using (Shangcheng(30000))
+            {
+                Guobang(Dakai("mz"), "鲁A12345", danwei: "张三");
+            }
+            List<string> kanjian;
+            Qiyeban cz;
+            using (Shangcheng(12000))
+            {
+                cz = Dakai("pz");
+                kanjian = Guobang(cz, "鲁A12345");
+                main.guanbiyibiao();
+            }
+            Assert.Contains(kanjian, k => k.StartsWith("Tishijinggaochuang|"));
+            Assert.Equal(50.0, Yue());
+            Assert.Equal("0", Jilu().Rows[0]["wancheng"].ToString());
+            Assert.True(Chuangkou.Ziduan<Button>(cz, "button5").Enabled);
         }
     }
 }
