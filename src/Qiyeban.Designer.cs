@@ -367,7 +367,7 @@ namespace JALBELIO
             this.label121.Location = new System.Drawing.Point(342, 80);
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(80, 20);
-            this.label121.Text = "备注";
+            this.label121.Text = "秤号";
             this.textBox10.Location = new System.Drawing.Point(427, 76);
             this.textBox10.Name = "textBox10";
             this.textBox10.Size = new System.Drawing.Size(200, 24);

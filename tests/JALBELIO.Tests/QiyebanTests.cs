@@ -202,6 +202,23 @@ namespace JALBELIO.Tests
             Assert.Equal(0, Jilu().Rows.Count);
         }
 
+        //秤上没有重量：0 值不能称重，不取重也不能保存
+        [Fact]
+        public void ZeroWeightIsRefusedAtConfirm()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Shangcheng(0))
+            {
+                Qiyeban cz = Dakai("mz");
+                List<string> kanjian = Guobang(cz, "鲁A12345");
+                main.guanbiyibiao();
+                Assert.Contains(kanjian, k => k.Contains("0 值为无效数值 不能称重！"));
+                Assert.Equal("", Wenzi(cz, "textBox8"));
+                Assert.False(Chuangkou.Ziduan<Button>(cz, "button5").Enabled);
+            }
+            Assert.Equal(0, Jilu().Rows.Count);
+        }
+
         //料单(bei6jin "11")：余额减本次金额不大于 0 时提示余额不足(Tishijinggaochuang)，不保存也不扣款
         [Fact]
         public void BalanceBelowTheFeeRefusesTheSaveWhenBalanceIsChecked()
