@@ -18,7 +18,7 @@ namespace JALBELIO
         string shijikouliang = "0", zhongliang = "", yiqianpinming = "", yiqiandanwei = "";
         double yiqiandanjia, yuanpizhong, yuanmaozhong, tebieshu1, tebieshu2, hetongyue, fengding, fengding2;
         double bencicunshu, leijifahuo, dayincishu, chalv, dangqianbili;
-        //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
+        //预存：本次前的余额 ccd、本次后的余额 em、本次前的余吨 yudundun、剩余吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         bool shougongxiala, yucunyichulu, huayanbiaoji;
         Image showPicture;
@@ -236,17 +236,18 @@ namespace JALBELIO
             ccd = shuzhi(dt.Rows[0][0].ToString());
             yudundun = shuzhi(dt.Rows[0][1].ToString());
             yucunliushui = dt.Rows[0][2].ToString();
-            em = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox13.Text) : 0;
-            dun = 0;
+            double bencijine = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox13.Text) : 0;
+            double bencidun = 0;
             if (Form1denglu.main.qiyongyucundun == "1")
             {
                 double shi = shuzhi(textBox9.Text) > 0 ? shuzhi(textBox9.Text) : shuzhi(textBox8.Text);
-                dun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+                bencidun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
             }
-            hetongyue = ccd - em;
-            yudundun = yudundun - dun;
-            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", hetongyue, yudundun, danwei);
-            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
+            em = ccd - bencijine;
+            hetongyue = em;
+            dun = yudundun - bencidun;
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
+            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {
                 yukuantixing = shuzhi(tx.Rows[0][0].ToString());

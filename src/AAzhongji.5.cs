@@ -30,7 +30,7 @@ namespace JALBELIO
         string maozhongshijias = "", pizhongshijias = "", yiqianpinming = "", yiqiandanwei = "";
         double quzhong, chaoxianzhong, hetongyue, fengding, tebieshu1, tebieshu2;
         double bencicunshu, leijifahuo, dayincishu, chalv, yuanlaifeiyong, yiqiandanjia;
-        //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
+        //预存：本次前的余额 ccd、本次后的余额 em、本次前的余吨 yudundun、剩余吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         double chexingjine, yunfeijine;
         int maoi, pii, leijichecc, cishusiji;
@@ -481,7 +481,7 @@ namespace JALBELIO
 
         /// <summary>
         /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
-        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 tixing/tixingdun。
+        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 yukuantixing/yuduntixing(存款窗口写的列)。
         /// </summary>
         private void chuliyucun()
         {
@@ -494,17 +494,18 @@ namespace JALBELIO
             ccd = shuzhi(dt.Rows[0][0].ToString());
             yudundun = shuzhi(dt.Rows[0][1].ToString());
             yucunliushui = dt.Rows[0][2].ToString();
-            em = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
-            dun = 0;
+            double bencijine = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
+            double bencidun = 0;
             if (Form1denglu.main.qiyongyucundun == "1")
             {
                 double shi = shuzhi(label38.Text) > 0 ? shuzhi(label38.Text) : shuzhi(label23.Text);
-                dun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+                bencidun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
             }
-            hetongyue = ccd - em;
-            yudundun = yudundun - dun;
-            canshuzhixing("UPDATE danwei set yukuan=?,yudun=? where danweiname=?", hetongyue, yudundun, danwei);
-            DataTable tx = canshuchaxun("select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
+            em = ccd - bencijine;
+            hetongyue = em;
+            dun = yudundun - bencidun;
+            canshuzhixing("UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
+            DataTable tx = canshuchaxun("select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {
                 yukuantixing = shuzhi(tx.Rows[0][0].ToString());

@@ -22,11 +22,11 @@ namespace JALBELIO
         string maozhongshijias = "", pizhongshijias = "", yiqianpinming = "", yiqiandanwei = "";
         double quzhong, chaoxianzhong, qiuhe, hetongyue, fengding, tebieshu1, tebieshu2;
         double bencicunshu, leijifahuo, dayincishu, chalv, yuanlaifeiyong, yiqiandanjia;
-        //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
+        //预存：本次前的余额 ccd、本次后的余额 em、本次前的余吨 yudundun、剩余吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         double chexingjine, yunfeijine;
         int maoi, pii, leijichecc, xianzhishijian, cishusiji;
-        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu;
+        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu, daidayin;
         bool shougongxiala, shuaguozheng, chexingxuan, chexingjianse;
         Image showPicture;
 
@@ -87,7 +87,12 @@ namespace JALBELIO
         //保存
         private void button5_Click(object sender, EventArgs e)
         {
+            daidayin = false;
             baocunhanshu();
+            if (daidayin)
+            {
+                dayin();
+            }
         }
 
         //打印
@@ -227,19 +232,17 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时直接打印本车过磅单。
+        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时记下要打印本车过磅单；
+        /// 保存(button5) 写完 emp 之后才打印，因为这一步在写 emp 之前调用。
         /// </summary>
         private void zidongzhuangtai()
         {
-            if (Form1denglu.main.zidongdayin == "1")
-            {
-                dayin();
-            }
+            daidayin = Form1denglu.main.zidongdayin == "1";
         }
 
         /// <summary>
         /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
-        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 tixing/tixingdun。
+        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 yukuantixing/yuduntixing(存款窗口写的列)。
         /// </summary>
         private void chuliyucun()
         {
@@ -252,17 +255,18 @@ namespace JALBELIO
             ccd = shuzhi(dt.Rows[0][0].ToString());
             yudundun = shuzhi(dt.Rows[0][1].ToString());
             yucunliushui = dt.Rows[0][2].ToString();
-            em = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
-            dun = 0;
+            double bencijine = Form1denglu.main.qiyongyucunkuan == "1" ? shuzhi(textBox9.Text) : 0;
+            double bencidun = 0;
             if (Form1denglu.main.qiyongyucundun == "1")
             {
                 double shi = shuzhi(label38.Text) > 0 ? shuzhi(label38.Text) : shuzhi(label23.Text);
-                dun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
+                bencidun = Form1denglu.main.kgdun == "kg" ? shi / 1000 : shi;
             }
-            hetongyue = ccd - em;
-            yudundun = yudundun - dun;
-            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", hetongyue, yudundun, danwei);
-            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select tixing,tixingdun from yucunkuan where danwei=? order by 编号 desc", danwei);
+            em = ccd - bencijine;
+            hetongyue = em;
+            dun = yudundun - bencidun;
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
+            DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {
                 yukuantixing = shuzhi(tx.Rows[0][0].ToString());

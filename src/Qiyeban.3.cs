@@ -22,11 +22,11 @@ namespace JALBELIO
         string yiqianpinming = "", yiqiandanwei = "", dangqianbili = "";
         double quzhong, chaoxianzhong, qiuhe, hetongyue, fengding, tebieshu1, tebieshu2;
         double bencicunshu, leijifahuo, dayincishu, chalv, yiqiandanjia;
-        //预存：本次前的余额 ccd、本次金额 em、余吨 yudundun、本次吨数 dun、提醒线
+        //预存：本次前的余额 ccd、本次后的余额 em、本次前的余吨 yudundun、剩余吨数 dun、提醒线
         double ccd, em, dun, yudundun, yukuantixing, yuduntixing;
         double chexingjine;
         int maoi, pii, xianzhishijian;
-        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu;
+        bool tishiyunxu, tihuanguo, tongyi, zhuanhuanguo, lishipi, duisheledxianshiguo, yucunyichulu, daidayin;
         bool shougongxiala, shuaguozheng, chexingxuan;
         Image showPicture;
 
@@ -95,7 +95,12 @@ namespace JALBELIO
         //保存
         private void button5_Click(object sender, EventArgs e)
         {
+            daidayin = false;
             baocunhanshu();
+            if (daidayin)
+            {
+                dayin();
+            }
         }
 
         //打印
@@ -459,14 +464,12 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时直接打印本车过磅单。
+        /// 保存后自动的一步：有自动打印权限(zidongdayin "1") 时记下要打印本车过磅单；
+        /// 保存(button5) 写完 emp 之后才打印，因为这一步在写 emp 之前调用。
         /// </summary>
         private void zidongzhuangtai()
         {
-            if (Form1denglu.main.zidongdayin == "1")
-            {
-                dayin();
-            }
+            daidayin = Form1denglu.main.zidongdayin == "1";
         }
 
         //每次保存记下保存时间，下次确定时与电脑时间比较

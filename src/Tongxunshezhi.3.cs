@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
@@ -273,20 +272,8 @@ namespace JALBELIO
             try
             {
                 Form2main main = Form1denglu.main;
-                using (OleDbConnection conn = new OleDbConnection(main.SQL))
-                {
-                    conn.Open();
-                    OleDbCommand cmd = new OleDbCommand("update Color set coms=?,botes=?,yibiaoname=?,xiaoshuweis=?,coms2=?,botes2=?,yibiaoname2=?,xiaoshuweis2=?", conn);
-                    cmd.Parameters.AddWithValue("?", comboBox1.Text.Trim());
-                    cmd.Parameters.AddWithValue("?", bote);
-                    cmd.Parameters.AddWithValue("?", comboBox9.Text.Trim());
-                    cmd.Parameters.AddWithValue("?", comboBox7.Text.Trim());
-                    cmd.Parameters.AddWithValue("?", comboBox3.Text.Trim());
-                    cmd.Parameters.AddWithValue("?", bote2);
-                    cmd.Parameters.AddWithValue("?", comboBox10.Text.Trim());
-                    cmd.Parameters.AddWithValue("?", comboBox15.Text.Trim());
-                    cmd.ExecuteNonQuery();
-                }
+                Form2main.canshuzhixing(main.SQL, "update Color set coms=?,botes=?,yibiaoname=?,xiaoshuweis=?,coms2=?,botes2=?,yibiaoname2=?,xiaoshuweis2=?",
+                    comboBox1.Text.Trim(), bote, comboBox9.Text.Trim(), comboBox7.Text.Trim(), comboBox3.Text.Trim(), bote2, comboBox10.Text.Trim(), comboBox15.Text.Trim());
                 main.coms = comboBox1.Text.Trim();
                 main.botes = bote.ToString();
                 main.yibiaoname = comboBox9.Text.Trim();

@@ -159,6 +159,13 @@ namespace JALBELIO.Tests
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
             Assert.True(lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
+            // 通讯设置 saves into the server's Color
+            using (Tongxunshezhi tx = new Tongxunshezhi())
+            {
+                tx.shezhi("/dev/null", "9600", "", "0", "", "9600", "", "0");
+                Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(tx, "button5_Click", tx, EventArgs.Empty)), k => k.Contains("保存成功"));
+            }
+            Assert.Equal("/dev/null", AccessHelper.ExecuteScalar(Fuwu, "select coms from Color"));
         }
 
         [Fact]

@@ -197,6 +197,40 @@ namespace JALBELIO.Tests
             }
         }
 
+        //预存款：张三存 1000 元、余额提醒 950；出场保存后余额减去磅费，预存提示(bei7namenei "1")给出原余额、本次、余额
+        [Fact]
+        public void PrepaidCustomerPaysTheFeeFromTheBalanceAndIsWarnedBelowTheLevel()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shoufei();
+            main.qiyongyucunkuan = "1";
+            main.bei7namenei = "1";
+            Zengjiayucunkuan.cunru("张三", "默认", 1000, 0, "950", null, "");
+            using (Shangcheng(30000))
+            {
+                Guobang(Dakai("mz"), "鲁A12345");
+            }
+            string tixing = null;
+            List<string> kanjian;
+            using (Shangcheng(12000))
+            {
+                Ellanor cz = Dakai("pz");
+                Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = "鲁";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = "A12345";
+                kanjian = Chuangkou.Yunxing(() =>
+                {
+                    Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
+                    Chuangkou.Ziduan<ComboBox>(cz, "comboBox3").Text = "张三";
+                    Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
+                    Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
+                }, f => { if (f is Tishi) tixing = Chuangkou.Ziduan<Label>(f, "label4").Text; });
+                main.guanbiyibiao();
+            }
+            Assert.Equal(910.0, Convert.ToDouble(AccessHelper.ExecuteScalar(main.SQL, "select yukuan from danwei where danweiname='张三'")));
+            Assert.Contains(kanjian, k => k.StartsWith("Tishi|") && k.Contains("|1000|90|910|"));
+            Assert.Equal("余额不足 950 元，请及时充值！", tixing);
+        }
+
         [Fact]
         public void ZeroWeightIsRefused()
         {
