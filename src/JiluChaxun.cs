@@ -2508,7 +2508,7 @@ namespace JALBELIO
 
             DataTable dtCopy = dtInfo.Clone();
 
-            if (pageCurrent == pageCount)
+            if (pageCurrent >= pageCount)
             {
                 nEnd = nMax;
             }

@@ -92,10 +92,22 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
-        public void SearchWithoutAMatchShowsAnEmptyGrid()
+        public void SearchWithoutAMatchShowsAnEmptyGridAndNoTotals()
         {
             Jilu(2);
-            Assert.Equal(0, Biao(Chaxun("京")).Rows.Count);
+            JiluChaxun f = Chaxun("鲁");
+            Assert.Equal("2车", Chuangkou.Ziduan<Label>(f, "label7").Text);
+            // search again on the same screen (查询), with no match
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "toolStripButton1_Click", f, EventArgs.Empty), d =>
+            {
+                if (d is Chaxuntiaojian)
+                {
+                    Chuangkou.Ziduan<TextBox>(d, "textBox1").Text = "京";
+                    Chuangkou.Diaoyong(d, "button1_Click", d, EventArgs.Empty);
+                }
+            });
+            Assert.Equal(0, Biao(f).Rows.Count);
+            Assert.Equal("0车", Chuangkou.Ziduan<Label>(f, "label7").Text);
         }
 
         [Fact]
