@@ -247,6 +247,7 @@ namespace JALBELIO
             hetongyue = em;
             dun = yudundun - bencidun;
             Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE yucunkuan set yukuan=?,yudun=? where danwei=? and yucunliushui=?", em, dun, danwei, yucunliushui);
             DataTable tx = Form2main.canshubiao(Form1denglu.main.SQL, "select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {

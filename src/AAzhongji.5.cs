@@ -481,7 +481,7 @@ namespace JALBELIO
 
         /// <summary>
         /// 预存款(qiyongyucunkuan) / 预存吨(qiyongyucundun)：本单位(comboBox3) 的余额减去本次金额(textBox9)，
-        /// 余吨减去本次实重的吨数，写回 danwei；提醒线取该单位最近一次存款的 yukuantixing/yuduntixing(存款窗口写的列)。
+        /// 余吨减去本次实重的吨数，写回 danwei 和正在执行的那笔存款(yucunkuan)；提醒线取该单位最近一次存款的 yukuantixing/yuduntixing(存款窗口写的列)。
         /// </summary>
         private void chuliyucun()
         {
@@ -505,6 +505,7 @@ namespace JALBELIO
             hetongyue = em;
             dun = yudundun - bencidun;
             canshuzhixing("UPDATE danwei set yukuan=?,yudun=? where danweiname=?", em, dun, danwei);
+            canshuzhixing("UPDATE yucunkuan set yukuan=?,yudun=? where danwei=? and yucunliushui=?", em, dun, danwei, yucunliushui);
             DataTable tx = canshuchaxun("select yukuantixing,yuduntixing from yucunkuan where danwei=? order by 编号 desc", danwei);
             if (tx.Rows.Count > 0)
             {

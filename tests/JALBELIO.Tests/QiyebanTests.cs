@@ -179,6 +179,7 @@ namespace JALBELIO.Tests
                 main.guanbiyibiao();
             }
             Assert.Equal(910.0, Yue());
+            Assert.Equal(910.0, Convert.ToDouble(AccessHelper.ExecuteScalar(main.SQL, "select yukuan from yucunkuan where danwei='张三' and biaozhi='正在执行'")));
             Assert.Contains(kanjian, k => k.StartsWith("Tishi|") && k.Contains("|1000|90|910|"));
             Assert.Equal("余额不足 950 元，请及时充值！", tixing);
             DataTable dt = Jilu();
