@@ -78,20 +78,24 @@ namespace JALBELIO.Tests
             return cz;
         }
 
-        //输入车号回车，确定，保存；返回弹出的窗口
-        static List<string> Guobang(Ellanor cz, string chehao, bool baocun = true)
+        //输入车号回车(有 danwei 时再填单位)，确定，保存；返回弹出的窗口
+        static List<string> Guobang(Ellanor cz, string chehao, bool baocun = true, string danwei = null, Action<Form> caozuo = null)
         {
             Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = chehao.Substring(0, 1);
             Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = chehao.Substring(1);
             return Chuangkou.Yunxing(() =>
             {
                 Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
+                if (danwei != null)
+                {
+                    Chuangkou.Ziduan<ComboBox>(cz, "comboBox3").Text = danwei;
+                }
                 Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
                 if (baocun && Chuangkou.Ziduan<Button>(cz, "button5").Enabled)
                 {
                     Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
                 }
-            });
+            }, caozuo);
         }
 
         static DataTable Jilu()
@@ -176,16 +180,8 @@ namespace JALBELIO.Tests
             Assert.Equal("1", main.zidongdayin);
             using (Shangcheng(30000))
             {
-                Ellanor cz = Dakai("mz");
-                Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = "鲁";
-                Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = "B22222";
                 string yulanshi = null;
-                Chuangkou.Yunxing(() =>
-                {
-                    Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
-                    Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
-                    Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
-                }, f =>
+                Guobang(Dakai("mz"), "鲁B22222", caozuo: f =>
                 {
                     if (f is MaopiView2)
                     {
@@ -214,16 +210,7 @@ namespace JALBELIO.Tests
             List<string> kanjian;
             using (Shangcheng(12000))
             {
-                Ellanor cz = Dakai("pz");
-                Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = "鲁";
-                Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = "A12345";
-                kanjian = Chuangkou.Yunxing(() =>
-                {
-                    Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
-                    Chuangkou.Ziduan<ComboBox>(cz, "comboBox3").Text = "张三";
-                    Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
-                    Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
-                }, f => { if (f is Tishi) tixing = Chuangkou.Ziduan<Label>(f, "label4").Text; });
+                kanjian = Guobang(Dakai("pz"), "鲁A12345", danwei: "张三", caozuo: f => { if (f is Tishi) tixing = Chuangkou.Ziduan<Label>(f, "label4").Text; });
                 main.guanbiyibiao();
             }
             Assert.Equal(910.0, Convert.ToDouble(AccessHelper.ExecuteScalar(main.SQL, "select yukuan from danwei where danweiname='张三'")));
