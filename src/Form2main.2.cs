@@ -238,7 +238,7 @@ namespace JALBELIO
                     + ",qiyongbei1,qiyongbei2,qiyongyucunkuan,qiyongfangliang"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
                     + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp"
-                    + ",qiyonglingkou,gongshikouzhong from Gongsi");
+                    + ",qiyonglingkou,gongshikouzhong,xianzhishijian from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -310,6 +310,7 @@ namespace JALBELIO
                     fenduan19 = Convert.ToDouble(dr["fenduan19"]);
                     fenduan21 = Convert.ToDouble(dr["fenduan21"]);
                     qian66 = Convert.ToDouble(dr["qian66"]);
+                    xianzhishijian = Convert.ToInt32(dr["xianzhishijian"]);
                 }
             }
             catch
