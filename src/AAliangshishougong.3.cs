@@ -55,9 +55,10 @@ namespace JALBELIO
             }
         }
 
-        //确定：输入的重量与时间可以保存了
+        //确定：由输入的毛重、皮重算出净重、实重、重量大写与收费，然后可以保存
         private void button4_Click(object sender, EventArgs e)
         {
+            jisuanjingzhong();
             button4.BackColor = Color.Transparent;
             button5.Enabled = true;
             button5.BackColor = Color.PaleGreen;
@@ -163,6 +164,141 @@ namespace JALBELIO
         {
             double d;
             return double.TryParse(s.Replace(",", "").Trim(), out d) ? d : 0;
+        }
+
+        /// <summary>
+        /// 净重(textBox8) = 毛重(textBox6) - 皮重(textBox7)，两者都大于 0 时才算(同称重窗体)；
+        /// 接着算实重(textBox9)，重量大写(label25) 启用零扣时按实重、否则按净重，再按收费设置算金额(textBox13)，
+        /// 车型定了金额时仍是车型金额。
+        /// </summary>
+        private void jisuanjingzhong()
+        {
+            double mao = shuzhi(textBox6.Text);
+            double pi = shuzhi(textBox7.Text);
+            if (mao <= 0 || pi <= 0)
+            {
+                return;
+            }
+            textBox8.Text = Ellanor.zhongliangwenben(mao - pi);
+            double jing = shuzhi(textBox8.Text);
+            double shi = shizhong(jing);
+            label25.Text = Daxie.daxie(Form1denglu.main.qiyonglingkou == "1" && shi > 0 ? shi : jing);
+            shoufeipanduan();
+            chexingjiance();
+        }
+
+        /// <summary>
+        /// 实重 = 净重扣去扣重(textBox5)与扣重2(textBox2)后的重量，写到 textBox9，扣掉的重量记入 shijikouliang。
+        /// gongshikouzhong 为 "相加" 时扣的是重量；"%"(或 "相乘") 时扣的是净重的百分数。
+        /// 扣重2 在 wulianxiao 为 "重量" 时是重量，否则是百分数。
+        /// </summary>
+        private double shizhong(double jingzhong)
+        {
+            double kou = shuzhi(textBox5.Text);
+            double shi;
+            if (Form1denglu.main.gongshikouzhong.Trim() == "相加")
+            {
+                shi = jingzhong - kou;
+            }
+            else
+            {
+                shi = jingzhong - jingzhong * kou / 100;
+            }
+            if (Form1denglu.main.qiyongkou2 == "1")
+            {
+                double kou2 = shuzhi(textBox2.Text);
+                if (Form1denglu.main.wulianxiao == "重量")
+                {
+                    shi = shi - kou2;
+                }
+                else
+                {
+                    shi = shi - jingzhong * kou2 / 100;
+                }
+            }
+            shi = double.Parse(Ellanor.zhongliangwenben(shi));
+            shijikouliang = Ellanor.zhongliangwenben(jingzhong - shi);
+            textBox9.Text = Ellanor.zhongliangwenben(shi);
+            return shi;
+        }
+
+        /// <summary>
+        /// 按收费基数(见 shoufeipanduan) 算金额，写到 textBox13。
+        /// 启用单价时 = 单价(textBox10) × 计价重量；分段收费(kaiqishoufei "3")
+        /// 按第一个包含该重量的段 (baodi11~baodi12 收 baodifei1，baodi21~baodi22 收 baodifei2，
+        /// fenduan7~fenduan9 收 qian2，fenduan11~fenduan13 收 qian3，fenduan15~fenduan17 收 qian55，
+        /// fenduan19~fenduan21 收 qian66)，都不在段内时与其它收费方式一样 = bilishoufei × 计价重量。
+        /// 金额按 jinexiaoshuwei 位四舍五入。
+        /// </summary>
+        private void shoufei(double zhong)
+        {
+            double w = Ellanor.jijiazhong(zhong);
+            double feiyong;
+            if (Form1denglu.main.qiyongdanjia == "1")
+            {
+                feiyong = shuzhi(textBox10.Text) * w;
+            }
+            else if (Form1denglu.main.kaiqishoufei == "0")
+            {
+                return;
+            }
+            else
+            {
+                feiyong = Form1denglu.main.bilishoufei * w;
+                if (Form1denglu.main.kaiqishoufei == "3")
+                {
+                    Form2main m = Form1denglu.main;
+                    double[,] duan = {
+                        { shuzhi(m.baodi11), shuzhi(m.baodi12), shuzhi(m.baodifei1) },
+                        { shuzhi(m.baodi21), shuzhi(m.baodi22), shuzhi(m.baodifei2) },
+                        { m.fenduan7, m.fenduan9, m.qian2 },
+                        { m.fenduan11, m.fenduan13, m.qian3 },
+                        { m.fenduan15, m.fenduan17, m.qian55 },
+                        { m.fenduan19, m.fenduan21, m.qian66 } };
+                    for (int i = 0; i < duan.GetLength(0); i++)
+                    {
+                        if (duan[i, 2] > 0 && w >= duan[i, 0] && w <= duan[i, 1])
+                        {
+                            feiyong = duan[i, 2];
+                            break;
+                        }
+                    }
+                }
+            }
+            textBox13.Text = Math.Round(feiyong, Ellanor.jinexiaoshu(), MidpointRounding.AwayFromZero).ToString();
+        }
+
+        /// <summary>
+        /// 定收费基数：按毛重收费(maozhongshoufei "1") 用毛重，启用零扣时用实重，否则用净重；
+        /// 没有可收费的重量时金额为 0。
+        /// </summary>
+        private void shoufeipanduan()
+        {
+            if (Form1denglu.main.qiyongdanjia != "1" && Form1denglu.main.kaiqishoufei == "0")
+            {
+                return;
+            }
+            double zhong;
+            if (Form1denglu.main.maozhongshoufei == "1")
+            {
+                zhong = shuzhi(textBox6.Text);
+            }
+            else if (Form1denglu.main.qiyonglingkou == "1" && textBox9.Text.Trim().Length > 0)
+            {
+                zhong = shuzhi(textBox9.Text);
+            }
+            else
+            {
+                zhong = shuzhi(textBox8.Text);
+            }
+            if (zhong > 0)
+            {
+                shoufei(zhong);
+            }
+            else
+            {
+                textBox13.Text = "0";
+            }
         }
 
         //车型收费(qiyongchexing)：规格(comboBox6) 定了金额时单价为 0，金额即车型金额

@@ -270,7 +270,7 @@ namespace JALBELIO
         }
 
         //重量按 kgdun 显示：kg 原样，吨按 zhongliangweishu 位小数
-        private static string zhongliangwenben(double d)
+        internal static string zhongliangwenben(double d)
         {
             if (Form1denglu.main.kgdun == "kg")
             {
@@ -357,14 +357,14 @@ namespace JALBELIO
         }
 
         //界面重量(kgdun 单位) 换成计价单位(kgdunshoufei) 的数
-        private static double jijiazhong(double zhong)
+        internal static double jijiazhong(double zhong)
         {
             double kg = Form1denglu.main.kgdun == "kg" ? zhong : zhong * 1000;
             return Form1denglu.main.kgdunshoufei == "吨" ? kg / 1000 : kg;
         }
 
         //金额小数位 jinexiaoshuwei，不是数时为 2
-        private static int jinexiaoshu()
+        internal static int jinexiaoshu()
         {
             int n;
             if (int.TryParse(Form1denglu.main.jinexiaoshuwei, out n) && n >= 0 && n <= 4)

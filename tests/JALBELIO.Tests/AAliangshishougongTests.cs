@@ -14,6 +14,11 @@ namespace JALBELIO.Tests
         public void TypedTicketIsSavedCompleteAndMarkedManual()
         {
             Form2main main = Chuangkou.Zhujiemian();
+            //启用零扣，扣的是重量；按单价(元/吨)收费
+            main.qiyonglingkou = "1";
+            main.gongshikouzhong = "相加";
+            main.qiyongdanjia = "1";
+            main.kgdunshoufei = "吨";
             AAliangshishougong f = new AAliangshishougong("管理员");
             Chuangkou.Diaoyong(f, "AAliangshishougong_Load", f, EventArgs.Empty);
             Chuangkou.Ziduan<ComboBox>(f, "chehaoBox").Text = "鲁";
@@ -21,14 +26,21 @@ namespace JALBELIO.Tests
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
             Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "25000";
             Chuangkou.Ziduan<TextBox>(f, "textBox7").Text = "10000";
-            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "15000";
-            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = "15000";
+            Chuangkou.Ziduan<TextBox>(f, "textBox5").Text = "300";
+            Chuangkou.Ziduan<TextBox>(f, "textBox10").Text = "2000";
             Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
+            Assert.Equal("15000", Chuangkou.Ziduan<TextBox>(f, "textBox8").Text);
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng,zhuangtai,liushuihao from chengzhong").Rows[0];
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,lingkou,shijikouliang,feiyong,jinedaxie,wancheng,zhuangtai,liushuihao from chengzhong").Rows[0];
             Assert.Equal("鲁A12345", dr["chehao"].ToString());
             Assert.Equal(25000.0, Convert.ToDouble(dr["maozhong"]));
+            Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
             Assert.Equal(15000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal(14700.0, Convert.ToDouble(dr["shizhong"]));
+            Assert.Equal(300.0, Convert.ToDouble(dr["lingkou"]));
+            Assert.Equal(300.0, Convert.ToDouble(dr["shijikouliang"]));
+            Assert.Equal(29400.0, Convert.ToDouble(dr["feiyong"]));
+            Assert.Equal(JinDaxie.ConvertSum("29400"), dr["jinedaxie"].ToString());
             Assert.Equal("1", dr["wancheng"].ToString());
             Assert.Equal("手工录单", dr["zhuangtai"].ToString());
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());

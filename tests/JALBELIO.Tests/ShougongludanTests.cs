@@ -11,7 +11,8 @@ namespace JALBELIO.Tests
     [Collection("chuangkou")]
     public class ShougongludanTests
     {
-        static Shougongludan Luru(string chehao, string mao, string pi, string jing)
+        //毛重、皮重由人输入，确定算出其余
+        static Shougongludan Luru(string chehao, string mao, string pi, string kou = "0")
         {
             Shougongludan f = new Shougongludan("管理员");
             Chuangkou.Diaoyong(f, "Shougongludan_Load", f, EventArgs.Empty);
@@ -20,8 +21,7 @@ namespace JALBELIO.Tests
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
             Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = mao;
             Chuangkou.Ziduan<TextBox>(f, "textBox7").Text = pi;
-            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = jing;
-            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = jing;
+            Chuangkou.Ziduan<TextBox>(f, "textBox5").Text = kou;
             Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
             return f;
         }
@@ -30,12 +30,24 @@ namespace JALBELIO.Tests
         public void TypedTicketIsSavedCompleteAndMarkedManual()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            Shougongludan f = Luru("鲁A12345", "30000", "12000", "18000");
+            //启用零扣，扣净重的 2%；按 5 元/吨收费
+            main.qiyonglingkou = "1";
+            main.gongshikouzhong = "%";
+            main.kaiqishoufei = "1";
+            main.bilishoufei = 5;
+            main.kgdunshoufei = "吨";
+            Shougongludan f = Luru("鲁A12345", "25000", "10000", "2");
+            Assert.Equal("15000", Chuangkou.Ziduan<TextBox>(f, "textBox8").Text);
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,shijikouliang,feiyong,jinedaxie,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
             Assert.Equal("鲁A12345", dr["chehao"].ToString());
-            Assert.Equal(30000.0, Convert.ToDouble(dr["maozhong"]));
-            Assert.Equal(18000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal(25000.0, Convert.ToDouble(dr["maozhong"]));
+            Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
+            Assert.Equal(15000.0, Convert.ToDouble(dr["jingzhong"]));
+            Assert.Equal(14700.0, Convert.ToDouble(dr["shizhong"]));
+            Assert.Equal(300.0, Convert.ToDouble(dr["shijikouliang"]));
+            Assert.Equal(73.5, Convert.ToDouble(dr["feiyong"]));
+            Assert.Equal(JinDaxie.ConvertSum("73.5"), dr["jinedaxie"].ToString());
             Assert.Equal("1", dr["wancheng"].ToString());
             Assert.Contains("手工录入", dr["yichangxinxi"].ToString());
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());
@@ -48,7 +60,7 @@ namespace JALBELIO.Tests
             Form2main main = Chuangkou.Zhujiemian();
             foreach (string chehao in new[] { "鲁A11111", "鲁A22222" })
             {
-                Shougongludan f = Luru(chehao, "30000", "12000", "18000");
+                Shougongludan f = Luru(chehao, "30000", "12000");
                 Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
             }
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0002", AccessHelper.ExecuteScalar(main.SQL, "select liushuihao from chengzhong where chehao='鲁A22222'").ToString());
@@ -73,8 +85,6 @@ namespace JALBELIO.Tests
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "textBox3_KeyDown", f, new KeyEventArgs(Keys.Enter)));
             Assert.Equal("12000", Chuangkou.Ziduan<TextBox>(f, "textBox7").Text);
             Chuangkou.Ziduan<TextBox>(f, "textBox6").Text = "30000";
-            Chuangkou.Ziduan<TextBox>(f, "textBox8").Text = "18000";
-            Chuangkou.Ziduan<TextBox>(f, "textBox9").Text = "18000";
             Chuangkou.Ziduan<TextBox>(f, "textBox55").Text = "50";
             Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
@@ -106,7 +116,7 @@ namespace JALBELIO.Tests
         public void ANewTruckWithOnlyATareWaitsForItsGross()
         {
             Form2main main = Chuangkou.Zhujiemian();
-            Shougongludan f = Luru("鲁A12345", "", "10000", "");
+            Shougongludan f = Luru("鲁A12345", "", "10000");
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
             // the new-record branch keeps a typed tare without gross as a first weighing (wancheng '2')
             DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select maozhong,pizhong,wancheng from chengzhong").Rows[0];
