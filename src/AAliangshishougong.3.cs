@@ -67,6 +67,9 @@ namespace JALBELIO
         //保存
         private void button5_Click(object sender, EventArgs e)
         {
+            //手工录入的单据记下标记，同手工录单的保存(本窗体别处不写 ycxinxi，再按保存也只记一次)
+            pzyichang = "1";
+            ycxinxi = " 此单据为手工录入！";
             yuzhipizhongbaocun();
         }
 

@@ -31,7 +31,7 @@ namespace JALBELIO.Tests
             Chuangkou.Diaoyong(f, "button4_Click", f, EventArgs.Empty);
             Assert.Equal("15000", Chuangkou.Ziduan<TextBox>(f, "textBox8").Text);
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,lingkou,shijikouliang,feiyong,jinedaxie,wancheng,zhuangtai,liushuihao from chengzhong").Rows[0];
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,lingkou,shijikouliang,feiyong,jinedaxie,wancheng,zhuangtai,yichangxinxi,liushuihao from chengzhong").Rows[0];
             Assert.Equal("鲁A12345", dr["chehao"].ToString());
             Assert.Equal(25000.0, Convert.ToDouble(dr["maozhong"]));
             Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
@@ -43,6 +43,7 @@ namespace JALBELIO.Tests
             Assert.Equal(JinDaxie.ConvertSum("29400"), dr["jinedaxie"].ToString());
             Assert.Equal("1", dr["wancheng"].ToString());
             Assert.Equal("手工录单", dr["zhuangtai"].ToString());
+            Assert.Contains("手工录入", dr["yichangxinxi"].ToString());
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0001", dr["liushuihao"].ToString());
         }
 
