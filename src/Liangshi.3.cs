@@ -332,7 +332,7 @@ namespace JALBELIO
                     try
                     {
                         string xinxi;
-                        xinxi = "select liushuihao,pinming,danwei,pizhong,pizhongshijian,pizhongsibang,lingkoupinming,lingkou,zhongliang,shijikouliang,shizhong,danjia,bei1,feiyong2,bei2,guige,feiyong,erpdouble,zhefangxishu,fangliang,lingkou2,yuanfa,zidingliushui,bei3,bei4,bei5,pizhongyichang,yichangxinxi,bei6,bei7,yunfeidanjia,leixing,jinxiaoliushui,tebiewenzi,tebieshu1,tebieshu2,yunfeijine,yunfeidaxie,kouhuokuan,tiaoma,kahao from chengzhong ";
+                        xinxi = "select liushuihao,pinming,danwei,pizhong,pizhongshijian,pizhongsibang,lingkoupinming,lingkou,zhongliang,shijikouliang,shizhong,danjia,bei1,feiyong2,bei2,guige,feiyong,erpdouble,zhefangxishu,fangliang,lingkou2,yuanfa,zidingliushui,bei3,bei4,bei5,pizhongyichang,yichangxinxi,bei6,bei7,yunfeidanjia,leixing,jinxiaoliushui,tebiewenzi,tebieshu1,tebieshu2,yunfeijine,yunfeidaxie,kouhuokuan,tiaoma,kahao,liuliang,liusunhao,fujian1,fujian2,fujian3,fujian4,fujian5,fujian6 from chengzhong ";
                         // When beijingshezhi is "√", the day condition in dangriziduan is added to
                         // the query as raw SQL text, ahead of the plate test.
                         if (beijingshezhi == "√")
@@ -502,18 +502,20 @@ namespace JALBELIO
 
                                     this.textBox11.Text = drcl[18].ToString();
                                     this.textBox12.Text = drcl[19].ToString();
-                                    // In kg mode lingkou2 and yuanfa are shown as stored.
+                                    // In kg mode lingkou2, yuanfa, liuliang and liusunhao are shown as stored.
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
                                         this.textBox2.Text = drcl[20].ToString();
                                         this.textBox6.Text = drcl[21].ToString();
+                                        this.textBox55.Text = drcl["liuliang"].ToString();
+                                        this.textBox57.Text = drcl["liusunhao"].ToString();
 
                                     }
                                     else
                                     {
                                         // In tonne mode lingkou2 is divided by 1000 only when
                                         // wulianxiao is "重量". Otherwise it is shown as stored.
-                                        // yuanfa is always divided.
+                                        // yuanfa, liuliang and liusunhao are always divided.
                                         if (Form1denglu.main.wulianxiao=="重量")
                                         {
                                             this.textBox2.Text = (double.Parse(drcl[20].ToString()) / 1000).ToString();
@@ -523,8 +525,16 @@ namespace JALBELIO
                                             this.textBox2.Text = drcl[20].ToString();
                                         }
                                             this.textBox6.Text = (double.Parse(drcl[21].ToString()) / 1000).ToString();
+                                            this.textBox55.Text = (double.Parse(drcl["liuliang"].ToString()) / 1000).ToString();
+                                            this.textBox57.Text = (double.Parse(drcl["liusunhao"].ToString()) / 1000).ToString();
 
                                     }
+                                    this.textBox60.Text = drcl["fujian1"].ToString();
+                                    this.textBox62.Text = drcl["fujian2"].ToString();
+                                    this.textBox64.Text = drcl["fujian3"].ToString();
+                                    this.textBox66.Text = drcl["fujian4"].ToString();
+                                    this.textBox68.Text = drcl["fujian5"].ToString();
+                                    this.textBox70.Text = drcl["fujian6"].ToString();
                                     this.zidingliushui.Text = drcl[22].ToString();
                                     if (comboBox7.Text.Trim().Length == 0)
                                     {
@@ -1652,7 +1662,7 @@ namespace JALBELIO
                     string xinxi;
                     // The same column order as the tare-side query is used, but with gross
                     // columns, so the indexes below line up with it.
-                    xinxi = "select liushuihao,pinming,danwei,maozhong,maozhongshijian,maozhongsibang,lingkoupinming,lingkou,zhongliang,shijikouliang,shizhong,danjia,bei1,feiyong2,bei2,guige,feiyong,erpdouble,zhefangxishu,fangliang,lingkou2,yuanfa,zidingliushui,bei3,bei4,bei5,pizhongyichang,yichangxinxi,bei6,bei7,yunfeidanjia,leixing,jinxiaoliushui,tebiewenzi,tebieshu1,tebieshu2,yunfeijine,yunfeidaxie,kouhuokuan,tiaoma,kahao from chengzhong ";
+                    xinxi = "select liushuihao,pinming,danwei,maozhong,maozhongshijian,maozhongsibang,lingkoupinming,lingkou,zhongliang,shijikouliang,shizhong,danjia,bei1,feiyong2,bei2,guige,feiyong,erpdouble,zhefangxishu,fangliang,lingkou2,yuanfa,zidingliushui,bei3,bei4,bei5,pizhongyichang,yichangxinxi,bei6,bei7,yunfeidanjia,leixing,jinxiaoliushui,tebiewenzi,tebieshu1,tebieshu2,yunfeijine,yunfeidaxie,kouhuokuan,tiaoma,kahao,liuliang,liusunhao,fujian1,fujian2,fujian3,fujian4,fujian5,fujian6 from chengzhong ";
                     if (beijingshezhi == "√")
                     {
                         // wancheng='0' picks records that hold a gross and are waiting for the
@@ -1795,6 +1805,8 @@ namespace JALBELIO
                                 {
                                     this.textBox2.Text = dri[20].ToString();
                                     this.textBox6.Text = dri[21].ToString();
+                                    this.textBox55.Text = dri["liuliang"].ToString();
+                                    this.textBox57.Text = dri["liusunhao"].ToString();
                                 }
                                 else
                                 {
@@ -1807,7 +1819,15 @@ namespace JALBELIO
                                         this.textBox2.Text = dri[20].ToString();
                                     }
                                     this.textBox6.Text = (double.Parse(dri[21].ToString()) / 1000).ToString();
+                                    this.textBox55.Text = (double.Parse(dri["liuliang"].ToString()) / 1000).ToString();
+                                    this.textBox57.Text = (double.Parse(dri["liusunhao"].ToString()) / 1000).ToString();
                                 }
+                                this.textBox60.Text = dri["fujian1"].ToString();
+                                this.textBox62.Text = dri["fujian2"].ToString();
+                                this.textBox64.Text = dri["fujian3"].ToString();
+                                this.textBox66.Text = dri["fujian4"].ToString();
+                                this.textBox68.Text = dri["fujian5"].ToString();
+                                this.textBox70.Text = dri["fujian6"].ToString();
                                 this.zidingliushui.Text = dri[22].ToString();
 
                                 if (Form1denglu.main.bei3xiala == "1" && dri[23].ToString().Trim().Length > 0)

@@ -104,7 +104,7 @@ namespace JALBELIO.Tests
             return dt.Rows[0];
         }
 
-        //进重车、出空车：回皮时填水分杂质(附件)、扣重百分数和单价
+        //进重车(填附件1、杂质)、出空车：回皮时填附件2、扣重百分数和单价；过毛时的质检项回皮后还在
         [Fact]
         public void GrainTruckWeighsInThenOutWithDeductionNetAndAmount()
         {
@@ -118,7 +118,12 @@ namespace JALBELIO.Tests
             main.kgdunshoufei = "吨";
             using (Shangcheng(30000))
             {
-                Guobang(Dakai("mz"), "鲁A12345");
+                Liangshi mz = Dakai("mz");
+                Guobang(mz, "鲁A12345", () =>
+                {
+                    Tian(mz, "textBox60", "14.5");
+                    Tian(mz, "textBox57", "1.2");
+                });
                 main.guanbiyibiao();
             }
             Assert.Equal("0", Jilu(main)["wancheng"].ToString());
@@ -127,7 +132,6 @@ namespace JALBELIO.Tests
                 Liangshi ls = Dakai("pz");
                 Guobang(ls, "鲁A12345", () =>
                 {
-                    Tian(ls, "textBox60", "14.5");
                     Tian(ls, "textBox62", "1.2");
                     Tian(ls, "textBox5", "2");
                     Tian(ls, "textBox4", "2400");
@@ -145,6 +149,7 @@ namespace JALBELIO.Tests
             Assert.Equal(17640.0, Convert.ToDouble(r["shizhong"]));
             Assert.Equal(42336.0, Convert.ToDouble(r["feiyong"]));
             Assert.Equal(14.5, Convert.ToDouble(r["fujian1"]));
+            Assert.Equal(1.2, Convert.ToDouble(r["liusunhao"]));
             Assert.Equal(1.2, Convert.ToDouble(r["fujian2"]));
         }
 
@@ -161,7 +166,8 @@ namespace JALBELIO.Tests
             main.zhongliangweishu = "2";
             using (Shangcheng(30000))
             {
-                Guobang(Dakai("mz"), "鲁A12345");
+                Liangshi mz = Dakai("mz");
+                Guobang(mz, "鲁A12345", () => Tian(mz, "textBox57", "0.05"));
                 main.guanbiyibiao();
             }
             using (Shangcheng(12000))
@@ -176,6 +182,8 @@ namespace JALBELIO.Tests
             Assert.Equal(17700.0, Convert.ToDouble(r["shizhong"]));
             Assert.Equal(300.0, Convert.ToDouble(r["lingkou"]));
             Assert.Equal(300.0, Convert.ToDouble(r["shijikouliang"]));
+            //过毛时的杂质 0.05 吨，回皮后仍是 50 kg
+            Assert.Equal(50.0, Convert.ToDouble(r["liusunhao"]));
         }
 
         //车号空着点确定：提示输入车号，不取重也不能保存
