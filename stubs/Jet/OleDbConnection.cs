@@ -33,7 +33,7 @@ namespace System.Data.OleDb
         public override ConnectionState State => Sq == null ? ConnectionState.Closed : ConnectionState.Open;
 
         // Jet's "Data Source" may carry a leading space and Windows separators; a missing .mdb is
-        // built from the .sql script of the same name beside it.
+        // built from the .sql script of the same name beside it (a new data\db1.mdb brings shezhi\db1.mdb with it).
         public override void Open()
         {
             if (Sq != null) throw new InvalidOperationException("The connection is already open.");
@@ -50,6 +50,10 @@ namespace System.Data.OleDb
                     using (var cmd = new SqliteCommand(File.ReadAllText(script), c)) { c.Open(); cmd.ExecuteNonQuery(); }
                 }
                 catch (SqliteException e) { File.Delete(path); throw new OleDbException(e.Message, e); }
+                // an install carries the blank template shezhi\db1.mdb beside data\db1.mdb, and the program copies it as a file
+                var moban = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(path)), "shezhi", Path.GetFileName(path));
+                if (Path.GetFileName(Path.GetDirectoryName(path)) == "data" && File.Exists(Path.ChangeExtension(moban, ".sql")) && !File.Exists(moban))
+                    using (var c = new OleDbConnection("Data Source=" + moban)) c.Open();
             }
             var sq = new SqliteConnection("Data Source=" + path + ";Version=3;");
             OleDbException.Wrap(() => { sq.Open(); return 0; });

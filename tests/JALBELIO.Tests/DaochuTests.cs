@@ -32,12 +32,13 @@ namespace JALBELIO.Tests
 
         static Daochutaozhang Dakai()
         {
-            // the blank template shezhi\db1.mdb an install carries; the Jet stand-in makes it from db1.sql when first opened
-            AccessHelper.ExecuteScalar(Chuangkou.StrDSN.Replace("data\\db1.mdb", "shezhi\\db1.mdb"), "select count(*) from Gongsi");
             // shown, because Mono's DateTimePicker gives its Text (which the range is read from) only with a handle
             Daochutaozhang dc = new Daochutaozhang();
-            dc.Show();
-            Application.DoEvents();
+            Chuangkou.Yunxing(() =>
+            {
+                dc.Show();
+                Application.DoEvents();
+            });
             return dc;
         }
 
