@@ -452,6 +452,7 @@ namespace JALBELIO
             this.dgvInfo.Size = new System.Drawing.Size(1007, 531);
             this.dgvInfo.TabIndex = 1;
             this.dgvInfo.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
+            this.dgvInfo.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInfo_CellDoubleClick);
             // 
             // contextMenuStrip4
             // 

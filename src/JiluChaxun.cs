@@ -625,6 +625,11 @@ namespace JALBELIO
             }
         }
 
+        private void dgvInfo_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {//选中双击，打印单条
+            dadayin();
+        }
+
         private void dadayin()
         {
             try

@@ -178,6 +178,24 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void DoubleClickedRecordPrintsItsTicket()
+        {
+            Form2main main = Jilu(2);
+            main.dayinji1 = "PDF";
+            JiluChaxun f = Chaxun("");
+            DataGridView dgv = Biao(f);
+            int hang = Hang(dgv, "鲁A10002");
+            dgv.CurrentCell = dgv[8, hang];
+            // the run's printer stand-in (DayinTests' fixture stops it at the end)
+            Dayinji dayinji = new Dayinji();
+            DateTime youde = dayinji.Youde();
+            Chuangkou.Diaoyong(dgv, "OnCellDoubleClick", new DataGridViewCellEventArgs(8, hang));
+            string wenzi = dayinji.Xinde(youde);
+            Assert.Contains("鲁A10002", wenzi);
+            Assert.Contains("18002", wenzi);
+        }
+
+        [Fact]
         public void DeleteButtonFollowsTheUsersDeleteRight()
         {
             Jilu(1);
