@@ -120,7 +120,7 @@ qiyongbei3 nvarchar(1) DEFAULT '0', qiyongbei4 nvarchar(1) DEFAULT '0', qiyongbe
 bei3bixu nvarchar(1) DEFAULT '0', bei4bixu nvarchar(1) DEFAULT '0', bei5bixu nvarchar(1) DEFAULT '0',
 bei3zhuji nvarchar(1) DEFAULT '0', bei4zhuji nvarchar(1) DEFAULT '0', bei5zhuji nvarchar(1) DEFAULT '0',
 bei3name nvarchar(4) DEFAULT '', bei4name nvarchar(4) DEFAULT '', bei5name nvarchar(4) DEFAULT '',
-diqu nvarchar(10) DEFAULT '未设置', quhao nvarchar(10) DEFAULT '0', gongsi nvarchar(15) DEFAULT '未设置',
+diqu nvarchar(10) DEFAULT '未设置', quhao nvarchar(10) DEFAULT '未设置', gongsi nvarchar(15) DEFAULT '未设置',
 jingshiri nvarchar(10) DEFAULT '0', yanlijingshi nvarchar(10) DEFAULT '0', qiangzhicoms nvarchar(10) DEFAULT '0',
 comsshijian nvarchar(10) DEFAULT '0', shijianyujing nvarchar(10) DEFAULT '0', zidingliushui nvarchar(10) DEFAULT '0',
 liushuiguize nvarchar(10) DEFAULT '0', bei3xiala nvarchar(2) DEFAULT '0', bei4xiala nvarchar(2) DEFAULT '0',

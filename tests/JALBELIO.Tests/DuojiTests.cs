@@ -62,10 +62,11 @@ namespace JALBELIO.Tests
             Assert.Contains(kanjian, k => k.Contains("数据连接可用"));
         }
 
+        // the server's tables as 测试连接 makes them the first time
         static void Jianbiao()
         {
             Duoji dj = Dakai();
-            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "chuangjianshujuku", Fuwu));
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
         }
 
         static Duoji Baocun()
@@ -74,6 +75,7 @@ namespace JALBELIO.Tests
             Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Checked = true;
             Chuangkou.Ziduan<TextBox>(dj, "textBox36").Text = "山东";
             Chuangkou.Ziduan<TextBox>(dj, "textBox37").Text = "一号公司";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox38").Text = "002";
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "toolStripButton1_Click", dj, EventArgs.Empty));
             return dj;
         }
@@ -97,7 +99,8 @@ namespace JALBELIO.Tests
             XinFuwuqi();
             Jianbiao();
             Baocun();
-            Assert.Equal("山东", AccessHelper.ExecuteScalar(Fuwu, "select diqu from gongsiliebiao where gongsi='一号公司'"));
+            // the first save with a 编码 on a fresh install registers the site (it is no rename)
+            Assert.Equal("002", AccessHelper.ExecuteScalar(Fuwu, "select quhao from gongsiliebiao where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal(3, Shu("select count(*) from sysobjects where type='TR'"));
             Assert.Equal(1, Shu("select count(*) from Color where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal("1", AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select qiyongyuancheng from Color"));
