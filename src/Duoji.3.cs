@@ -293,6 +293,17 @@ namespace JALBELIO
                     sql = "CREATE TABLE [dbo].[pass] ([ID] int identity(1,1) primary key NOT NULL,[name] nvarchar(6),[pass] nvarchar(20),[shanchu] nvarchar(2),[xiugai] nvarchar(2),[zonghe] nvarchar(2),[tongxun] nvarchar(2),[beifen] nvarchar(2),[bangdan] nvarchar(2),[lingkou] nvarchar(2),[yucun] nvarchar(2),[baobiao] nvarchar(2),[chaxun] nvarchar(2),[shoufei] nvarchar(2),[shezhi] nvarchar(2),[dayinquan] nvarchar(2),[beiquan1] nvarchar(2),[beiquan2] nvarchar(2),[yonghu] nvarchar(2),[canshu] nvarchar(2),[xiugaizhong] nvarchar(1),[beiyongquan1] nvarchar(1),[beiyongquan2] nvarchar(1),[bianhao] nvarchar(2),[gengxinshijian] datetime default getdate(),[gongsi] nvarchar(15),[diqu] nvarchar(10),[cangguan] nvarchar(2),[fuhe] nvarchar(2),[baoliu1] nvarchar(2),[baoliu2] nvarchar(2),[baoliu3] nvarchar(2))";
                     ExecuteSchemaCommand(connection, sql);
 
+                    // The user rights the login reads; without them its first try fails and
+                    // only its catch adds them.
+                    try
+                    {
+                        sql = "ALTER TABLE [pass] ADD [gaipizhong] nvarchar(2) default '0',[gaikouzhong] nvarchar(2) default '0',[tebie1] nvarchar(2) default '0',[tebie2] nvarchar(2) default '0',[tebie3] nvarchar(2) default '0',[tebie4] nvarchar(2) default '0',[tebie5] nvarchar(2) default '0',[tebie6] nvarchar(2) default '0'";
+                        ExecuteSchemaCommand(connection, sql);
+                    }
+                    catch
+                    {
+                    }
+
                     try
                     {
                         // Numbering state (zuida, liushuihao, the per-direction counters). The

@@ -140,6 +140,19 @@ namespace JALBELIO.Tests
             Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
         }
 
+        const string Lianjie = "Data Source=127.0.0.1;Initial Catalog=db1;User Id=sa;Password=sa";
+
+        /// <summary>
+        /// The login in SQL-Server mode (Gongsi.maopiriqi '11', the server in rootname).
+        /// </summary>
+        static Form1denglu SqlDenglu(string lianjie = Lianjie)
+        {
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='" + lianjie + "'");
+            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
+            return Chuangkou.Dakai();
+        }
+
         [Fact]
         public void InSqlServerModeTheLoginUsesTheServersDatabase()
         {
@@ -147,20 +160,13 @@ namespace JALBELIO.Tests
             XinFuwuqi();
             Jianbiao();
             Baocun();
-            AccessHelper.ExecuteNonQuery(Fuwu, "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun,baobiao,chaxun,shoufei,shezhi,dayinquan,beiquan1,beiquan2,yonghu,canshu,xiugaizhong,beiyongquan1,beiyongquan2) values('管理员','123','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1')");
             AccessHelper.ExecuteNonQuery(Fuwu, "UPDATE Color set gongsi='服务器上的公司'");
-            string lianjie = "Data Source=127.0.0.1;Initial Catalog=db1;User Id=sa;Password=sa";
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='" + lianjie + "'");
-            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
-            Form1denglu denglu = Chuangkou.Dakai();
+            Form1denglu denglu = SqlDenglu();
             Assert.Equal("SQL服务器端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
-            // Duoji's CREATE TABLE pass has no gaipizhong/gaikouzhong/tebie1: the first login fails on them and
-            // its catch adds them (as on a real server); the second login opens the main window
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Assert.Equal("1", AccessHelper.ExecuteScalar(Fuwu, "select gaipizhong from pass where name='管理员'"));
+            // the site's users went up with its settings
+            Assert.Contains("管理员", Chuangkou.Ziduan<ComboBoxEx>(denglu, "comboBoxEx1").Items.Cast<object>().Select(x => x.ToString()));
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Assert.True(lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
+            Assert.True(Lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
             // 通讯设置 saves into the server's Color
             using (Tongxunshezhi tx = new Tongxunshezhi())
@@ -176,10 +182,7 @@ namespace JALBELIO.Tests
         {
             Chuangkou.Zhujiemian();
             XinFuwuqi();
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='Data Source=localhost;Initial Catalog=db1;User Id=sa;Password=sa'");
-            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
-            Form1denglu denglu = Chuangkou.Dakai();
+            Form1denglu denglu = SqlDenglu("Data Source=localhost;Initial Catalog=db1;User Id=sa;Password=sa");
             Assert.Equal("SQL联网客户端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
             Assert.True(Chuangkou.Ziduan<bool>(denglu, "sqlchaxunduan"));
         }
