@@ -267,6 +267,37 @@ namespace JALBELIO
                     {
                     }
 
+                    // Columns the local schema has and the program reads from the server in SQL
+                    // mode, which the CREATE texts above lack: the card readers and the picture
+                    // upload switch (Form2main's device settings), the transfer switch read with
+                    // the deposit settings, and the bei5 price caps the weighing screen reads.
+                    try
+                    {
+                        sql = "ALTER TABLE [jinchuhuo] ADD [IPAddress] nvarchar(30) default '',[IPduankou] nvarchar(10) default '',[IPduxiedizhi] nvarchar(2) default 'FF',[IPAddress2] nvarchar(30) default '',[IPduankou2] nvarchar(10) default '',[IPduxiedizhi2] nvarchar(2) default 'FF',[fu1IPAddress] nvarchar(30) default '',[fu1IPduankou] nvarchar(10) default '',[fu1IPduxiedizhi] nvarchar(2) default 'FF',[fu2IPAddress] nvarchar(30) default '',[fu2IPduankou] nvarchar(10) default '',[fu2IPduxiedizhi] nvarchar(2) default 'FF'";
+                        ExecuteSchemaCommand(connection, sql);
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        sql = "ALTER TABLE [Gongsi] ADD [zhuanzhang] nvarchar(2) default '0'";
+                        ExecuteSchemaCommand(connection, sql);
+                    }
+                    catch
+                    {
+                    }
+
+                    try
+                    {
+                        sql = "ALTER TABLE [bei5] ADD [fengding] float default 0,[fengding2] float default 0,[maijinpizhong] float default 0,[teshudanjia1] float default 0,[maichupizhong] float default 0,[teshudanjia2] float default 0";
+                        ExecuteSchemaCommand(connection, sql);
+                    }
+                    catch
+                    {
+                    }
+
                     try
                     {
                         // Material table: a price, a deduction rate and two more price tiers per
@@ -439,6 +470,10 @@ namespace JALBELIO
                     // The close here happens before the success dialog is shown. The finally below
                     // calls Close again, and closing an already closed SqlConnection is allowed.
                     connection.Close();
+                    // The program's own upgrade to the current tables (tupian for the weighing
+                    // pictures, the later columns of chengzhong, chechehao, yucunkuan…), as the
+                    // login runs it on a server whose version is behind; "创建" keeps chechehao.
+                    new shujukuDAL().chuangjian1048(strDSN1, "创建");
                     // Reached whenever every unguarded CREATE succeeded, even if guarded creates
                     // or the seed insert failed.
                     MessageBox.Show("初始化数据成功！可以进行远程设置和上传保存！");

@@ -56,7 +56,7 @@ namespace JALBELIO.Tests
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("点【确定】后执行【数据库初始化】"));
             Assert.Contains(kanjian, k => k.Contains("初始化数据成功"));
-            Assert.Equal(39, Shu("select count(*) from sysobjects where type='U'"));
+            Assert.Equal(46, Shu("select count(*) from sysobjects where type='U'"));
             Assert.Equal("未设置", AccessHelper.ExecuteScalar(Fuwu, "select gongsi from gongsiliebiao where liushuihao='000'"));
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("数据连接可用"));
@@ -175,6 +175,27 @@ namespace JALBELIO.Tests
                 Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(tx, "button5_Click", tx, EventArgs.Empty)), k => k.Contains("保存成功"));
             }
             Assert.Equal("/dev/null", AccessHelper.ExecuteScalar(Fuwu, "select coms from Color"));
+        }
+
+        [Fact]
+        public void InSqlServerModeTheDeviceSettingsAndPicturesAreOnTheServer()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE jinchuhuo set shangchuantupian='1',IPduankou='6000'");
+            Baocun();
+            Form1denglu denglu = SqlDenglu();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Form2main main = Form1denglu.main;
+            // read with the card readers from the server's jinchuhuo
+            Assert.Equal("1", main.shangchuantupian);
+            Assert.Equal("6000", main.IPduankou);
+            string mulu = Path.Combine(Chuangkou.Mulu, "linshi");
+            Directory.CreateDirectory(mulu);
+            File.WriteAllBytes(Path.Combine(mulu, "20261213 000001mao1.JPG"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            main.imgToDB("20261213 000001", mulu, "mao", "insert");
+            Assert.Equal(1, Shu("select count(*) from tupian where liushuihao='20261213 000001' and mao1 is not null"));
         }
 
         [Fact]
