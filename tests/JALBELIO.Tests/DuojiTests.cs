@@ -56,16 +56,17 @@ namespace JALBELIO.Tests
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("点【确定】后执行【数据库初始化】"));
             Assert.Contains(kanjian, k => k.Contains("初始化数据成功"));
-            Assert.Equal(39, Shu("select count(*) from sysobjects where type='U'"));
+            Assert.Equal(46, Shu("select count(*) from sysobjects where type='U'"));
             Assert.Equal("未设置", AccessHelper.ExecuteScalar(Fuwu, "select gongsi from gongsiliebiao where liushuihao='000'"));
             kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
             Assert.Contains(kanjian, k => k.Contains("数据连接可用"));
         }
 
+        // the server's tables as 测试连接 makes them the first time
         static void Jianbiao()
         {
             Duoji dj = Dakai();
-            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "chuangjianshujuku", Fuwu));
+            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "button13_Click", dj, EventArgs.Empty));
         }
 
         static Duoji Baocun()
@@ -74,6 +75,7 @@ namespace JALBELIO.Tests
             Chuangkou.Ziduan<CheckBox>(dj, "checkBox1").Checked = true;
             Chuangkou.Ziduan<TextBox>(dj, "textBox36").Text = "山东";
             Chuangkou.Ziduan<TextBox>(dj, "textBox37").Text = "一号公司";
+            Chuangkou.Ziduan<TextBox>(dj, "textBox38").Text = "002";
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(dj, "toolStripButton1_Click", dj, EventArgs.Empty));
             return dj;
         }
@@ -97,7 +99,8 @@ namespace JALBELIO.Tests
             XinFuwuqi();
             Jianbiao();
             Baocun();
-            Assert.Equal("山东", AccessHelper.ExecuteScalar(Fuwu, "select diqu from gongsiliebiao where gongsi='一号公司'"));
+            // the first save with a 编码 on a fresh install registers the site (it is no rename)
+            Assert.Equal("002", AccessHelper.ExecuteScalar(Fuwu, "select quhao from gongsiliebiao where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal(3, Shu("select count(*) from sysobjects where type='TR'"));
             Assert.Equal(1, Shu("select count(*) from Color where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal("1", AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select qiyongyuancheng from Color"));
@@ -137,6 +140,19 @@ namespace JALBELIO.Tests
             Assert.Contains("定制版加密狗", Chuangkou.Ziduan<Label>(dj, "label12").Text);
         }
 
+        const string Lianjie = "Data Source=127.0.0.1;Initial Catalog=db1;User Id=sa;Password=sa";
+
+        /// <summary>
+        /// The login in SQL-Server mode (Gongsi.maopiriqi '11', the server in rootname).
+        /// </summary>
+        static Form1denglu SqlDenglu(string lianjie = Lianjie)
+        {
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='" + lianjie + "'");
+            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
+            return Chuangkou.Dakai();
+        }
+
         [Fact]
         public void InSqlServerModeTheLoginUsesTheServersDatabase()
         {
@@ -144,20 +160,13 @@ namespace JALBELIO.Tests
             XinFuwuqi();
             Jianbiao();
             Baocun();
-            AccessHelper.ExecuteNonQuery(Fuwu, "INSERT INTO pass(name,pass,shanchu,xiugai,zonghe,tongxun,beifen,bangdan,lingkou,yucun,baobiao,chaxun,shoufei,shezhi,dayinquan,beiquan1,beiquan2,yonghu,canshu,xiugaizhong,beiyongquan1,beiyongquan2) values('管理员','123','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1','1')");
             AccessHelper.ExecuteNonQuery(Fuwu, "UPDATE Color set gongsi='服务器上的公司'");
-            string lianjie = "Data Source=127.0.0.1;Initial Catalog=db1;User Id=sa;Password=sa";
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='" + lianjie + "'");
-            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
-            Form1denglu denglu = Chuangkou.Dakai();
+            Form1denglu denglu = SqlDenglu();
             Assert.Equal("SQL服务器端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
-            // Duoji's CREATE TABLE pass has no gaipizhong/gaikouzhong/tebie1: the first login fails on them and
-            // its catch adds them (as on a real server); the second login opens the main window
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Assert.Equal("1", AccessHelper.ExecuteScalar(Fuwu, "select gaipizhong from pass where name='管理员'"));
+            // the site's users went up with its settings
+            Assert.Contains("管理员", Chuangkou.Ziduan<ComboBoxEx>(denglu, "comboBoxEx1").Items.Cast<object>().Select(x => x.ToString()));
             var kanjian = Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Assert.True(lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
+            Assert.True(Lianjie == Form1denglu.main.SQL, string.Join("\n", kanjian));
             Assert.Equal("服务器上的公司", Form1denglu.main.gongsi);
             // 通讯设置 saves into the server's Color
             using (Tongxunshezhi tx = new Tongxunshezhi())
@@ -169,14 +178,32 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void InSqlServerModeTheDeviceSettingsAndPicturesAreOnTheServer()
+        {
+            Chuangkou.Zhujiemian();
+            XinFuwuqi();
+            Jianbiao();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE jinchuhuo set shangchuantupian='1',IPduankou='6000'");
+            Baocun();
+            Form1denglu denglu = SqlDenglu();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Form2main main = Form1denglu.main;
+            // read with the card readers from the server's jinchuhuo
+            Assert.Equal("1", main.shangchuantupian);
+            Assert.Equal("6000", main.IPduankou);
+            string mulu = Path.Combine(Chuangkou.Mulu, "linshi");
+            Directory.CreateDirectory(mulu);
+            File.WriteAllBytes(Path.Combine(mulu, "20261213 000001mao1.JPG"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            main.imgToDB("20261213 000001", mulu, "mao", "insert");
+            Assert.Equal(1, Shu("select count(*) from tupian where liushuihao='20261213 000001' and mao1 is not null"));
+        }
+
+        [Fact]
         public void AServerNamedOtherThanThisMachineMakesThisPcASqlClient()
         {
             Chuangkou.Zhujiemian();
             XinFuwuqi();
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set maopiriqi='11',rootname='Data Source=localhost;Initial Catalog=db1;User Id=sa;Password=sa'");
-            Directory.CreateDirectory(Path.Combine(Chuangkou.Mulu, "ico"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ico", "sql.gif"), Path.Combine(Chuangkou.Mulu, "ico", "sql.gif"), true);
-            Form1denglu denglu = Chuangkou.Dakai();
+            Form1denglu denglu = SqlDenglu("Data Source=localhost;Initial Catalog=db1;User Id=sa;Password=sa");
             Assert.Equal("SQL联网客户端", Chuangkou.Ziduan<GroupBox>(denglu, "groupBox1").Text);
             Assert.True(Chuangkou.Ziduan<bool>(denglu, "sqlchaxunduan"));
         }
