@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using JALBELIO;
 using NPOI.HSSF.UserModel;
@@ -135,6 +136,43 @@ namespace JALBELIO.Tests
                 Yunxing(() => Dian(y, "toolStripButton4_Click_1"), f => mingxi = Chuangkou.Ziduan<Label>(f, "label1").Text + "|" + ((DataTable)Biaoge(f).DataSource).Rows[0][2]);
                 Assert.Equal("共 1 笔   存入合计 5000 元|5000", mingxi);
             }
+        }
+
+        /// <summary>
+        /// Five deposits in a row through 增加客户预存记录, whose dialogs are never disposed. Mono makes
+        /// the running dialog the owner of its 存入成功 box; the finalizer, on its own thread, must
+        /// not take the two apart and lay the dialog out: with the dialog's font collected first,
+        /// that killed the program after a few deposits.
+        /// </summary>
+        [Fact]
+        public void Wucicunru_zhongjieqi_budongduihuakuang()
+        {
+            Kaishi();
+            int ui = Thread.CurrentThread.ManagedThreadId, waibu = 0;
+            List<WeakReference> duihuakuang = new List<WeakReference>();
+            using (Yucunkuan y = Dakai(""))
+            {
+                for (int i = 0; i < 5; i++)
+                {
+                    List<string> kanjian = Yunxing(() => Dian(y, "toolStripButton2_Click"), f =>
+                    {
+                        if (f is Zengjiayucunkuan)
+                        {
+                            duihuakuang.Add(new WeakReference(f));
+                            f.Layout += (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) waibu++; };
+                            Chuangkou.Ziduan<ComboBox>(f, "comboBox1").Text = "客户" + i;
+                            Chuangkou.Ziduan<TextBox>(f, "textBox1").Text = "100";
+                            Dian(f, "button1_Click");
+                        }
+                    });
+                    Assert.Contains(kanjian, k => k.Contains("存入成功"));
+                }
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Contains(duihuakuang, w => !w.IsAlive);
+            Assert.Equal(0, waibu);
+            Assert.Equal(5, Biao("select * from yucunkuan").Rows.Count);
         }
 
         [Fact]
