@@ -40,6 +40,36 @@ namespace JALBELIO
             "宁波博达-北京瑞迪宇衡XK3180系列", "正鼎联邦DK3230系列", "皮带秤XK3110-C1"
         };
 
+        //work()/work2() 在读秤线程里改的框：窗体显示着（有句柄）时回到界面线程去改，Mono 的 X11 在别的线程里
+        //改显示着的控件会卡死整个程序；主窗体读秤用的那个不显示的窗体没有句柄，照旧直接改
+        private static void jiemian(Control c, Action gai)
+        {
+            if (c.InvokeRequired)
+            {
+                c.BeginInvoke(gai);
+            }
+            else
+            {
+                gai();
+            }
+        }
+
+        public class Xianchengkuang : RichTextBox
+        {
+            public new void AppendText(string text) { jiemian(this, () => base.AppendText(text)); }
+            public new void Clear() { jiemian(this, () => base.Clear()); }
+        }
+
+        public class Xianchengbiaoqian : Label
+        {
+            public override string Text { get { return base.Text; } set { jiemian(this, () => base.Text = value); } }
+        }
+
+        public class Xianchengxiala : ComboBox
+        {
+            public override string Text { get { return base.Text; } set { jiemian(this, () => base.Text = value); } }
+        }
+
         public Tongxunshezhi()
         {
             InitializeComponent();

@@ -116,21 +116,43 @@ namespace JALBELIO.Tests
             Assert.Equal("-12340", Kan("toledo", -12340, Tuoliduo, 2));
         }
 
-        [Fact]
-        public void SavedSettingsGiveTheMainWindowTheWeight()
+        /// <summary>
+        /// 通讯设置 as the menu shows it: 打开串口 shows the weight, 保存 hands the port to the main
+        /// window. The reader thread's changes reach the shown screen's controls on the UI thread
+        /// (Mono's X11 driver freezes when another thread changes them).
+        /// </summary>
+        [Theory]
+        [InlineData("yaohua", Yaohua)]
+        [InlineData("toledo", Tuoliduo)]
+        public void SavedSettingsGiveTheMainWindowTheWeight(string xinghao, string moxing)
         {
             Form2main main = Chuangkou.Zhujiemian();
-            using (Yibiao yibiao = new Yibiao("toledo", 12340))
-            using (Tongxunshezhi tx = new Tongxunshezhi())
+            int ui = Thread.CurrentThread.ManagedThreadId, waibu = 0;
+            string xianshi = null;
+            using (Yibiao yibiao = new Yibiao(xinghao, 12340))
             {
                 try
                 {
-                    Chuangkou.Diaoyong(tx, "Tongxunshezhi_Load", tx, EventArgs.Empty);
-                    tx.shezhi(yibiao.Duankou, "9600", Tuoliduo, "0", "", "9600", "", "0");
-                    var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(tx, "button5_Click", tx, EventArgs.Empty));
+                    var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(main, "tongxunshezhiToolStripMenuItem_Click", main, EventArgs.Empty), f =>
+                    {
+                        if (f is Tongxunshezhi tx)
+                        {
+                            Label label = Chuangkou.Ziduan<Label>(tx, "label7");
+                            EventHandler jilu = (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) waibu++; };
+                            label.TextChanged += jilu;
+                            Chuangkou.Ziduan<RichTextBox>(tx, "richTextBox1").TextChanged += jilu;
+                            tx.shezhi(yibiao.Duankou, "9600", moxing, "0", "", "9600", "", "0");
+                            Chuangkou.Diaoyong(tx, "button1_Click", tx, EventArgs.Empty);
+                            Dengdai(() => waibu > 0 || label.Text.Trim() == "12340");
+                            xianshi = label.Text.Trim();
+                            Chuangkou.Diaoyong(tx, "button5_Click", tx, EventArgs.Empty);
+                        }
+                    });
+                    Assert.Equal(0, waibu);
+                    Assert.Equal("12340", xianshi);
                     Assert.Contains(kanjian, k => k.Contains("保存成功"));
                     Assert.Equal(yibiao.Duankou, AccessHelper.ExecuteScalar(main.SQL, "select coms from Color").ToString());
-                    Assert.Equal(Tuoliduo, main.yibiaoname);
+                    Assert.Equal(moxing, main.yibiaoname);
                     Assert.True(Dengdai(() => Form1denglu.main.getshuju() == "12340"));
                     Assert.Equal("000000", main.getshuju2());
                 }
