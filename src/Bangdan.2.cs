@@ -37,7 +37,7 @@ namespace JALBELIO
             comboBox4.Items.Add("默认打印机");
             PopulateInstalledPrintersCombo();
             comboBox3.SelectedItem = Form1denglu.main.dayinji1;
-            comboBox4.SelectedItem = Form1denglu.main.dayinji2;
+            comboBox4.SelectedItem = Form1denglu.main.xpdayinji;
             if (comboBox3.SelectedIndex < 0)
             {
                 comboBox3.SelectedIndex = 0;
@@ -53,7 +53,7 @@ namespace JALBELIO
             querenbangdan = comboBox1.Text;
         }
 
-        //保存：称重磅单、小票样式存 Gongsi，打印机、派车单存 Color
+        //保存：称重磅单、小票样式、小票打印机存 Gongsi（小票打印读 xpdayinji），磅单打印机、派车单存 Color
         private void button1_Click(object sender, EventArgs e)
         {
             if (comboBox2.SelectedIndex < 0)
@@ -61,13 +61,13 @@ namespace JALBELIO
                 MessageBox.Show("请选择小票样式！", "保存失败！");
                 return;
             }
-            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE Gongsi set bangdangeshi=?,xpbangdan=?", querenbangdan, comboBox2.Text);
-            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE Color set dayinji1=?,dayinji2=?,paichezidingyibangdan=?", comboBox3.Text, comboBox4.Text, comboBox5.Text);
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE Gongsi set bangdangeshi=?,xpbangdan=?,xpdayinji=?", querenbangdan, comboBox2.Text, comboBox4.Text);
+            Form2main.canshuzhixing(Form1denglu.main.SQL, "UPDATE Color set dayinji1=?,paichezidingyibangdan=?", comboBox3.Text, comboBox5.Text);
             Form1denglu.main.bangdangeshi = querenbangdan;
             Form1denglu.main.bangdanfile = zidingyilujing + querenbangdan;
             Form1denglu.main.xpbangdan = comboBox2.Text;
             Form1denglu.main.dayinji1 = comboBox3.Text;
-            Form1denglu.main.dayinji2 = comboBox4.Text;
+            Form1denglu.main.xpdayinji = comboBox4.Text;
             Form1denglu.main.paichezidingyibangdan = comboBox5.Text;
             Form1denglu.main.paichebangdanfile = zidingyilujing + comboBox5.Text;
             MessageBox.Show("保存成功！");

@@ -41,6 +41,8 @@ namespace JALBELIO.Tests
             }
             Process.Start("sh", Path.Combine(gen, "stubs", "CupsPdf", "dayinji.sh") + " " + mulu).WaitForExit();
             Environment.SetEnvironmentVariable("CUPS_SERVER", Path.Combine(mulu, "cups.sock"));
+            // a second office printer, so a test can tell which one a job went to
+            Process.Start("/usr/sbin/lpadmin", "-p PDF2 -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd").WaitForExit();
         }
 
         /// <summary>When a job starts: its PDFs are the ones written after this (a new scheduler
@@ -152,6 +154,40 @@ namespace JALBELIO.Tests
             Assert.Contains("毛重: 35000", wenzi);
             Assert.Contains("皮重: 15000", wenzi);
             Assert.Contains("净重: 20000", wenzi);
+        }
+
+        /// <summary>The jobs a queue has finished.</summary>
+        static int Wancheng(string duilie)
+        {
+            Process p = Process.Start(new ProcessStartInfo("lpstat", "-W completed -o " + duilie) { RedirectStandardOutput = true, UseShellExecute = false });
+            string chu = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return chu.Split('\n').Count(h => h.StartsWith(duilie + "-"));
+        }
+
+        /// <summary>The 小票打印机 chosen in 磅单设置 is the printer the small ticket goes to, and what the login loads.</summary>
+        [Fact]
+        public void Xiaopiao_dao_bangdanshezhi_xuan_de_dayinji()
+        {
+            Form2main main = Bangdan();
+            main.xpbangdan = "xp01";
+            List<string> kanjian = Chuangkou.Yunxing(() => Chuangkou.Ziduan<ToolStripMenuItem>(main, "bangdanshezhiToolStripMenuItem").PerformClick(), f =>
+            {
+                if (f is JALBELIO.Bangdan)
+                {
+                    Chuangkou.Ziduan<ComboBox>(f, "comboBox4").SelectedItem = "PDF2";
+                    Chuangkou.Diaoyong(f, "button1_Click", f, EventArgs.Empty);
+                }
+            });
+            Assert.Contains(kanjian, k => k.Contains("保存成功！"));
+            Assert.Equal("PDF2", AccessHelper.ExecuteScalar(main.SQL, "select xpdayinji from Gongsi").ToString());
+            int guo = Wancheng("PDF2");
+            DateTime youde = dayinji.Youde();
+
+            Jingtai("yulan2", "dayin", "20261213001", 0.0);
+
+            Assert.Contains("京A12345", dayinji.Xinde(youde));
+            Assert.Equal(guo + 1, Wancheng("PDF2"));
         }
 
         [Fact]
