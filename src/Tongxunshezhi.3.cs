@@ -21,6 +21,8 @@ namespace JALBELIO
         private string dujiwei2 = "10", kaishidu2 = "3", zhengfanxu2 = "0", fushuwei2 = "1", fu2 = "D";
         //最后收到一帧的时间：超过 2 秒没有数据就当仪表没有连接
         private DateTime shijian1 = DateTime.MinValue, shijian2 = DateTime.MinValue;
+        //读秤线程：关串口时等它退出，它还卡在读上时，紧接着打开的串口会用回同一个句柄，被它读走字节而错帧
+        private Thread xiancheng1, xiancheng2;
 
         public static readonly string[] yibiaoxinghao = new string[]
         {
@@ -173,9 +175,9 @@ namespace JALBELIO
                 }
                 xiaoshuwei = chushu(comboBox7.Text);
                 bRunning = true;
-                Thread t = new Thread(work);
-                t.IsBackground = true;
-                t.Start();
+                xiancheng1 = new Thread(work);
+                xiancheng1.IsBackground = true;
+                xiancheng1.Start();
                 return true;
             }
             catch (Exception ex)
@@ -197,9 +199,9 @@ namespace JALBELIO
                 }
                 xiaoshuwei2 = chushu(comboBox15.Text);
                 bRunning2 = true;
-                Thread t = new Thread(work2);
-                t.IsBackground = true;
-                t.Start();
+                xiancheng2 = new Thread(work2);
+                xiancheng2.IsBackground = true;
+                xiancheng2.Start();
                 return true;
             }
             catch (Exception ex)
@@ -222,6 +224,11 @@ namespace JALBELIO
             catch
             {
             }
+            if (xiancheng1 != null)
+            {
+                xiancheng1.Join(1000);
+                xiancheng1 = null;
+            }
             sPort = null;
             label7.Text = "000000";
         }
@@ -238,6 +245,11 @@ namespace JALBELIO
             }
             catch
             {
+            }
+            if (xiancheng2 != null)
+            {
+                xiancheng2.Join(1000);
+                xiancheng2 = null;
             }
             sPort2 = null;
             label28.Text = "000000";
