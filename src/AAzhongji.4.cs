@@ -362,6 +362,7 @@ namespace JALBELIO
                                     // below then skips the rest of this row, so the flow number is
                                     // set but the other fields are not.
                                     DateTime dt1 = DateTime.Parse(drcl[4].ToString());
+                                    xianzhi(dt1);
 
                                     if (comboBox2.Text.Trim().Length == 0)
                                     {
@@ -1677,6 +1678,7 @@ namespace JALBELIO
                             {
                                 maozhongshijias = dri[4].ToString();
                                 DateTime dt1 = DateTime.Parse(dri[4].ToString());
+                                xianzhi(dt1);
 
                                 liushuihaol.Text = dri[0].ToString();
                                 // Here the open record overwrites goods, customer and the other

@@ -218,6 +218,18 @@ namespace JALBELIO
             pizhongshijias = "";
         }
 
+        // The waiting row's time against Gongsi.xianzhishijian (0 turns it off), as Ellanor.2.cs
+        // checks it: inside the limit xianzhixinxi is set, and queding() refuses the step with it.
+        private void xianzhi(DateTime lishi)
+        {
+            DateTime dangqian = DateTime.Now;
+            double chazhi = dangqian.Subtract(lishi).TotalMinutes;
+            if (Form1denglu.main.xianzhishijian != 0 && chazhi >= 0 && chazhi < Form1denglu.main.xianzhishijian)
+            {
+                xianzhixinxi = "该车号:" + "上次过磅时间：" + lishi.ToString() + "！本次过磅时间" + dangqian.ToString() + "！  " + Form1denglu.main.xianzhishijian + "分钟内不允许二次称重!";
+            }
+        }
+
         //放下刷卡带出的车主照片
         private void DisposeCard()
         {

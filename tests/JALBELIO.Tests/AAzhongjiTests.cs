@@ -113,6 +113,36 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void A_second_weighing_inside_the_limit_is_refused_and_past_it_saved()
+        {
+            Chuangkou.XinShujuku();
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set xianzhishijian=10");
+            Form1denglu denglu = Chuangkou.Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            Form2main main = Form1denglu.main;
+            using (Bang bang = new Bang(main, 30000))
+            {
+                AAzhongji jin = Dakai("mz", "鲁A12345");
+                Dian(jin, "button4");
+                Dian(jin, "button5");
+                bang.Fang(12000);
+                Assert.True(Dengdai(() => main.getshuju() == "12000"));
+                Bang.Wending(main);
+                AAzhongji chu = Dakai("pz", "鲁A12345");
+                var kanjian = Chuangkou.Yunxing(() => Chuangkou.Diaoyong(chu, "button4_Click", chu, EventArgs.Empty));
+                Assert.Contains(kanjian, k => k.Contains("10分钟内不允许二次称重!"));
+                Dian(chu, "button5");
+                Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select wancheng from chengzhong where chehao='鲁A12345'").ToString());
+
+                AccessHelper.ExecuteNonQuery(main.SQL, "update chengzhong set maozhongshijian='" + DateTime.Now.AddMinutes(-11).ToString("yyyy-MM-dd HH:mm:ss") + "'");
+                chu = Dakai("pz", "鲁A12345");
+                Dian(chu, "button4");
+                Dian(chu, "button5");
+                Assert.Equal("1", AccessHelper.ExecuteScalar(main.SQL, "select wancheng from chengzhong where chehao='鲁A12345'").ToString());
+            }
+        }
+
+        [Fact]
         public void The_automatic_print_after_a_gross_shows_this_truck()
         {
             Form2main main = Chuangkou.Zhujiemian();
