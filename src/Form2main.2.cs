@@ -238,7 +238,7 @@ namespace JALBELIO
                     + ",qiyongbei1,qiyongbei2,qiyongyucunkuan,qiyongfangliang"
                     + ",maozhongsibangname,pizhongsibangname,mingchengname,xpbangdan,bangdangeshi"
                     + ",pinmingtanchu,danweitanchu,guigetanchu,bei1tanchu,bei2tanchu,picibangdan,morenbangdan,qiyongxp"
-                    + ",qiyonglingkou,gongshikouzhong,xianzhishijian from Gongsi");
+                    + ",qiyonglingkou,gongshikouzhong,xianzhishijian,qiyongkou2 from Gongsi");
                 foreach (DataRow dr in dt.Rows)
                 {
                     guigexiala = dr["guigexiala"].ToString();
@@ -293,6 +293,7 @@ namespace JALBELIO
                     morenbangdan = dr["morenbangdan"].ToString();
                     qiyongxp = dr["qiyongxp"].ToString();
                     qiyonglingkou = dr["qiyonglingkou"].ToString();
+                    qiyongkou2 = dr["qiyongkou2"].ToString();
                     gongshikouzhong = dr["gongshikouzhong"].ToString();
                     bangdangeshi = dr["bangdangeshi"].ToString();
                     bangdanfile = Application.StartupPath + "\\自定义磅单\\" + bangdangeshi;
@@ -482,7 +483,7 @@ namespace JALBELIO
         {
             try
             {
-                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei,bei5jin from jinchuhuo");
+                DataTable dt = AccessHelper.ExecuteDataTable(SQL, "select " + shoufeijinchuhuo + ",liushuiysxiao,koujianei,bjingR,bdkuanjin,qiyongneidao,qiyongxiaoshou,silianjin,silianxiao,bdgeshijin,bei6name,bei7name,qiyongbei6,qiyongbei7,qiyongyunfei,bei5jin,wulianxiao,qiyongchaoxian,chaoxianbaocun from jinchuhuo");
                 foreach (DataRow dr in dt.Rows)
                 {
                     koukuanname = dr["koukuanname"].ToString();
@@ -509,6 +510,9 @@ namespace JALBELIO
                     qiyongbei7 = dr["qiyongbei7"].ToString();
                     qiyongyunfei = dr["qiyongyunfei"].ToString();
                     bei5jin = dr["bei5jin"].ToString();
+                    wulianxiao = dr["wulianxiao"].ToString();
+                    qiyongchaoxian = dr["qiyongchaoxian"].ToString();
+                    chaoxianbaocun = dr["chaoxianbaocun"].ToString();
                     bjingR = Convert.ToDouble(dr["bjingR"]);
                     bdkuanjin = Convert.ToDouble(dr["bdkuanjin"]);
                 }

@@ -220,6 +220,70 @@ namespace JALBELIO.Tests
             Assert.Equal("余额不足 950 元，请及时充值！", tixing);
         }
 
+        //设置在登录前写进库里，再以管理员登录
+        static Form2main Denglu(params string[] sql)
+        {
+            Chuangkou.XinShujuku();
+            foreach (string s in sql)
+            {
+                AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, s);
+            }
+            Form1denglu denglu = Chuangkou.Dakai();
+            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
+            return Form1denglu.main;
+        }
+
+        [Fact]
+        public void GrossAboveThePlatesLimitOpensTheOverloadDialogAndIsCappedWhenSetTo3()
+        {
+            Form2main main = Denglu("update jinchuhuo set qiyongchaoxian='1',chaoxianbaocun='3'",
+                "insert into chaoxianxinxi(chehao,shangxian) values('鲁A12345',25)");
+            using (Shangcheng(30000))
+            {
+                List<string> kanjian = Guobang(Dakai("mz"), "鲁A12345", caozuo: f =>
+                {
+                    if (f is Chaoxianle)
+                    {
+                        Chuangkou.Ziduan<Button>(f, "button1").PerformClick();
+                    }
+                });
+                Assert.Contains(kanjian, k => k.StartsWith("Chaoxianle|") && k.Contains("25000"));
+                Guobang(Dakai("mz"), "鲁B54321");
+                main.guanbiyibiao();
+            }
+            DataTable dt = Jilu();
+            Assert.Equal(25000.0, Convert.ToDouble(dt.Select("chehao='鲁A12345'")[0]["maozhong"]));
+            Assert.Equal(30000.0, Convert.ToDouble(dt.Select("chehao='鲁B54321'")[0]["maozhong"]));
+        }
+
+        [Fact]
+        public void TheSecondDeductionIsTakenOffTheSettledWeightAndSaved()
+        {
+            Form2main main = Denglu("update Gongsi set qiyonglingkou='1',qiyongkou2='1'", "update jinchuhuo set wulianxiao='重量'");
+            using (Shangcheng(30000))
+            {
+                Guobang(Dakai("mz"), "鲁A12345");
+            }
+            using (Shangcheng(12000))
+            {
+                Ellanor cz = Dakai("pz");
+                Chuangkou.Ziduan<ComboBox>(cz, "chehaoBox").Text = "鲁";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox3").Text = "A12345";
+                Chuangkou.Yunxing(() =>
+                {
+                    Chuangkou.Diaoyong(cz, "textBox3_KeyDown", cz, new KeyEventArgs(Keys.Enter));
+                    Chuangkou.Ziduan<TextBox>(cz, "textBox2").Text = "500";
+                    Chuangkou.Diaoyong(cz, "button4_Click", cz, EventArgs.Empty);
+                    Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty);
+                });
+                main.guanbiyibiao();
+            }
+            DataTable dt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, "select wancheng,shizhong,lingkou2 from chengzhong");
+            Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
+            Assert.Equal(17500.0, Convert.ToDouble(dt.Rows[0]["shizhong"]));
+            Assert.Equal(500.0, Convert.ToDouble(dt.Rows[0]["lingkou2"]));
+        }
+
         [Fact]
         public void ZeroWeightIsRefused()
         {
