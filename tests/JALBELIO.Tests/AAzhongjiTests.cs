@@ -115,11 +115,7 @@ namespace JALBELIO.Tests
         [Fact]
         public void A_second_weighing_inside_the_limit_is_refused_and_past_it_saved()
         {
-            Chuangkou.XinShujuku();
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set xianzhishijian=10");
-            Form1denglu denglu = Chuangkou.Dakai();
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Form2main main = Form1denglu.main;
+            Form2main main = Chuangkou.Zhujiemian("UPDATE Gongsi set xianzhishijian=10");
             using (Bang bang = new Bang(main, 30000))
             {
                 AAzhongji jin = Dakai("mz", "鲁A12345");

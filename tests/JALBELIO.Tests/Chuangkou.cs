@@ -70,11 +70,16 @@ namespace JALBELIO.Tests
         }
 
         /// <summary>
-        /// The main window as the login builds it for the administrator, on a fresh database.
+        /// The main window as the login builds it for the administrator, on a fresh database;
+        /// <paramref name="shezhi"/> runs on it before the login reads the settings.
         /// </summary>
-        public static Form2main Zhujiemian()
+        public static Form2main Zhujiemian(params string[] shezhi)
         {
             XinShujuku();
+            foreach (string sql in shezhi)
+            {
+                AccessHelper.ExecuteNonQuery(StrDSN, sql);
+            }
             Form1denglu denglu = Dakai();
             Yunxing(() => Denglu(denglu, "管理员", "123"));
             return Form1denglu.main;

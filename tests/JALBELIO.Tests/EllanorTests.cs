@@ -220,23 +220,10 @@ namespace JALBELIO.Tests
             Assert.Equal("余额不足 950 元，请及时充值！", tixing);
         }
 
-        //设置在登录前写进库里，再以管理员登录
-        static Form2main Denglu(params string[] sql)
-        {
-            Chuangkou.XinShujuku();
-            foreach (string s in sql)
-            {
-                AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, s);
-            }
-            Form1denglu denglu = Chuangkou.Dakai();
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            return Form1denglu.main;
-        }
-
         [Fact]
         public void GrossAboveThePlatesLimitOpensTheOverloadDialogAndIsCappedWhenSetTo3()
         {
-            Form2main main = Denglu("update jinchuhuo set qiyongchaoxian='1',chaoxianbaocun='3'",
+            Form2main main = Chuangkou.Zhujiemian("update jinchuhuo set qiyongchaoxian='1',chaoxianbaocun='3'",
                 "insert into chaoxianxinxi(chehao,shangxian) values('鲁A12345',25)");
             using (Shangcheng(30000))
             {
@@ -259,7 +246,7 @@ namespace JALBELIO.Tests
         [Fact]
         public void TheSecondDeductionIsTakenOffTheSettledWeightAndSaved()
         {
-            Form2main main = Denglu("update Gongsi set qiyonglingkou='1',qiyongkou2='1'", "update jinchuhuo set wulianxiao='重量'");
+            Form2main main = Chuangkou.Zhujiemian("update Gongsi set qiyonglingkou='1',qiyongkou2='1'", "update jinchuhuo set wulianxiao='重量'");
             using (Shangcheng(30000))
             {
                 Guobang(Dakai("mz"), "鲁A12345");

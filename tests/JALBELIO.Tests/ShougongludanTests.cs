@@ -129,11 +129,7 @@ namespace JALBELIO.Tests
         public void SecondWeighingInsideTheLimitIsRefused()
         {
             //限制写在 Gongsi 里，登录时读进来
-            Chuangkou.XinShujuku();
-            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set xianzhishijian=10");
-            Form1denglu denglu = Chuangkou.Dakai();
-            Chuangkou.Yunxing(() => Chuangkou.Denglu(denglu, "管理员", "123"));
-            Form2main main = Form1denglu.main;
+            Form2main main = Chuangkou.Zhujiemian("UPDATE Gongsi set xianzhishijian=10");
             string shijian = DateTime.Now.AddMinutes(-2).ToString("yyyy-MM-dd HH:mm:ss");
             AccessHelper.ExecuteNonQuery(main.SQL, "INSERT INTO chengzhong(liushuihao,chehao,maozhong,maozhongshijian,riqi,wancheng) values('x 1','鲁A12345',30000,'" + shijian + "','" + shijian + "','0')");
             Shougongludan f = new Shougongludan("管理员");
