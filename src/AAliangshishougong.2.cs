@@ -340,12 +340,13 @@ namespace JALBELIO
                 try
                 {
 
-                    // A failed insert is ignored. The template update below still runs, so a
-                    // ticket can print with no saved record.
+                    // If the insert fails, the operator is told and the template is not updated.
                     AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, caozuo);
                 }
-                catch//用来执行数据
+                catch (Exception ex)//用来执行数据
                 {
+                    MessageBox.Show("保存失败：" + ex.Message);
+                    return;
                 }
                 #endregion
 
@@ -735,8 +736,10 @@ namespace JALBELIO
                     #endregion
 
                 }
-                catch//用来执行数据
+                catch (Exception ex)//用来执行数据
                 {
+                    button5.Enabled = false;
+                    MessageBox.Show("磅单已保存，但打印模板更新失败：" + ex.Message);
                 }
                 #endregion
                 #endregion
@@ -752,9 +755,10 @@ namespace JALBELIO
 
 
         }
-        catch
+        catch (Exception ex)
         {
             //核实数据库连接参数，
+            MessageBox.Show("保存失败：" + ex.Message);
         }
     }
 
