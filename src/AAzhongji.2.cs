@@ -312,7 +312,7 @@ public partial class AAzhongji : ImeForm
 				}
 				if (!liushuihaol.Text.Trim().Contains("预存") && !shurupizhong && !lishipi)
 				{
-					string sql = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
+					string sql = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim().Replace("'", "''") + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi.Replace("'", "''") + "',yucunliushui = '" + yucunliushui + "',";
 					if (yuanlaiyunfei == "0")
 					{
 						sql = sql + "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',";
@@ -393,8 +393,9 @@ public partial class AAzhongji : ImeForm
 						sql2 = sql2 + ",'" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + pizhongsibangl.Text + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text) + "','" + comboBox6.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
 						AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql2);
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						MessageBox.Show("保存失败: " + ex.Message);
 					}
 					zidongzhuangtai();
 				}
@@ -1033,7 +1034,7 @@ public partial class AAzhongji : ImeForm
 								}
 								else if (Form1denglu.main.chongfu == "1")
 								{
-									string sql = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0'";
+									string sql = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='0'";
 									AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 									maoi = 0;
 									baocunhanshu();
@@ -1664,6 +1665,9 @@ public partial class AAzhongji : ImeForm
 								DataTable dataTable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, cmdText);
 								foreach (DataRow row in dataTable.Rows)
 								{
+									liushuihaol.Text = row[0].ToString();
+									zidingliushui.Text = row[1].ToString();
+									jinxiaoneil.Text = row[2].ToString();
 									if (Form1denglu.main.qiyongtiaoma == "1")
 									{
 										tiaomacode = row["tiaoma"].ToString();
@@ -1674,9 +1678,6 @@ public partial class AAzhongji : ImeForm
 											tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + liushuiWei.Trim();
 										}
 									}
-									liushuihaol.Text = row[0].ToString();
-									zidingliushui.Text = row[1].ToString();
-									jinxiaoneil.Text = row[2].ToString();
 								}
 								string piDaxie = "皮重" + DateTime.Now.AddMinutes(-1.0).ToString("yyyy-MM-dd HH:mm:ss");
 								string sql = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
@@ -2040,8 +2041,9 @@ public partial class AAzhongji : ImeForm
 						}
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show("保存失败: " + ex.Message);
 				}
 			}
 			if (!button5.Enabled)
