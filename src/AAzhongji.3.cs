@@ -863,8 +863,9 @@ namespace JALBELIO
 						else
 						{
 							// In tonne mode the result is rounded to the configured number of
-							// decimals and ".00" is stripped. For example, 9.00 shows as "9".
-							label23.Text = num.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+							// decimals and a trailing ".00" is stripped. For example, 9.00 shows as "9".
+							string jingzhongstr = num.ToString("f" + Form1denglu.main.zhongliangweishu);
+							label23.Text = jingzhongstr.EndsWith(".00") ? jingzhongstr.Substring(0, jingzhongstr.Length - 3) : jingzhongstr;
 						}
 
 					   shizhong(double.Parse(label23.Text));
