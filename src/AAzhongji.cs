@@ -1214,6 +1214,16 @@ namespace JALBELIO
                                                 else
                                                 {
                                                     label23.Text = chaoxianzhong.ToString();
+                                                    if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
+                                                    {
+                                                        label38.Text = label23.Text.Trim();
+                                                    }
+                                                    double szc = 0;
+                                                    if (Form1denglu.main.qiyonglingkou == "1")
+                                                    {
+                                                        szc = shizhong(chaoxianzhong);
+                                                    }
+                                                    label25.Text = Daxie.daxie(szc > 0 ? szc : chaoxianzhong);
                                                     button5.Enabled = true;
                                                     button5.Focus();
                                                 }
