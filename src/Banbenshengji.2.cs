@@ -30,17 +30,25 @@ namespace JALBELIO
                     OleDbDataReader sdr99099;
                     sdr99099 = myCommand99099.ExecuteReader();
                     // If Gongsi has several rows, the last row read wins. If it has none, or the
-                    // value fails to parse, the surrounding catch swallows the error and banbenhao
-                    // keeps whatever value it held before this click.
+                    // value fails to parse, the surrounding catch reports the error and the copy
+                    // stops before any table is touched.
+                    bool youbanben = false;
                     while (sdr99099.Read())
                     {
                         banbenhao = double.Parse(sdr99099.GetValue(0).ToString());
+                        youbanben = true;
                     }
                     sdr99099.Close();
                     conn99099.Close();
+                    if (!youbanben)
+                    {
+                        throw new InvalidOperationException();
+                    }
                 }
                 catch
                 {
+                    MessageBox.Show("读取旧数据库版本号失败！");
+                    return;
                 }
 
 
@@ -640,8 +648,7 @@ namespace JALBELIO
 
                         myCommand81.CommandText = sqlsent89;
                         // Each record is committed on its own. A failure partway leaves the
-                        // earlier rows in place, and the outer catch hides the error without a
-                        // message.
+                        // earlier rows in place, and the outer catch reports the error.
                         myCommand81.ExecuteNonQuery();
 
                     }
@@ -653,8 +660,9 @@ namespace JALBELIO
                     MessageBox.Show("过磅记录合并成功！重新登陆程序！");                   
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("过磅记录合并失败！" + ex.Message);
                 }
             }
             catch
