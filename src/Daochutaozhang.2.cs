@@ -109,9 +109,11 @@ namespace JALBELIO
                     MessageBox.Show("文件路径不正确!请重新选择!", "操作提示!");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                label34.Visible = false;
+                label33.Visible = false;
+                MessageBox.Show("导入失败!" + ex.Message, "错误提示!");
             }
         }
 
