@@ -483,8 +483,8 @@ namespace JALBELIO
                 {
                     // The order of the values must match the insert column list below exactly,
                     // because parameters are positional. Convert.ToInt32 and Convert.ToDateTime
-                    // throw on a non-convertible field, and the outer catch then silently skips
-                    // the remaining rows.
+                    // throw on a non-convertible field, and the outer catch then reports the error
+                    // and skips the remaining rows.
                     object[] zhi = new object[]
                     {
                         Convert.ToInt32(row3["zuida"]), row3["liushuihao"].ToString(), row3["liushuihao2"].ToString(), Convert.ToInt32(row3["yucunliushui"]), Convert.ToInt32(row3["pingzhengbianhao"]), Convert.ToInt32(row3["jinliu"]), Convert.ToInt32(row3["xiaoliu"]), Convert.ToInt32(row3["neiliu"]), row3["jinshi"].ToString(), Convert.ToInt32(row3["xiaoshi"]), Convert.ToInt32(row3["neishi"]), Convert.ToInt32(row3["zuidashi"]), Convert.ToDateTime(row3["xitongshijian"]).ToString("yyyy-MM-dd HH:mm:ss"), row3["bianhao"].ToString(), row3["gongsi"].ToString(), row3["diqu"].ToString()
@@ -492,7 +492,10 @@ namespace JALBELIO
                     this.zhixingcanshu("insert into liushuihao(zuida,liushuihao,liushuihao2,yucunliushui,pingzhengbianhao,jinliu,xiaoliu,neiliu,jinshi,xiaoshi,neishi,zuidashi,xitongshijian,bianhao,gongsi,diqu)", zhi);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
         }
 
         public void daochuColor()
@@ -546,7 +549,10 @@ namespace JALBELIO
                 this.jindu = 60;
                 this.progressBar1.Value = this.jindu;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
         }
     }
 }
