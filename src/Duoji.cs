@@ -320,7 +320,11 @@ namespace JALBELIO
                                                 sqlcom111.ExecuteNonQuery();
                                                 sq2.Close();
                                             }
-                                            catch { }
+                                            catch
+                                            {
+                                                MessageBox.Show("服务器连接失败！请确认本机是否能上网？或者服务器名是否正确？", "保存失败！也可再次尝试！");
+                                                return;
+                                            }
                                             finally { sq2.Close(); }
                                             try
                                             {
@@ -463,8 +467,8 @@ namespace JALBELIO
                                             sqlcom111.Parameters.AddWithValue("@zongshu", zongshu);
                                             // A fixed time is appended to each date, e.g.
                                             // "2029-11-11" becomes "2029-11-11 11:11:11".
-                                            sqlcom111.Parameters.AddWithValue("@weitiaoshijian", textBox25.Text + " 11:11:11");
-                                            sqlcom111.Parameters.AddWithValue("@gengxinshijian", textBox23.Text + " 11:11:11");
+                                            sqlcom111.Parameters.AddWithValue("@weitiaoshijian", shangcifuwu + " 11:11:11");
+                                            sqlcom111.Parameters.AddWithValue("@gengxinshijian", zhongcifuwu + " 11:11:11");
                                             sqlcom111.Parameters.AddWithValue("@ftpwwwcom", textBox26.Text);
                                             sqlcom111.ExecuteNonQuery();
                                             sq22.Close();
@@ -551,8 +555,8 @@ namespace JALBELIO
                                             sqlcom111.Parameters.AddWithValue("@ftpPassword", textBox21.Text);
                                             sqlcom111.Parameters.AddWithValue("@ftpUser", textBox20.Text);
                                             sqlcom111.Parameters.AddWithValue("@zongshu", zongshu);
-                                            sqlcom111.Parameters.AddWithValue("@weitiaoshijian", textBox25.Text + " 11:11:11");
-                                            sqlcom111.Parameters.AddWithValue("@gengxinshijian", textBox23.Text + " 11:11:11");
+                                            sqlcom111.Parameters.AddWithValue("@weitiaoshijian", shangcifuwu + " 11:11:11");
+                                            sqlcom111.Parameters.AddWithValue("@gengxinshijian", zhongcifuwu + " 11:11:11");
                                             sqlcom111.Parameters.AddWithValue("@ftpwwwcom", textBox26.Text);
                                             sqlcom111.ExecuteNonQuery();
                                             sq2.Close();
