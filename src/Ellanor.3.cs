@@ -85,6 +85,10 @@ namespace JALBELIO
                 {
                     textBox41.Text = "0";
                 }
+                if (textBox46.Text.Trim().Length == 0)
+                {
+                    textBox46.Text = "0";
+                }
                 if (textBox12.Text.Trim().Length == 0)
                 {
                     textBox12.Text = "0";
@@ -135,7 +139,7 @@ namespace JALBELIO
                                 string chong_zhi1 = "0";
                                 try
                                 {
-                                    string huoqu = "select liushui,yukuan from danwei where danweiname ='" + comboBox3.Text.Trim() + "' ";
+                                    string huoqu = "select liushui,yukuan from danwei where danweiname ='" + comboBox3.Text.Trim().Replace("'", "''") + "' ";
                                     DataTable chongzhi_table = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, huoqu);
                                     foreach (DataRow chongzhi in chongzhi_table.Rows)
                                     {
@@ -569,9 +573,10 @@ namespace JALBELIO
                         ycxinxi = ycxinxi.Substring(0, 230);
                     if (liushuihaol.Text.Trim().Contains("预存") == false && !shipinxingshi && (lishipi == false || liushuihaol.Text.Trim().Length > 0))
                     {
+                        linshiyucunliushui = liushuihaol.Text.Trim();
                         string bianliU1 = "UPDATE chengzhong set qitafei='" + double.Parse(textBox46.Text) + "',beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',";
                         bianliU1 += "fajian2 = '" + leijifahuo + "',tebieshu1 = '" + tebieshu1 + "',tebieshu2 = '" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',";
-                        bianliU1 += "shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
+                        bianliU1 += "shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim().Replace("'", "''") + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text.Replace("'", "''") + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
                         if ((yuanlaifeiyong == 0 && textBox9.Text != "0"))
                         {
                             bianliU1 = bianliU1 + "fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',";
@@ -676,6 +681,7 @@ namespace JALBELIO
                         }
                         catch (Exception ex)
                         {
+                            System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                         }
                     }
                     double dayincishu1 = dayincishu + 1;
@@ -1110,7 +1116,7 @@ namespace JALBELIO
                                 }
                                 if (Form1denglu.main.maopiriqi == "11")
                                 {
-                                    if (liushuihaol.Text.Trim().Contains("预存") == false && !shipinxingshi && lishipi == false)
+                                    if (linshiyucunliushui.Trim().Contains("预存") == false && !shipinxingshi && lishipi == false)
                                     {
                                         Form1denglu.main.imgToDB(liushuihaol.Text, copy_name, "pi", "update");
                                     }
@@ -1537,7 +1543,7 @@ namespace JALBELIO
                                     }
                                     else if (Form1denglu.main.chongfu == "1")
                                     {
-                                        string dada5 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0'";
+                                        string dada5 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, dada5);
                                         maoi = 0;
                                         baocunhanshu();
