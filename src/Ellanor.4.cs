@@ -340,7 +340,8 @@ namespace JALBELIO
                                         {
                                                 // Otherwise the decimals follow zhongliangweishu,
                                                 // and only a trailing ".00" is dropped.
-                                                label23.Text = (yunsunvalue).ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+                                                string jingzhong = (yunsunvalue).ToString("f" + Form1denglu.main.zhongliangweishu);
+                                                label23.Text = jingzhong.EndsWith(".00") ? jingzhong.Substring(0, jingzhong.Length - 3) : jingzhong;
                                             
                                     }
 
