@@ -333,7 +333,7 @@ namespace JALBELIO
                                 conn.Close();
                             }
 
-                            if (guanlimima == textBoxX1.Text.Trim())
+                            if (guanlimima.Length >= 18 ? Md5DAL.Judge(guanlimima, Md5DAL.GetMd516(textBoxX1.Text.Trim())) : guanlimima == textBoxX1.Text.Trim())
                             {
                                 MessageBox.Show("密码正确！即将退出软件！回到桌面！", "全屏幕屏蔽所有热键状态，只有管理员退出软件，不提示关闭电脑！其余用户点取消，都关机！");
                                 Close();
