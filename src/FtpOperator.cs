@@ -71,24 +71,35 @@ namespace JALBELIO
         /// </summary>
         public static bool FtpFileDownLoad(string ftpFileFullName,string localFileFullName)
         {
+            int hIntSession = 0;
+            int hftpSession = 0;
             try
             {
-                int hIntSession = APIs.InternetOpen("FtpOperator", (int)InternetOpenType.INTERNET_OPEN_TYPE_DIRECT, null, null, 0);
-                int hftpSession = APIs.InternetConnect(hIntSession, Form2main.ftpServerIP, 21, Form2main.ftpUser, Form2main.ftpPassword, (int)InternetService.INTERNET_SERVICE_FTP, 0, 0);
+                hIntSession = APIs.InternetOpen("FtpOperator", (int)InternetOpenType.INTERNET_OPEN_TYPE_DIRECT, null, null, 0);
+                hftpSession = APIs.InternetConnect(hIntSession, Form2main.ftpServerIP, 21, Form2main.ftpUser, Form2main.ftpPassword, (int)InternetService.INTERNET_SERVICE_FTP, 0, 0);
 
                 long iRet = APIs.FtpGetFile(hftpSession, ftpFileFullName, localFileFullName, 0, (uint)FileAttribute.FILE_ATTRIBUTE_NORMAL, (uint)InternetFlag.INTERNET_FLAG_RELOAD, 0);
-                // On a zero result the method returns before the close calls, so both handles stay
-                // open in that case.
+                // On a zero result the method returns false; the handles are closed in the
+                // finally block.
                 if (iRet == 0)
                 {
                     return false;
                 }
-                APIs.InternetCloseHandle(hIntSession);
-                APIs.InternetCloseHandle(hftpSession);
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (hIntSession != 0)
+                {
+                    APIs.InternetCloseHandle(hIntSession);
+                }
+                if (hftpSession != 0)
+                {
+                    APIs.InternetCloseHandle(hftpSession);
+                }
             }
 
             return true;
@@ -99,6 +110,8 @@ namespace JALBELIO
         /// </summary>
         public static bool FtpFileUpLoad(string ftpUpFullName11, string localFileFullName)
         {
+            int hIntSession = 0;
+            int hftpSession = 0;
 
             try
             {
@@ -109,20 +122,29 @@ namespace JALBELIO
                 {
                     return false;
                 }
-                int hIntSession = APIs.InternetOpen("FtpOperator", (int)InternetOpenType.INTERNET_OPEN_TYPE_DIRECT, null, null, 0);
-                int hftpSession = APIs.InternetConnect(hIntSession, Form2main.ftpServerIP, 21, Form2main.ftpUser, Form2main.ftpPassword, (int)InternetService.INTERNET_SERVICE_FTP, 0, 0);
+                hIntSession = APIs.InternetOpen("FtpOperator", (int)InternetOpenType.INTERNET_OPEN_TYPE_DIRECT, null, null, 0);
+                hftpSession = APIs.InternetConnect(hIntSession, Form2main.ftpServerIP, 21, Form2main.ftpUser, Form2main.ftpPassword, (int)InternetService.INTERNET_SERVICE_FTP, 0, 0);
 
                 long iRet = APIs.FtpPutFile(hftpSession, localFileFullName, ftpUpFullName, (uint)InternetFlag.INTERNET_FLAG_RELOAD, 0);
                 if (iRet == 0)
                 {
                     return false;
                 }
-                APIs.InternetCloseHandle(hIntSession);
-                APIs.InternetCloseHandle(hftpSession);
             }
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (hIntSession != 0)
+                {
+                    APIs.InternetCloseHandle(hIntSession);
+                }
+                if (hftpSession != 0)
+                {
+                    APIs.InternetCloseHandle(hftpSession);
+                }
             }
 
             return true;
@@ -261,9 +283,9 @@ namespace JALBELIO
                 {
                     do
                     {
-                        // An exact equality test, so an entry whose attributes hold the directory
-                        // flag together with any other bit is recorded as a file, not a folder.
-                        if (fileData.fileAttributes == (int)FileAttribute.FILE_ATTRIBUTE_DIRECTORY)
+                        // Any entry whose attributes hold the directory flag is recorded as a
+                        // folder, whatever other bits are set.
+                        if ((fileData.fileAttributes & (int)FileAttribute.FILE_ATTRIBUTE_DIRECTORY) != 0)
                         {
                             FolderInfo info = new FolderInfo();
                             // The trailing slash is forced to exactly one whether or not the
@@ -367,9 +389,11 @@ namespace JALBELIO
                     {
                         Directory.CreateDirectory(Path.GetDirectoryName(path));
                     }
-                    // The result of each transfer is ignored, so a failed file does not make this
-                    // method return false; only an exception does.
-                    APIs.FtpGetFile(connect,file, path, 0,(uint)FileAttribute.FILE_ATTRIBUTE_NORMAL, (uint)InternetFlag.INTERNET_FLAG_RELOAD, 0);
+                    // A failed transfer makes this method return false, as an exception does.
+                    if (APIs.FtpGetFile(connect,file, path, 0,(uint)FileAttribute.FILE_ATTRIBUTE_NORMAL, (uint)InternetFlag.INTERNET_FLAG_RELOAD, 0) == 0)
+                    {
+                        return false;
+                    }
                 }
             }
             catch
