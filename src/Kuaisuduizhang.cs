@@ -764,7 +764,7 @@ namespace JALBELIO
                 }
                 Form1denglu.main.linshipinminzu = strArray1;
                 int index1 = 0;
-                while (index1 < Form1denglu.main.pinmingzukuan)
+                while ((index1 < Form1denglu.main.pinmingzukuan) && (index1 < 40))
                 {
                     // This builds one column per product. With 3 products it yields "select
                     // danwei,pin0,pin1,pin2,".
@@ -774,7 +774,7 @@ namespace JALBELIO
                 if (Form1denglu.main.pinmingzukuan > 40)
                 {
                     MessageBox.Show("您目前有" + Form1denglu.main.pinmingzukuan.ToString() + "个" + Form1denglu.main.pinmingname + "，已严重超过A4 纸张横向最大打印尺寸！！软件报表只为您显示前40列！如果您想查看全部，建议导出EXCEL!", "建议选择几个重要的品名查询！点品名旁边的对号 可多选查询！");
-                    Form1denglu.main.pinmingzukuan = 0x29;
+                    Form1denglu.main.pinmingzukuan = 40;
                 }
                 // Only the weight is divided by 1000 when kgdun is not "kg". Cost, trip count and
                 // freight stay unscaled.
