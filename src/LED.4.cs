@@ -685,21 +685,19 @@ namespace JALBELIO
                 {
                     if ((zs < 4 || cContent.Length <= 10) && (zs != 6 || cContent.Length <= 8) && (zs != 3 || cContent.Length <= 12))
                     {
-                        // In this handler a passing check gives fontWidth 2 and iXpaYtu 0.
-                        // button22 and button24 give fontWidth 20 on the same check.
-                        fontWidth = 2;
+                        fontWidth = 20;
                         iXpaYtu = 0;
                     }
                     else
                     {
-                        fontWidth = 20;
+                        fontWidth = 2;
                         iXpaYtu = 1;
                     }
 
                 }
                 else
                 {
-                    fontWidth = 20;
+                    fontWidth = 2;
                     iXpaYtu = 1;
                 }
             }
