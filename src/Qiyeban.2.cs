@@ -147,7 +147,7 @@ namespace JALBELIO
                         {
                             if (comboBox4.Text.Trim().Length > 0)
                             {
-                                string yichulei = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim() + "' ";
+                                string yichulei = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
                                 System.Data.DataTable yichuleita = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, yichulei);
                                 foreach (System.Data.DataRow yichuleeir in yichuleita.Rows)
                                 {
@@ -674,7 +674,7 @@ namespace JALBELIO
                                 if (Form1denglu.main.gongshikouzhong == "相加")
                                 {
                                     cunchusql = cunchusql + "'" + double.Parse(textBox6.Text) * 1000 + "','" + double.Parse(textBox7.Text) * 1000 +
-                                        "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + double.Parse(textBox2.Text) + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
+                                        "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + lingkou2 + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
                                         "','" + comboBox2.Text.Trim() +
                                         "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
                                         "','" + double.Parse(textBox1.Text) * 1000 +
@@ -722,6 +722,7 @@ namespace JALBELIO
                         }
                         catch (Exception e9)
                         {
+                            System.Windows.Forms.MessageBox.Show(e9.Message, "保存失败!");
                         }
                     }
 
@@ -1484,6 +1485,7 @@ namespace JALBELIO
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
                                         maoi = 0;
                                         baocunhanshu();
+                                        return;
 
                                         comboBox7.Enabled = false;
                                         textBox6.ReadOnly = true;
@@ -1652,10 +1654,11 @@ namespace JALBELIO
                                     }
                                     else if (Form1denglu.main.chongfu == "1")//数据库中数据删除
                                     {
-                                        string chongfu = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0'";
+                                        string chongfu = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
                                         maoi = 0;
                                         baocunhanshu();
+                                        return;
                                         textBox6.ReadOnly = true;
                                         textBox7.ReadOnly = true;
                                         textBox1.ReadOnly = true;
@@ -3317,8 +3320,9 @@ namespace JALBELIO
                 checkBox1.Enabled = false;
             #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
             }
             Form1denglu.main.shijianqidian = "";
             #region //TI卡完，下面代码也不用执行
