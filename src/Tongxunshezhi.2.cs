@@ -24,8 +24,9 @@ namespace JALBELIO
             {
                 try
                 {
-                    // Any exception ends the loop through the catch below and leaves the method
-                    // silently. That includes a failed read, a frame that int.Parse rejects, or an
+                    // Any exception ends the loop through the catch below and leaves the method.
+                    // While the test is still running, the catch prints the hint list and closes
+                    // the port. That includes a failed read, a frame that int.Parse rejects, or an
                     // index past the end of chars.
                     while (this.bRunning)
                     {
@@ -111,6 +112,27 @@ namespace JALBELIO
                 }
                 catch
                 {
+                    if (this.bRunning)
+                    {
+                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
+                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
+                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
+                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
+                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
+                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
+                        try
+                        {
+                            this.bRunning = false;
+                            if (this.sPort.IsOpen)
+                            {
+                                this.sPort.DiscardInBuffer();
+                                this.sPort.Close();
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
                     return;
                 }
             }
@@ -2377,8 +2399,8 @@ namespace JALBELIO
                     while (this.bRunning)
                     {
                         string frame = "";
-                        // An empty catch follows this loop, so any failure stops the test with no
-                        // hint printed.
+                        // Any failure stops the test. While the test is still running, the catch
+                        // prints the hint list and closes the port.
                         if (string.Format("{0:X2}", this.sPort.ReadByte()) == "82")
                         {
                             for (int i = 0; i < 16; i++)
@@ -2405,6 +2427,27 @@ namespace JALBELIO
                 }
                 catch
                 {
+                    if (this.bRunning)
+                    {
+                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
+                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
+                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
+                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
+                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
+                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
+                        try
+                        {
+                            this.bRunning = false;
+                            if (this.sPort.IsOpen)
+                            {
+                                this.sPort.DiscardInBuffer();
+                                this.sPort.Close();
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
                 }
             }
         }
