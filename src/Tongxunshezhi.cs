@@ -53,6 +53,8 @@ namespace JALBELIO
                             // 00", the joined text is "21436500" and this gives "00"+"65"+"43" =
                             // "006543".
                             string str33 = str22[6].ToString() + str22[7].ToString() + str22[4].ToString() + str22[5].ToString() + str22[2].ToString() + str22[3].ToString();
+                            if (!int.TryParse(str33.Trim(), out _))
+                                continue;
 
                             // The weight is negative only when the flag byte reads "31". Any other
                             // value of the first flag character leaves it positive, and int.Parse
