@@ -1585,6 +1585,10 @@ namespace JALBELIO
         private void toolStripMenuItem_2_Click(object sender, EventArgs e)
         {
 
+            if (dgvInfo.CurrentCell == null)
+            {
+                return;
+            }
             // Column 12 is yucunliushui, the contract batch.
             string yucunliushuihao = dgvInfo[12, dgvInfo.CurrentCell.RowIndex].Value.ToString();
             // emp must be filled before the report is built, because the report reads from emp.
@@ -2017,7 +2021,7 @@ namespace JALBELIO
                 {
                     // Quotes are doubled, but a typed % or _ keeps its LIKE wildcard meaning. The
                     // filter persists for later reloads until another search replaces it.
-                    tiaojian = " and danwei like '%" + toolStripComboBox1.Text.Replace("'", "''") + "%' ";
+                    tiaojian = (Form1denglu.main.yuncangflg ? " and" : " where") + " danwei like '%" + toolStripComboBox1.Text.Replace("'", "''") + "%' ";
                 }
 
                 this.data();
@@ -2039,9 +2043,9 @@ namespace JALBELIO
                     }
                     else
                     {
-                        // The Enter path starts its filter with where, while the button starts it
-                        // with and. data() appends either form as it is.
-                        tiaojian = " where danwei like '%" + toolStripComboBox1.Text.Replace("'", "''") + "%' ";
+                        // Both search paths start the filter with and when data() already adds a
+                        // where, otherwise with where. data() appends either form as it is.
+                        tiaojian = (Form1denglu.main.yuncangflg ? " and" : " where") + " danwei like '%" + toolStripComboBox1.Text.Replace("'", "''") + "%' ";
                     }
 
                     this.data();
