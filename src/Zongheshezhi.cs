@@ -106,6 +106,7 @@ namespace JALBELIO
                     "应付款" == Form1denglu.main.yunfeiname ||
                     "应付款" == Form1denglu.main.lingkou2name ||
                     "应付款" == textBox2.Text.Trim() ||
+                    "应付款" == textBox3.Text.Trim() ||
                     "应付款" == textBox4.Text.Trim() ||
                     "应付款" == textBox17.Text.Trim() ||
                     "应付款" == textBox14.Text.Trim() ||
@@ -397,9 +398,9 @@ namespace JALBELIO
                                                 }
                                                 else
                                                 {
-                                                    // This list does not include yundanjianame,
-                                                    // yunfeiname or lingkou2name, so a clash of
-                                                    // textBox13 with those names is not caught at this
+                                                    // This list includes yundanjianame,
+                                                    // yunfeiname and lingkou2name, so a clash of
+                                                    // textBox13 with those names is caught at this
                                                     // step.
                                                     if (textBox13.Text.Trim() == Form1denglu.main.kouyunfeiname || //跟扣运费 名称一样
                                                         textBox13.Text.Trim() == Form1denglu.main.koukuanname ||
@@ -407,6 +408,9 @@ namespace JALBELIO
                                                         textBox13.Text.Trim() == textBox40.Text.Trim() ||
                                                       
 
+                                                        textBox13.Text.Trim() == Form1denglu.main.yundanjianame ||
+                                                        textBox13.Text.Trim() == Form1denglu.main.yunfeiname ||
+                                                        textBox13.Text.Trim() == Form1denglu.main.lingkou2name ||
                                                         textBox13.Text.Trim() == textBox2.Text.Trim() ||
                                                         textBox13.Text.Trim() == textBox3.Text.Trim() ||
                                                         textBox13.Text.Trim() == textBox4.Text.Trim() ||
