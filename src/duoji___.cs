@@ -415,10 +415,9 @@ namespace JALBELIO
                     mySelectQuery5 += " CREATE TRIGGER TRIGGERNAME2 ON chengzhong ";
                     mySelectQuery5 += " FOR update ";
                     mySelectQuery5 += " AS ";
-                    // TRIGGERNAME2 fires on every update of chengzhong and deletes every row whose
-                    // wancheng is '0' or '2', not only the updated rows, so any update removes
-                    // those rows table-wide.
-                    mySelectQuery5 += " DELETE FROM chengzhong where chengzhong.wancheng ='0' or chengzhong.wancheng ='2' ";
+                    // TRIGGERNAME2 fires on every update of chengzhong and deletes the updated rows,
+                    // matched to INSERTED by ID, whose wancheng is '0' or '2'.
+                    mySelectQuery5 += " DELETE FROM chengzhong from chengzhong,INSERTED I where chengzhong.ID = I.ID and (chengzhong.wancheng ='0' or chengzhong.wancheng ='2') ";
 
                     SqlCommand myCommand5;
                     myCommand5 = new SqlCommand(mySelectQuery5, mySqlConnection5);
