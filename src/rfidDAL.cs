@@ -259,9 +259,8 @@ namespace JALBELIO
                     {
                         ComOpench = true;
                         openport_backdata = "11";
-                        // This tests fCmdRetch, which holds the result of the last command sent on
-                        // the serial set. It does not test CmdBaudRate from the open call above.
-                        if ((fCmdRetch == 0x35) | (fCmdRetch == 0x30))      //串口通讯错误
+                        // This tests CmdBaudRate, the result of the open call above.
+                        if ((CmdBaudRate == 0x35) | (CmdBaudRate == 0x30))      //串口通讯错误
                         {
                             openport_backdata = "串口通讯错误";
                             StaticClassReaderB.CloseSpecComPort(frmcomportindexch);
@@ -1082,6 +1081,8 @@ namespace JALBELIO
             if (fIsInventoryScan == false)
             {
                 fIsInventoryScan = true;
+            try
+            {
                 Byte Mem = 0;
                 Byte data_len = 0;
                 Byte WordPtr = 0;
@@ -1199,6 +1200,11 @@ namespace JALBELIO
                         
                     }
                 }
+            }
+            }
+            finally
+            {
+                fIsInventoryScan = false;
             }
             }
             rfidCaoZuolist.Add(dudata);
