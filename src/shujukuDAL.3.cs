@@ -439,7 +439,7 @@ namespace JALBELIO
             {
                 // The UPDATE runs only if the ADD succeeds. On a database that already has the
                 // column, values already set in ftpwwwcom are kept.
-                string ftp1 = "ALTER TABLE gongsiliebiao ADD [ftpwwwcom] nvarchar(30) DEFAULT 未设置";
+                string ftp1 = "ALTER TABLE gongsiliebiao ADD [ftpwwwcom] nvarchar(30) DEFAULT '未设置'";
                 AccessHelper.ExecuteNonQuery(connectstring, ftp1);
 
                 string ftp11 = "UPDATE gongsiliebiao set ftpwwwcom='未设置'";
