@@ -49,8 +49,8 @@ namespace JALBELIO
         {
           
          
-            // Any failure here, whether in the database, the layout or the printer, is swallowed,
-            // so nothing prints and nothing is reported.
+            // Any failure here, whether in the database, the layout or the printer, is shown to
+            // the user in a message box.
             try
             {
                 // dt may be null; the built-in branch then leaves the report without a data
@@ -295,7 +295,7 @@ namespace JALBELIO
                             double khhh;
 
                              // Centimetres to inches. Non-numeric input throws, the inner catch
-                             // swallows it, and nothing prints.
+                             // reports it, and nothing prints.
                              double kuan = Double.Parse(Form1denglu.main.linshixiaopiaokuan) * 0.3937;
                             double gaodu = Double.Parse(Form1denglu.main.linshixiaopiaogao) * 0.3937;
 
@@ -426,15 +426,17 @@ namespace JALBELIO
                             }
                         }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
             
             
             }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
       
