@@ -276,7 +276,8 @@ namespace JALBELIO
             {
                 return d.ToString();
             }
-            return d.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+            string wenben = d.ToString("f" + Form1denglu.main.zhongliangweishu);
+            return wenben.EndsWith(".00") ? wenben.Substring(0, wenben.Length - 3) : wenben;
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ namespace JALBELIO
                                         {
                                                 // Otherwise the decimals follow zhongliangweishu,
                                                 // and only a trailing ".00" is dropped.
-                                                label23.Text = (yunsunvalue).ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+                                                label23.Text = zhongliangwenben(yunsunvalue);
                                             
                                     }
 
@@ -174,7 +174,8 @@ namespace JALBELIO
             {
                 return d.ToString();
             }
-            return d.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+            string wenben = d.ToString("f" + Form1denglu.main.zhongliangweishu);
+            return wenben.EndsWith(".00") ? wenben.Substring(0, wenben.Length - 3) : wenben;
         }
 
         /// <summary>

@@ -143,7 +143,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            label23.Text = num.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+                            label23.Text = zhongliangwenben(num);
                         }
                         shizhong(double.Parse(label23.Text));
                         try
@@ -295,7 +295,8 @@ namespace JALBELIO
             {
                 return d.ToString();
             }
-            return d.ToString("f" + Form1denglu.main.zhongliangweishu).Replace(".00", "");
+            string wenben = d.ToString("f" + Form1denglu.main.zhongliangweishu);
+            return wenben.EndsWith(".00") ? wenben.Substring(0, wenben.Length - 3) : wenben;
         }
 
         /// <summary>
