@@ -1787,7 +1787,7 @@ public partial class AAzhongji : ImeForm
 						}
 						else if (Form1denglu.main.chongfu == "1")
 						{
-							string sql = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2'";
+							string sql = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "'and wancheng='2'";
 							AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 							pii = 0;
 							baocunhanshu();

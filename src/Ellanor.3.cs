@@ -2491,7 +2491,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")
                             {
-                                string dada5 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2'";
+                                string dada5 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "'and wancheng='2'";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, dada5);
                                 pii = 0;
                                 baocunhanshu();

@@ -1463,7 +1463,7 @@ namespace JALBELIO
                                     {
 
 
-                                        string sql3 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0'";
+                                        string sql3 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                         maoi = 0;
                                         baocunhanshu();
@@ -2556,7 +2556,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")
                             {
-                                string sql3 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2'";
+                                string sql3 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "'and wancheng='2'";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                 pii = 0;
                                 baocunhanshu();

@@ -2762,7 +2762,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")//数据库中数据删除
                             {
-                                string chongfu = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2'";
+                                string chongfu = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='2'";
                                 try
                                 {
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
