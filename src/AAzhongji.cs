@@ -1137,8 +1137,8 @@ namespace JALBELIO
 
                                     }
                                     // With no deduction in textBox5, the net after deduction in
-                                    // label38 equals the net in label23.
-                                    if (double.Parse(textBox5.Text.Trim()) == 0)
+                                    // label38 equals the net in label23; a blank box counts as no deduction.
+                                    if (textBox5.Text.Trim().Length == 0 || double.Parse(textBox5.Text.Trim()) == 0)
                                     {
                                         label38.Text = label23.Text.Trim();
                                     }

@@ -961,8 +961,8 @@ namespace JALBELIO
 							#endregion
 							#region 毛皮赋值
 							// With no deduction in textBox5, the deducted net equals the net. A
-							// blank box throws here and skips the rest through the catch.
-							if(double.Parse( textBox5.Text.Trim())==0)
+							// blank box counts as no deduction.
+							if(textBox5.Text.Trim().Length==0||double.Parse( textBox5.Text.Trim())==0)
 							{
 								label38.Text=label23.Text.Trim();
 							}
