@@ -1037,6 +1037,16 @@ namespace JALBELIO
 										else
 										{
 											this.label23.Text=chaoxianzhong.ToString();
+											if(textBox5.Text.Trim().Length==0||double.Parse(textBox5.Text.Trim())==0)
+											{
+												label38.Text=label23.Text.Trim();
+											}
+											double szc=0;
+											if(Form1denglu.main.qiyonglingkou=="1")
+											{
+												szc=shizhong(chaoxianzhong);
+											}
+											label25.Text=Daxie.daxie(szc>0?szc:chaoxianzhong);
 											this.button5.Focus();
 										}
 									}
