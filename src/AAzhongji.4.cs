@@ -358,9 +358,8 @@ namespace JALBELIO
 
                                     liushuihaol.Text = drcl[0].ToString();
                                     pizhongshijias = drcl[4].ToString();
-                                    // A missing or unparsable tare time throws here. The catch
-                                    // below then skips the rest of this row, so the flow number is
-                                    // set but the other fields are not.
+                                    // A missing or unparsable tare time throws here; the catch
+                                    // below clears the form.
                                     DateTime dt1 = DateTime.Parse(drcl[4].ToString());
                                     xianzhi(dt1);
 
@@ -739,6 +738,8 @@ namespace JALBELIO
                             }
                             catch
                             {
+                                // A failure loading the open record clears the whole form.
+                                qingchu();
                             }
                         }
                         // With no open record found, the vehicle master table supplies defaults.

@@ -658,6 +658,7 @@ public partial class Qiyeban : ImeForm
                     }
                     catch
                     {
+                        this.qingchu();
                     }
                         // If there is no open tare weighing, the vehicle register supplies
                         // defaults. These are unit, product, bei1, spec and bei2, and they fill
