@@ -470,12 +470,13 @@ namespace JALBELIO
 					});
 					try
 					{
-						// A failed insert is swallowed. The emp update below still runs, so the
-						// print record can describe a ticket that was never stored.
+						// If the insert fails, the operator is told and the emp update is not run.
 						AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, text4);
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show("保存失败：" + ex.Message);
+						return;
 					}
 					// Each save adds one to the print count kept in the emp record.
 					double num6 = this.dayincishu + 1.0;
@@ -817,9 +818,8 @@ namespace JALBELIO
 						// The update uses strDSNbendi, a different connection string from the one
 						// the insert used.
 						AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, text5);
-						// Fields are locked only if the update succeeds. On failure the form stays
-						// editable and save stays enabled, so another save can insert a second
-						// ticket.
+						// Fields are locked only if the update succeeds. On failure save is
+						// disabled, as the ticket is already stored, and the operator is told.
 						Form1denglu.main.maopibangfei = "mao";
 						this.comboBox14.Enabled = false;
 						this.comboBox13.Enabled = false;
@@ -862,19 +862,22 @@ namespace JALBELIO
 						this.button6.Enabled = true;
 						this.button6.BackColor = System.Drawing.Color.PaleGreen;
 					}
-					catch
+					catch (Exception ex)
 					{
+						this.button5.Enabled = false;
+						MessageBox.Show("磅单已保存，但打印模板更新失败：" + ex.Message);
 					}
 				}
 				else
 				{
 					// A zero, blank or negative net weight ends here with a prompt for the gross
-					// weight. A non-numeric one throws and is silently ignored.
+					// weight. A non-numeric one throws and is reported.
 					MessageBox.Show("该车预置了" + Form1denglu.main.pizhongname + ",只输入" + Form1denglu.main.maozhongname + "即可出单!");
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("保存失败：" + ex.Message);
 			}
 		}
 
