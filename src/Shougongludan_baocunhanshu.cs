@@ -124,6 +124,10 @@ namespace JALBELIO
                 {
                     textBox43.Text = "0";
                 }
+                if (textBox55.Text.Trim().Length == 0)
+                {
+                    textBox55.Text = "0";
+                }
             }
             catch
             {
