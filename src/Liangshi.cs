@@ -1357,7 +1357,9 @@ namespace JALBELIO
 
                                             foreach (System.Data.DataRow kaoqinrow in kaoqindt.Rows)
                                             {
-
+                                                liushuihaol.Text = kaoqinrow[0].ToString();
+                                                zidingliushui.Text = kaoqinrow[1].ToString();
+                                                jinxiaoneil.Text = kaoqinrow[2].ToString();
                                                 if (Form1denglu.main.qiyongtiaoma == "1")
                                                 {
                                                     tiaomacode = kaoqinrow["tiaoma"].ToString();
@@ -1371,9 +1373,6 @@ namespace JALBELIO
 
                                                     }
                                                 }
-                                                liushuihaol.Text = kaoqinrow[0].ToString();
-                                                zidingliushui.Text = kaoqinrow[1].ToString();
-                                                jinxiaoneil.Text = kaoqinrow[2].ToString();
                                             }
                                             string jiaopi1 = "毛重";
                                             DateTime dt1 = DateTime.Now;
