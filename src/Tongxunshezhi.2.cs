@@ -26,8 +26,8 @@ namespace JALBELIO
                 {
                     // Any exception ends the loop through the catch below and leaves the method.
                     // While the test is still running, the catch prints the hint list and closes
-                    // the port. That includes a failed read, a frame that int.Parse rejects, or an
-                    // index past the end of chars.
+                    // the port. That includes a failed read or an index past the end of chars; a
+                    // frame whose digits are not decimal is skipped.
                     while (this.bRunning)
                     {
                         string frame = "";
@@ -55,6 +55,8 @@ namespace JALBELIO
                             // the last byte carries the most significant digits. Example: bytes 00
                             // 45 23 01 give chars "00452301" and weight "012345".
                             string weight = chars[6].ToString() + chars[7].ToString() + chars[4].ToString() + chars[5].ToString() + chars[2].ToString() + chars[3].ToString();
+                            if (!int.TryParse(weight.Trim(), out _))
+                                continue;
                             // The first byte holds the status. Its low nibble 1 together with high
                             // nibble 3 marks a negative reading. Any other status yields a
                             // positive value.
@@ -156,6 +158,8 @@ namespace JALBELIO
                             Thread.Sleep(10);
                             char[] chars = frame.Replace(" ", "").Replace("FF", "00").ToCharArray();
                             string weight = chars[6].ToString() + chars[7].ToString() + chars[4].ToString() + chars[5].ToString() + chars[2].ToString() + chars[3].ToString();
+                            if (!int.TryParse(weight.Trim(), out _))
+                                continue;
                             if (chars[1].ToString() == "1")
                             {
                                 if (chars[0].ToString() == "3")

@@ -130,6 +130,8 @@ namespace JALBELIO
                             // Reverse-byte digit order, the same as the first branch. For example,
                             // "21436500" gives "006543".
                             string d3 = d2[6].ToString() + d2[7].ToString() + d2[4].ToString() + d2[5].ToString() + d2[2].ToString() + d2[3].ToString();
+                            if (!int.TryParse(d3.Trim(), out _))
+                                continue;
                             if (d2[1].ToString() == "1")
                             {
                                 if (d2[0].ToString() == "3")
