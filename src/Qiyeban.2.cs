@@ -700,7 +700,7 @@ namespace JALBELIO
                                 else
                                 {
                                     cunchusql = cunchusql + "'" + double.Parse(textBox6.Text) * 1000 + "','" + double.Parse(textBox7.Text) * 1000 +
-                                      "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + double.Parse(textBox2.Text) + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
+                                      "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + lingkou2 + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
                                       "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
                                       "','" + double.Parse(textBox1.Text) * 1000 +
                                       "','" + double.Parse(label23.Text) * 1000 +
