@@ -490,8 +490,9 @@ namespace JALBELIO
 
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "保存失败!");
                         }
                     }
 
