@@ -2196,8 +2196,9 @@ public partial class AAzhongji : ImeForm
 			checkBox1.Checked = false;
 			checkBox1.Enabled = false;
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show("保存失败: " + ex.Message);
 		}
 		Form1denglu.main.shijianqidian = "";
 		if (Form1denglu.main.jiluB == "1")

@@ -2990,8 +2990,9 @@ namespace JALBELIO
                 checkBox1.Checked = false;
                 checkBox1.Enabled = false;
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
             }
             lab_kahao.Text = string.Empty;
             Form1denglu.main.shijianqidian = "";

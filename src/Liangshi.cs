@@ -3144,8 +3144,9 @@ namespace JALBELIO
                 checkBox1.Checked = false;
                 checkBox1.Enabled = false;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "保存失败!");
             }
 
             Form1denglu.main.shijianqidian = "";
