@@ -102,6 +102,11 @@ namespace JALBELIO.Tests
             // the first save with a 编码 on a fresh install registers the site (it is no rename)
             Assert.Equal("002", AccessHelper.ExecuteScalar(Fuwu, "select quhao from gongsiliebiao where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal(3, Shu("select count(*) from sysobjects where type='TR'"));
+            // an update on the server deletes no other truck's waiting row
+            AccessHelper.ExecuteNonQuery(Fuwu, "INSERT INTO chengzhong(liushuihao,chehao,wancheng) values('1','鲁A1','0')");
+            AccessHelper.ExecuteNonQuery(Fuwu, "INSERT INTO chengzhong(liushuihao,chehao,wancheng) values('2','鲁A2','1')");
+            AccessHelper.ExecuteNonQuery(Fuwu, "UPDATE chengzhong set maozhong=30 where liushuihao='2'");
+            Assert.Equal(2, Shu("select count(*) from chengzhong"));
             Assert.Equal(1, Shu("select count(*) from Color where gongsi='一号公司' and diqu='山东'"));
             Assert.Equal("1", AccessHelper.ExecuteScalar(Chuangkou.StrDSN, "select qiyongyuancheng from Color"));
             Assert.Equal("一号公司", main.gongsi);
