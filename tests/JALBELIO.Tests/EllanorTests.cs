@@ -355,6 +355,12 @@ namespace JALBELIO.Tests
                 Assert.Equal("12.34", Wenzi(cz, "textBox1"));
                 Assert.Equal("17.66", Wenzi(cz, "label23"));
                 main.guanbiyibiao();
+                //3 位小数：整吨的净重与实重只在末尾是 .00 时才去掉
+                main.zhongliangweishu = "3";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox1").Text = "12";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox8").Text = "30.0";
+                Assert.Equal("18.000", Wenzi(cz, "label23"));
+                Assert.Equal("18.000", Wenzi(cz, "label38"));
             }
         }
 
