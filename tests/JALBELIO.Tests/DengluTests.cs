@@ -56,6 +56,18 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void InTheLockedFullScreenTheAdministratorsHashedPasswordLetsHimOut()
+        {
+            string miwen = "0123456789abcdef" + Md5DAL.GetMd516("abc") + "01234567";
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE pass set pass='" + miwen + "' where name='管理员'");
+            AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE Gongsi set quanpingmu='1',pingbirejian='1'");
+            Form1denglu denglu = Chuangkou.Dakai();
+            Chuangkou.Ziduan<ComboBoxEx>(denglu, "comboBoxEx1").Text = "管理员";
+            Chuangkou.Ziduan<TextBoxX>(denglu, "textBoxX1").Text = "abc";
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(denglu, "button2_Click", denglu, EventArgs.Empty)), k => k.Contains("密码正确"));
+        }
+
+        [Fact]
         public void TrialPastItsCountBlocksTheLogin()
         {
             AccessHelper.ExecuteNonQuery(Chuangkou.StrDSN, "UPDATE liushuihao set zuida=32");
