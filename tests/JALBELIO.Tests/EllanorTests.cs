@@ -157,7 +157,10 @@ namespace JALBELIO.Tests
             using (Shangcheng(12000))
             {
                 Ellanor cz = Dakai("pz");
-                Guobang(cz, "鲁A12345");
+                Guobang(cz, "鲁A12345", false);
+                //其他费留空：按 0 保存
+                Chuangkou.Ziduan<TextBox>(cz, "textBox46").Text = "";
+                Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty));
                 DataTable dt = Jilu();
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
