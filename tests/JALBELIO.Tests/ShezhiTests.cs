@@ -77,6 +77,16 @@ namespace JALBELIO.Tests
             Chuangkou.Ziduan<TextBox>(zh, "textBox22").Text = main.lingkou2name;
             Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("[扣重] 这个名称！ 在高级设置--另扣设置里"));
             Assert.False(jieguo);
+            // the reserved word in 品名's box, and 备注2's box against the fee names
+            Chuangkou.Ziduan<TextBox>(zh, "textBox22").Text = "扣重二";
+            string pinming = Chuangkou.Ziduan<TextBox>(zh, "textBox3").Text;
+            Chuangkou.Ziduan<TextBox>(zh, "textBox3").Text = "应付款";
+            Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("此名称为软件扣货款 保留字段"));
+            Assert.False(jieguo);
+            Chuangkou.Ziduan<TextBox>(zh, "textBox3").Text = pinming;
+            Chuangkou.Ziduan<TextBox>(zh, "textBox13").Text = main.yunfeiname;
+            Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("[" + main.yunfeiname + "] 这个名称！"));
+            Assert.False(jieguo);
         }
 
         [Fact]
