@@ -379,6 +379,53 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void Kuaisuduizhang_41zhongpinming_xianshiqian40lie()
+        {
+            Form2main main = Kaishi();
+            main.kgdun = "kg";
+            main.qiyongyunfei = "0";
+            Cunru("张三", "5000");
+            for (int i = 0; i < 41; i++)
+            {
+                Chengzhong("张三", "品" + i, 1000, 10, "1", DateTime.Today.AddHours(9).ToString("yyyy-MM-dd HH:mm:ss"));
+            }
+            using (Yucunkuan y = Dakai("张三"))
+            {
+                DataTable dt = null;
+                List<string> kanjian = Yunxing(() => Dian(y, "toolStripButton6_Click_1"), f =>
+                {
+                    if (f is Kuaisuduizhang)
+                    {
+                        Dian(f, "button1_Click");
+                        Dian(f, "button4_Click");
+                    }
+                    else if (f is MaopiHuizong)
+                    {
+                        dt = (DataTable)Biaoge(f).DataSource;
+                    }
+                });
+                Assert.Contains(kanjian, k => k.Contains("您目前有41个"));
+                Assert.NotNull(dt);
+            }
+        }
+
+        [Fact]
+        public void Sousuo_zhiliepipeidekehu()
+        {
+            Kaishi();
+            Cunru("张三", "5000");
+            Cunru("李四", "3000");
+            using (Yucunkuan y = Dakai(""))
+            {
+                Chuangkou.Ziduan<ToolStripComboBox>(y, "toolStripComboBox1").Text = "李";
+                Dian(y, "toolStripButton11_Click");
+                DataGridView dgv = Chuangkou.Ziduan<DataGridView>(y, "dgvInfo");
+                Assert.Equal(1, dgv.Rows.Count);
+                Assert.Equal("李四", dgv[0, 0].Value.ToString());
+            }
+        }
+
+        [Fact]
         public void Pinmingdanjiakoulv_xiugai()
         {
             Form2main main = Kaishi();
