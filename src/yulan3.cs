@@ -23,8 +23,8 @@ namespace JALBELIO
         }
 
         /// <summary>
-        /// Prints or shows one dispatch slip using the current settings on Form1denglu.main. All
-        /// exceptions are swallowed, so the caller gets no indication whether anything was printed.
+        /// Prints or shows one dispatch slip using the current settings on Form1denglu.main. A
+        /// failure is shown to the user in a message box.
         /// </summary>
         public static void dayin(string liushuihao)
         {
@@ -142,7 +142,7 @@ namespace JALBELIO
                             rpt.LoadLayout(Form1denglu.main.paichebangdanfile);
                         }
                         // In this branch the staff table is bound without a null check. A null
-                        // table reaches the report as is, and any exception is swallowed by the
+                        // table reaches the report as is, and any exception is reported by the
                         // catch around the block.
                         rpt.DataSource = dr;
                         // The report must be run before its Document has pages to print. Passing
@@ -178,15 +178,16 @@ namespace JALBELIO
                         // separate printing thread.
                         rpt.Document.Print(false, false, false);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
                 else
                 {
                     // The style name must match "yangshi1" to "yangshi24" exactly, because Equals
                     // is case-sensitive. Any other value falls through every branch, and nothing
-                    // is shown or printed. A null style throws and is swallowed by the outer
+                    // is shown or printed. A null style throws and is reported by the outer
                     // catch.
                     if (Form1denglu.main.paicheyangshi.Equals("yangshi1"))//标准模板1
                     {
@@ -433,8 +434,9 @@ namespace JALBELIO
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
 
