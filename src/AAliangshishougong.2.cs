@@ -675,7 +675,8 @@ namespace JALBELIO
                 {
                     // The entry fields are locked and printing is enabled only after the template
                     // update succeeds. If the update fails, the form stays editable and printing
-                    // stays off.
+                    // stays off, but save is disabled (the ticket is already stored) and the
+                    // operator is told.
                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, gengxinshuju);
                     #region  恢复页面原貌/刷新--清空
                     // Resets the weighing stage to gross for the next ticket.

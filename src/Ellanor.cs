@@ -501,8 +501,8 @@ namespace JALBELIO
 
 
                                     this.textBox9.Text = drcl[16].ToString();
-                                    // feiyong must be numeric. An empty value throws and the rest
-                                    // of this row is not loaded.
+                                    // feiyong must be numeric. An empty value throws, and the
+                                    // catch below clears the form.
                                     yuanlaifeiyong = double.Parse(drcl[16].ToString());
                                     // erpdouble is read by name. It is column 17 in the select
                                     // list, which no index above uses.
@@ -581,7 +581,7 @@ namespace JALBELIO
                                     this.jinxiaoneil.Text = drcl[32].ToString();
                                     this.chazhangliushui.Text = drcl[33].ToString();
                                     // tebieshu1 and tebieshu2 must be numeric. Either throws on an
-                                    // empty value and stops this row.
+                                    // empty value, and the catch below clears the form.
                                     tebieshu1 = double.Parse(drcl[34].ToString());
                                     tebieshu2 = double.Parse(drcl[35].ToString());
                                     this.textBox39.Text = drcl[36].ToString();
@@ -603,7 +603,7 @@ namespace JALBELIO
                                         {
                                             string jiequhao;
                                             // Substring throws if kongge returns an index past the
-                                            // end. That aborts the rest of this row.
+                                            // end, and the catch below clears the form.
                                             jiequhao = liushuihaol.Text.Substring(kongge(liushuihaol.Text));
                                             jiequhao = jiequhao.Replace(" 0", "");
                                             tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + jiequhao.Trim();

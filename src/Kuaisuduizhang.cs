@@ -935,8 +935,7 @@ namespace JALBELIO
                 {
                     baobiao = "kehuzhongyilanbiao20";
                 }
-                // baobiao stays null when no branch matches, for example when zukuan is above 40,
-                // and then no report opens.
+                // pinmingzukuan is capped at 40 above, so one branch matches and a report opens.
                 if (baobiao != null)
                 {
                     new MaopiHuizong(baobiao, t, text4).ShowDialog();

@@ -314,7 +314,7 @@ public partial class Qiyeban : ImeForm
                             span = now2.Subtract(time3);
                             // The text before "." is found with IndexOf. If the text has no "."
                             // the length is -1, Substring throws, and the catch at the end of this
-                            // block stops the whole loop.
+                            // block stops the whole loop and clears the form.
                             int num4 = int.Parse(str9.Substring(startIndex, span.TotalMinutes.ToString().IndexOf(".")));
                             // The open weighing's serial is set here. Later steps treat a
                             // non-empty liushuihaol as "this truck has an open first weighing".
@@ -462,7 +462,7 @@ public partial class Qiyeban : ImeForm
                             }
                             this.textBox9.Text = row12[0x10].ToString();
                             // dayincishu is parsed strictly. A null or non-numeric value throws,
-                            // and the outer catch ends the loop with the form partly filled.
+                            // and the outer catch ends the loop and clears the form.
                             this.dayincishu = double.Parse(row12[0x11].ToString());
                             this.textBox11.Text = row12[0x12].ToString();
                             this.textBox12.Text = row12[0x13].ToString();

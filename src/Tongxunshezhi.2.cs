@@ -42,7 +42,7 @@ namespace JALBELIO
                             {
                                 frame = frame + string.Format("{0:X2}", this.sPort.ReadByte()) + " ";
                             }
-                            // This hint is appended for every decoded frame. A single line means
+                            // This hint is appended for every frame read. A single line means
                             // only one frame arrived, which points at command-driven sending
                             // rather than continuous sending.
                             this.richTextBox1.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送\n");

@@ -17,7 +17,8 @@ namespace JALBELIO
         /// only takes effect when work2 is called again. Each branch waits for its own header byte
         /// and reads a fixed number of bytes after it. It writes each byte as two hex characters,
         /// so byte n of the body sits at characters 2n and 2n+1. The weight goes to label28, and
-        /// raw or status lines go to richTextBox2. Any exception ends the loop with no message.
+        /// raw or status lines go to richTextBox2. A frame whose digits are not decimal is skipped;
+        /// any other exception ends the loop with no message.
         /// </summary>
         public void work2()
         {

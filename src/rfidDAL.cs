@@ -259,7 +259,8 @@ namespace JALBELIO
                     {
                         ComOpench = true;
                         openport_backdata = "11";
-                        // This tests CmdBaudRate, the result of the open call above.
+                        // Inside this branch CmdBaudRate is 0, so this test never passes; the
+                        // 0x35/0x30 results are handled below.
                         if ((CmdBaudRate == 0x35) | (CmdBaudRate == 0x30))      //串口通讯错误
                         {
                             openport_backdata = "串口通讯错误";
@@ -1097,8 +1098,8 @@ namespace JALBELIO
 
                 if (changdu == "")
                 {
-                    // Every early exit clears the busy flag again. Without this, later reads on
-                    // this reader would be refused.
+                    // Every early exit clears the busy flag again, as the finally below does
+                    // for an exception.
                     fIsInventoryScan = false;
                 }
                 else

@@ -49,8 +49,8 @@ namespace JALBELIO
         {
           
          
-            // Any failure here, whether in the database, the layout or the printer, is shown to
-            // the user in a message box.
+            // Any failure here, in the database, the layout or printing, is shown to the user in
+            // a message box; a failed printer choice or print-count update is still ignored.
             try
             {
                 // dt may be null; the built-in branch then leaves the report without a data

@@ -24,7 +24,8 @@ namespace JALBELIO
 
         /// <summary>
         /// Prints or shows one dispatch slip using the current settings on Form1denglu.main. A
-        /// failure is shown to the user in a message box.
+        /// failure is shown to the user in a message box, except a failed printer choice, which is
+        /// ignored.
         /// </summary>
         public static void dayin(string liushuihao)
         {
