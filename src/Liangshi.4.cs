@@ -964,8 +964,8 @@ namespace JALBELIO
 							#endregion
 							#region 毛皮赋值
 							// With no deduction in textBox5, the deducted net equals the net. A
-							// blank box throws here and skips the rest through the catch.
-							if(double.Parse( textBox5.Text.Trim())==0)
+							// blank box counts as no deduction.
+							if(textBox5.Text.Trim().Length==0||double.Parse( textBox5.Text.Trim())==0)
 							{
 								label38.Text=label23.Text.Trim();
 							}
@@ -1038,6 +1038,16 @@ namespace JALBELIO
 										else
 										{
 											this.label23.Text=chaoxianzhong.ToString();
+											if(textBox5.Text.Trim().Length==0||double.Parse(textBox5.Text.Trim())==0)
+											{
+												label38.Text=label23.Text.Trim();
+											}
+											double szc=0;
+											if(Form1denglu.main.qiyonglingkou=="1")
+											{
+												szc=shizhong(chaoxianzhong);
+											}
+											label25.Text=Daxie.daxie(szc>0?szc:chaoxianzhong);
 											this.button5.Focus();
 										}
 									}

@@ -490,8 +490,9 @@ namespace JALBELIO
 
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "保存失败!");
                         }
                     }
 
@@ -1357,7 +1358,9 @@ namespace JALBELIO
 
                                             foreach (System.Data.DataRow kaoqinrow in kaoqindt.Rows)
                                             {
-
+                                                liushuihaol.Text = kaoqinrow[0].ToString();
+                                                zidingliushui.Text = kaoqinrow[1].ToString();
+                                                jinxiaoneil.Text = kaoqinrow[2].ToString();
                                                 if (Form1denglu.main.qiyongtiaoma == "1")
                                                 {
                                                     tiaomacode = kaoqinrow["tiaoma"].ToString();
@@ -1371,9 +1374,6 @@ namespace JALBELIO
 
                                                     }
                                                 }
-                                                liushuihaol.Text = kaoqinrow[0].ToString();
-                                                zidingliushui.Text = kaoqinrow[1].ToString();
-                                                jinxiaoneil.Text = kaoqinrow[2].ToString();
                                             }
                                             string jiaopi1 = "毛重";
                                             DateTime dt1 = DateTime.Now;
@@ -1463,7 +1463,7 @@ namespace JALBELIO
                                     {
 
 
-                                        string sql3 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0'";
+                                        string sql3 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "' and wancheng='0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                         maoi = 0;
                                         baocunhanshu();
@@ -2556,7 +2556,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "1")
                             {
-                                string sql3 = "DELETE FROM chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2'";
+                                string sql3 = "DELETE FROM chengzhong where chehao= '" + (chehaoBox.Text.Trim() + textBox3.Text.Trim()).Replace("'", "''") + "'and wancheng='2'";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                 pii = 0;
                                 baocunhanshu();
@@ -3144,8 +3144,9 @@ namespace JALBELIO
                 checkBox1.Checked = false;
                 checkBox1.Enabled = false;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "保存失败!");
             }
 
             Form1denglu.main.shijianqidian = "";

@@ -24,9 +24,10 @@ namespace JALBELIO
             {
                 try
                 {
-                    // Any exception ends the loop through the catch below and leaves the method
-                    // silently. That includes a failed read, a frame that int.Parse rejects, or an
-                    // index past the end of chars.
+                    // Any exception ends the loop through the catch below and leaves the method.
+                    // While the test is still running, the catch prints the hint list and closes
+                    // the port. That includes a failed read or an index past the end of chars; a
+                    // frame whose digits are not decimal is skipped.
                     while (this.bRunning)
                     {
                         string frame = "";
@@ -41,7 +42,7 @@ namespace JALBELIO
                             {
                                 frame = frame + string.Format("{0:X2}", this.sPort.ReadByte()) + " ";
                             }
-                            // This hint is appended for every decoded frame. A single line means
+                            // This hint is appended for every frame read. A single line means
                             // only one frame arrived, which points at command-driven sending
                             // rather than continuous sending.
                             this.richTextBox1.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送\n");
@@ -54,6 +55,8 @@ namespace JALBELIO
                             // the last byte carries the most significant digits. Example: bytes 00
                             // 45 23 01 give chars "00452301" and weight "012345".
                             string weight = chars[6].ToString() + chars[7].ToString() + chars[4].ToString() + chars[5].ToString() + chars[2].ToString() + chars[3].ToString();
+                            if (!int.TryParse(weight.Trim(), out _))
+                                continue;
                             // The first byte holds the status. Its low nibble 1 together with high
                             // nibble 3 marks a negative reading. Any other status yields a
                             // positive value.
@@ -111,6 +114,27 @@ namespace JALBELIO
                 }
                 catch
                 {
+                    if (this.bRunning)
+                    {
+                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
+                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
+                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
+                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
+                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
+                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
+                        try
+                        {
+                            this.bRunning = false;
+                            if (this.sPort.IsOpen)
+                            {
+                                this.sPort.DiscardInBuffer();
+                                this.sPort.Close();
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
                     return;
                 }
             }
@@ -134,6 +158,8 @@ namespace JALBELIO
                             Thread.Sleep(10);
                             char[] chars = frame.Replace(" ", "").Replace("FF", "00").ToCharArray();
                             string weight = chars[6].ToString() + chars[7].ToString() + chars[4].ToString() + chars[5].ToString() + chars[2].ToString() + chars[3].ToString();
+                            if (!int.TryParse(weight.Trim(), out _))
+                                continue;
                             if (chars[1].ToString() == "1")
                             {
                                 if (chars[0].ToString() == "3")
@@ -2377,8 +2403,8 @@ namespace JALBELIO
                     while (this.bRunning)
                     {
                         string frame = "";
-                        // An empty catch follows this loop, so any failure stops the test with no
-                        // hint printed.
+                        // Any failure stops the test. While the test is still running, the catch
+                        // prints the hint list and closes the port.
                         if (string.Format("{0:X2}", this.sPort.ReadByte()) == "82")
                         {
                             for (int i = 0; i < 16; i++)
@@ -2405,6 +2431,27 @@ namespace JALBELIO
                 }
                 catch
                 {
+                    if (this.bRunning)
+                    {
+                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
+                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
+                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
+                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
+                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
+                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
+                        try
+                        {
+                            this.bRunning = false;
+                            if (this.sPort.IsOpen)
+                            {
+                                this.sPort.DiscardInBuffer();
+                                this.sPort.Close();
+                            }
+                        }
+                        catch
+                        {
+                        }
+                    }
                 }
             }
         }

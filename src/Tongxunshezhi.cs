@@ -17,7 +17,8 @@ namespace JALBELIO
         /// only takes effect when work2 is called again. Each branch waits for its own header byte
         /// and reads a fixed number of bytes after it. It writes each byte as two hex characters,
         /// so byte n of the body sits at characters 2n and 2n+1. The weight goes to label28, and
-        /// raw or status lines go to richTextBox2. Any exception ends the loop with no message.
+        /// raw or status lines go to richTextBox2. A frame whose digits are not decimal is skipped;
+        /// any other exception ends the loop with no message.
         /// </summary>
         public void work2()
         {
@@ -53,6 +54,8 @@ namespace JALBELIO
                             // 00", the joined text is "21436500" and this gives "00"+"65"+"43" =
                             // "006543".
                             string str33 = str22[6].ToString() + str22[7].ToString() + str22[4].ToString() + str22[5].ToString() + str22[2].ToString() + str22[3].ToString();
+                            if (!int.TryParse(str33.Trim(), out _))
+                                continue;
 
                             // The weight is negative only when the flag byte reads "31". Any other
                             // value of the first flag character leaves it positive, and int.Parse
@@ -128,6 +131,8 @@ namespace JALBELIO
                             // Reverse-byte digit order, the same as the first branch. For example,
                             // "21436500" gives "006543".
                             string d3 = d2[6].ToString() + d2[7].ToString() + d2[4].ToString() + d2[5].ToString() + d2[2].ToString() + d2[3].ToString();
+                            if (!int.TryParse(d3.Trim(), out _))
+                                continue;
                             if (d2[1].ToString() == "1")
                             {
                                 if (d2[0].ToString() == "3")

@@ -259,9 +259,9 @@ namespace JALBELIO
                     {
                         ComOpench = true;
                         openport_backdata = "11";
-                        // This tests fCmdRetch, which holds the result of the last command sent on
-                        // the serial set. It does not test CmdBaudRate from the open call above.
-                        if ((fCmdRetch == 0x35) | (fCmdRetch == 0x30))      //串口通讯错误
+                        // Inside this branch CmdBaudRate is 0, so this test never passes; the
+                        // 0x35/0x30 results are handled below.
+                        if ((CmdBaudRate == 0x35) | (CmdBaudRate == 0x30))      //串口通讯错误
                         {
                             openport_backdata = "串口通讯错误";
                             StaticClassReaderB.CloseSpecComPort(frmcomportindexch);
@@ -1082,6 +1082,8 @@ namespace JALBELIO
             if (fIsInventoryScan == false)
             {
                 fIsInventoryScan = true;
+            try
+            {
                 Byte Mem = 0;
                 Byte data_len = 0;
                 Byte WordPtr = 0;
@@ -1096,8 +1098,8 @@ namespace JALBELIO
 
                 if (changdu == "")
                 {
-                    // Every early exit clears the busy flag again. Without this, later reads on
-                    // this reader would be refused.
+                    // Every early exit clears the busy flag again, as the finally below does
+                    // for an exception.
                     fIsInventoryScan = false;
                 }
                 else
@@ -1199,6 +1201,11 @@ namespace JALBELIO
                         
                     }
                 }
+            }
+            }
+            finally
+            {
+                fIsInventoryScan = false;
             }
             }
             rfidCaoZuolist.Add(dudata);

@@ -157,7 +157,10 @@ namespace JALBELIO.Tests
             using (Shangcheng(12000))
             {
                 Ellanor cz = Dakai("pz");
-                Guobang(cz, "鲁A12345");
+                Guobang(cz, "鲁A12345", false);
+                //其他费留空：按 0 保存
+                Chuangkou.Ziduan<TextBox>(cz, "textBox46").Text = "";
+                Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty));
                 DataTable dt = Jilu();
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
@@ -355,6 +358,12 @@ namespace JALBELIO.Tests
                 Assert.Equal("12.34", Wenzi(cz, "textBox1"));
                 Assert.Equal("17.66", Wenzi(cz, "label23"));
                 main.guanbiyibiao();
+                //3 位小数：整吨的净重与实重只在末尾是 .00 时才去掉
+                main.zhongliangweishu = "3";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox1").Text = "12";
+                Chuangkou.Ziduan<TextBox>(cz, "textBox8").Text = "30.0";
+                Assert.Equal("18.000", Wenzi(cz, "label23"));
+                Assert.Equal("18.000", Wenzi(cz, "label38"));
             }
         }
 
