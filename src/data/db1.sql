@@ -1,5 +1,5 @@
 -- Schema and first rows of data\db1.mdb (10.48), run as one SQLite script by the Jet stand-in.
--- Columns follow the code's CREATE TABLE texts (Duoji.3.cs, shujukuDAL.2/3.cs) and its ALTER TABLE ... ADD steps.
+-- Columns follow the code's CREATE TABLE texts (Duoji.chuangjianshujuku.cs, shujukuDAL.chuangjian1048.cs and shujukuDAL.daoru1048.cs) and its ALTER TABLE ... ADD steps.
 CREATE TABLE gongsiliebiao (ID INTEGER PRIMARY KEY AUTOINCREMENT, diqu nvarchar(10), quhao nvarchar(10),
 gongsi nvarchar(15), weitiaoshijian datetime, gengxinshijian datetime DEFAULT (datetime('now','localtime')),
 zongshu float, liushuihao nvarchar(30), bianhao nvarchar(2), diqu2 nvarchar(10), quhao2 nvarchar(10),

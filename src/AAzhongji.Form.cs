@@ -218,7 +218,7 @@ namespace JALBELIO
             pizhongshijias = "";
         }
 
-        // The waiting row's time against Gongsi.xianzhishijian (0 turns it off), as Ellanor.2.cs
+        // The waiting row's time against Gongsi.xianzhishijian (0 turns it off), as Ellanor.queding.cs
         // checks it: inside the limit xianzhixinxi is set, and queding() refuses the step with it.
         private void xianzhi(DateTime lishi)
         {
