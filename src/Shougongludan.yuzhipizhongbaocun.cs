@@ -491,10 +491,8 @@ namespace JALBELIO
 					{
 						text5 = text5 + "guigename='" + zhuanyi(Form1denglu.main.guigename) + "',";
 					}
-					string str = text5;
-					text5 = str + "shijiliushui='" + zhuanyi(text) + "',bangfeiname='" + zhuanyi(Form1denglu.main.bangfeiname) + "',danweiname='" + zhuanyi(Form1denglu.main.danweiname) + "',dianhua='" + zhuanyi(Form1denglu.main.dianhua) + "',dibuwenzi='" + zhuanyi(Form1denglu.main.dibuwenzi) + "',jianbang='" + zhuanyi(Form1denglu.main.jianbang) + "',baoguan='" + zhuanyi(Form1denglu.main.baoguan) + "',siji='" + zhuanyi(Form1denglu.main.siji) + "',yilian='" + zhuanyi(Form1denglu.main.yilian) + "',erlian='" + zhuanyi(Form1denglu.main.erlian) + "',sanlian='" + zhuanyi(Form1denglu.main.sanlian) + "',silian='" + zhuanyi(Form1denglu.main.silian) + "',wulian='" + zhuanyi(Form1denglu.main.wulian) + "',";
-					string str2 = text5;
-					text5 = str2 + "jinxiaoliushui='" + zhuanyi(this.jinxiaoneil.Text.Trim()) + "',jiesuan=' ',leixing='" + zhuanyi(this.comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(this.comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(this.comboBox14.Text.Trim()) + "',";
+					text5 += "shijiliushui='" + zhuanyi(text) + "',bangfeiname='" + zhuanyi(Form1denglu.main.bangfeiname) + "',danweiname='" + zhuanyi(Form1denglu.main.danweiname) + "',dianhua='" + zhuanyi(Form1denglu.main.dianhua) + "',dibuwenzi='" + zhuanyi(Form1denglu.main.dibuwenzi) + "',jianbang='" + zhuanyi(Form1denglu.main.jianbang) + "',baoguan='" + zhuanyi(Form1denglu.main.baoguan) + "',siji='" + zhuanyi(Form1denglu.main.siji) + "',yilian='" + zhuanyi(Form1denglu.main.yilian) + "',erlian='" + zhuanyi(Form1denglu.main.erlian) + "',sanlian='" + zhuanyi(Form1denglu.main.sanlian) + "',silian='" + zhuanyi(Form1denglu.main.silian) + "',wulian='" + zhuanyi(Form1denglu.main.wulian) + "',";
+					text5 += "jinxiaoliushui='" + zhuanyi(this.jinxiaoneil.Text.Trim()) + "',jiesuan=' ',leixing='" + zhuanyi(this.comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(this.comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(this.comboBox14.Text.Trim()) + "',";
 					if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
 					{
 						text5 = text5 + "kouliangname = '" + zhuanyi(this.comboBox3.Text) + "',";
@@ -503,8 +501,7 @@ namespace JALBELIO
 					{
 						text5 = text5 + "kouliangname = '" + zhuanyi(Form1denglu.main.kouliangname) + "',";
 					}
-					string str3 = text5;
-					text5 = str3 + "bei3 = '" + zhuanyi(this.comboBox9.Text) + "',bei4 = '" + zhuanyi(this.comboBox10.Text) + "',bei5 = '" + zhuanyi(this.comboBox11.Text) + "',";
+					text5 += "bei3 = '" + zhuanyi(this.comboBox9.Text) + "',bei4 = '" + zhuanyi(this.comboBox10.Text) + "',bei5 = '" + zhuanyi(this.comboBox11.Text) + "',";
 					object obj5 = text5;
 					text5 = string.Concat(new object[]
 					{
@@ -519,8 +516,7 @@ namespace JALBELIO
 						num5,
 						"',"
 					});
-					string str4 = text5;
-					text5 = str4 + "zidingliushui ='" + zhuanyi(this.zidingliushui.Text) + "',diqu = '" + zhuanyi(Form1denglu.main.diqu) + "',quhao = '" + zhuanyi(Form1denglu.main.quhao) + "',gongsi = '" + zhuanyi(Form1denglu.main.gongsi) + "',yichangxinxi = '" + zhuanyi(this.ycxinxi) + "',";
+					text5 += "zidingliushui ='" + zhuanyi(this.zidingliushui.Text) + "',diqu = '" + zhuanyi(Form1denglu.main.diqu) + "',quhao = '" + zhuanyi(Form1denglu.main.quhao) + "',gongsi = '" + zhuanyi(Form1denglu.main.gongsi) + "',yichangxinxi = '" + zhuanyi(this.ycxinxi) + "',";
 					try
 					{
 						// From here, a field that is empty or exactly "0" is written as a single
@@ -655,8 +651,7 @@ namespace JALBELIO
 						}
 						if (this.textBox8.Text.Trim().Length != 0 && !(this.textBox8.Text.Trim() == "0"))
 						{
-							string str5 = text5;
-							text5 = str5 + "jingzhong='" + zhuanyi(this.textBox8.Text.ToString().Trim()) + "',daxie='" + zhuanyi(this.label25.Text.Trim()) + "',";
+							text5 += "jingzhong='" + zhuanyi(this.textBox8.Text.ToString().Trim()) + "',daxie='" + zhuanyi(this.label25.Text.Trim()) + "',";
 						}
 						else
 						{
@@ -799,20 +794,17 @@ namespace JALBELIO
 						DateTime d = System.DateTime.Parse(this.dateTimePicker2.Text + " " + this.dateTimePicker3.Text);
 						if (dateTime4 > d)
 						{
-							string str7 = text5;
-							text5 = str7 + ",ruchangshijian='" + zhuanyi(this.dateTimePicker2.Text) + " " + zhuanyi(this.dateTimePicker3.Text) + "',chuchangshijian='" + zhuanyi(this.dateTimePicker1.Text) + " " + zhuanyi(this.dateTimePicker5.Text) + "'";
+							text5 += ",ruchangshijian='" + zhuanyi(this.dateTimePicker2.Text) + " " + zhuanyi(this.dateTimePicker3.Text) + "',chuchangshijian='" + zhuanyi(this.dateTimePicker1.Text) + " " + zhuanyi(this.dateTimePicker5.Text) + "'";
 						}
 						else
 						{
-							string str8 = text5;
-							text5 = str8 + ",ruchangshijian='" + zhuanyi(this.dateTimePicker1.Text) + " " + zhuanyi(this.dateTimePicker5.Text) + "',chuchangshijian='" + zhuanyi(this.dateTimePicker2.Text) + " " + zhuanyi(this.dateTimePicker3.Text) + "'";
+							text5 += ",ruchangshijian='" + zhuanyi(this.dateTimePicker1.Text) + " " + zhuanyi(this.dateTimePicker5.Text) + "',chuchangshijian='" + zhuanyi(this.dateTimePicker2.Text) + " " + zhuanyi(this.dateTimePicker3.Text) + "'";
 						}
 					}
 					catch
 					{
 					}
-					string str9 = text5;
-					text5 = str9 + ",bei1='" + zhuanyi(this.comboBox7.Text.Trim()) + "',guige='" + zhuanyi(this.comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(this.comboBox8.Text.Trim()) + "'";
+					text5 += ",bei1='" + zhuanyi(this.comboBox7.Text.Trim()) + "',guige='" + zhuanyi(this.comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(this.comboBox8.Text.Trim()) + "'";
 					try
 					{
 						// The update uses strDSNbendi, a different connection string from the one
