@@ -1160,7 +1160,7 @@ namespace JALBELIO
                                         double sz = 0;
                                         if (label23.Text.Trim().Length > 0 && double.Parse(label23.Text.Trim()) > 0)
                                         {
-                                            sz = double.Parse(shizhong(double.Parse(label23.Text)).ToString());
+                                            sz = shizhong(double.Parse(label23.Text));
                                         }
                                         if (label38.Text.Trim().Length > 0 && double.Parse(label38.Text.Trim()) < 0)
                                         {

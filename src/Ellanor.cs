@@ -143,7 +143,7 @@ namespace JALBELIO
                             }
                             else
                             {
-                                chaoxianzhong = double.Parse(drcha[0].ToString().ToString());
+                                chaoxianzhong = double.Parse(drcha[0].ToString());
                             }
                         }
                     }

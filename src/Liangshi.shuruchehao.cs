@@ -135,7 +135,7 @@ namespace JALBELIO
                             }
                             else
                             {
-                                chaoxianzhong = double.Parse(drcha[0].ToString().ToString());
+                                chaoxianzhong = double.Parse(drcha[0].ToString());
                             }
                         }
                     }

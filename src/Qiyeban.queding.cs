@@ -986,7 +986,7 @@ namespace JALBELIO
 								double charge=0;//扣杂后的的重量
 								if(label23.Text.Trim().Length>0&&double.Parse(label23.Text.Trim())>0)//用于大小写显示
 								{
-									charge =  double.Parse((shizhong(double.Parse(label23.Text))).ToString());//扣杂后的重量
+									charge =  shizhong(double.Parse(label23.Text));//扣杂后的重量
 								}
 								// A negative net after deduction clears the form and puts zimu
 								// back into the plate box.
