@@ -553,7 +553,7 @@ namespace JALBELIO
                             // "2E" is changed to "3." before the sign test, so a point byte cannot
                             // be mistaken for a sign.
                             string Bext3 = Bext2.Replace(" ", "").Replace("2E", "3.");
-                            string news3 = "";
+                            string weight = "";
                             if (Bext3.Contains("2D"))
                             {
                                 // Removing "2D" on the negative path, and "20" on the other, drops
@@ -563,18 +563,18 @@ namespace JALBELIO
                                 char[] chars1 = Bext3.ToCharArray();
                                 // The indices assume at least 12 characters remain after removal.
                                 // A shorter text throws and ends the loop.
-                                news3 = chars1[11].ToString() + chars1[9].ToString() + chars1[7].ToString() + chars1[5].ToString() + chars1[3].ToString() + chars1[1].ToString();
-                                news3 = "-" + double.Parse(news3.Trim()).ToString();
+                                weight = chars1[11].ToString() + chars1[9].ToString() + chars1[7].ToString() + chars1[5].ToString() + chars1[3].ToString() + chars1[1].ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
                                 // Every "20" pair is removed, including any that spans two bytes.
                                 Bext3 = Bext3.Replace("20", "");
                                 char[] chars1 = Bext3.ToCharArray();
-                                news3 = chars1[11].ToString() + chars1[9].ToString() + chars1[7].ToString() + chars1[5].ToString() + chars1[3].ToString() + chars1[1].ToString();
-                                news3 = double.Parse(news3.Trim()).ToString();
+                                weight = chars1[11].ToString() + chars1[9].ToString() + chars1[7].ToString() + chars1[5].ToString() + chars1[3].ToString() + chars1[1].ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news3.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -603,17 +603,17 @@ namespace JALBELIO
                             // lands as '.'.
                             string huiquanqi1 = str_789.Replace(" ", "").Replace("2E", "3.").ToString();
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
-                            char[] news_123 = huiquanqi1.ToCharArray();
-                            string news3 = news_123[15].ToString() + news_123[13].ToString() + news_123[11].ToString() + news_123[9].ToString() + news_123[7].ToString() + news_123[5].ToString() + news_123[3].ToString();
+                            char[] chars = huiquanqi1.ToCharArray();
+                            string weight = chars[15].ToString() + chars[13].ToString() + chars[11].ToString() + chars[9].ToString() + chars[7].ToString() + chars[5].ToString() + chars[3].ToString();
                             if (huiquanqi1.Contains("2D"))
                             {
-                                news3 = "-" + double.Parse(news3.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3 = double.Parse(news3.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news3.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -629,43 +629,43 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news7 = "";
+                        string frame = "";
                         int i8 = sPort2.ReadByte();
                         if (i8 == 255)
                         {
                             for (int i9 = 0; i9 < 4; i9++)
                             {
-                                news7 = news7 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             Thread.Sleep(10);
-                            string news77 = news7.Replace(" ", "");
-                            char[] chars4 = news77.ToCharArray();
-                            string news25 = "";
+                            string hex = frame.Replace(" ", "");
+                            char[] chars4 = hex.ToCharArray();
+                            string weight = "";
                             // Character 1, the low nibble of the flag byte, places the decimal
                             // point. "3" gives two decimals, "2" one, "4" three, and any other
                             // value gives none. For "23 43 65 00", with the flag character "3",
                             // the result is "0065.43" and then 65.43.
                             if (chars4[1].ToString() == "3")
                             {
-                                news25 = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + "." + chars4[2].ToString() + chars4[3].ToString();
+                                weight = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + "." + chars4[2].ToString() + chars4[3].ToString();
                             }
                             else if (chars4[1].ToString() == "2")
                             {
-                                news25 = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + chars4[2].ToString() + "." + chars4[3].ToString();
+                                weight = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + chars4[2].ToString() + "." + chars4[3].ToString();
                             }
                             else if (chars4[1].ToString() == "4")
                             {
-                                news25 = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + "." + chars4[5].ToString() + chars4[2].ToString() + chars4[3].ToString();
+                                weight = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + "." + chars4[5].ToString() + chars4[2].ToString() + chars4[3].ToString();
                             }
                             else
                             {
-                                news25 = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + chars4[2].ToString() + chars4[3].ToString();
+                                weight = chars4[6].ToString() + chars4[7].ToString() + chars4[4].ToString() + chars4[5].ToString() + chars4[2].ToString() + chars4[3].ToString();
                             }
                             // No sign is applied in this format. The value is always shown as
                             // positive.
-                            news25 = double.Parse(news25.Trim()).ToString();
-                            label28.Text = news25.PadLeft(6, ' ');
+                            weight = double.Parse(weight.Trim()).ToString();
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -681,35 +681,35 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news8 = "";
-                        int news8_x = sPort2.ReadByte();
-                        if (news8_x == 2 || news8_x == 61)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2 || header == 61)
                         {
-                            for (int news8_i = 0; news8_i < 8; news8_i++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news8 = news8 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             Thread.Sleep(10);
 
                             // With a point byte present, digits are read in reverse from character
                             // 13 down to 3 after the "2E" to "3." change.
-                            if (news8.Contains("2E"))
+                            if (frame.Contains("2E"))
                             {
-                                string news88 = news8.Replace(" ", "");
-                                string news888 = news88.Replace("2E", "3.");
+                                string hex = frame.Replace(" ", "");
+                                string digits = hex.Replace("2E", "3.");
                                 richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
-                                string news9 = "";
-                                char[] news_234 = news888.ToCharArray();
-                                news9 = news_234[13].ToString() + news_234[11].ToString() + news_234[9].ToString() + news_234[7].ToString() + news_234[5].ToString() + news_234[3].ToString();
-                                if (news888.Contains("2D"))
+                                string weight = "";
+                                char[] chars = digits.ToCharArray();
+                                weight = chars[13].ToString() + chars[11].ToString() + chars[9].ToString() + chars[7].ToString() + chars[5].ToString() + chars[3].ToString();
+                                if (digits.Contains("2D"))
                                 {
-                                    news9 = "-" + double.Parse(news9.Trim()).ToString();
+                                    weight = "-" + double.Parse(weight.Trim()).ToString();
                                 }
                                 else
                                 {
-                                    news9 = double.Parse(news9.Trim()).ToString();
+                                    weight = double.Parse(weight.Trim()).ToString();
                                 }
-                                label28.Text = news9.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
 
                             }
                             else
@@ -717,56 +717,56 @@ namespace JALBELIO
                                 // Without a point byte, digits are read forward from characters 3
                                 // to 13. Character 1 gives the sign, and character 15 gives the
                                 // decimal places.
-                                string news8888 = news8.Replace(" ", "");
-                                string news6 = news8888.Replace("2E", "3.");
-                                char[] news555 = news6.ToCharArray();
-                                string news777 = news555[3].ToString() + news555[5].ToString() + news555[7].ToString() + news555[9].ToString() + news555[11].ToString() + news555[13].ToString();
+                                string hex = frame.Replace(" ", "");
+                                string digits = hex.Replace("2E", "3.");
+                                char[] chars = digits.ToCharArray();
+                                string weight = chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString();
                                 // A 'B' at character 1 means positive. Any other value gives a
                                 // minus.
-                                if (news555[1] == 'B')
+                                if (chars[1] == 'B')
                                 {
-                                    news777 = double.Parse(news777.Trim()).ToString();
+                                    weight = double.Parse(weight.Trim()).ToString();
                                 }
                                 else
                                 {
-                                    news777 = "-" + double.Parse(news777.Trim()).ToString();
+                                    weight = "-" + double.Parse(weight.Trim()).ToString();
                                 }
                                 // The decimal count in the frame overwrites comboBox15, so the
                                 // saved setting follows the indicator. An unknown count resets it
                                 // to "0".
-                                if (news555[15].ToString() == "0")
+                                if (chars[15].ToString() == "0")
                                 {
                                     comboBox15.Text = "0";
 
                                     // Tells the user the decimal setting has been filled in and
                                     // only needs saving.
                                     richTextBox2.AppendText("正常输出数据 启用二号秤 后，点左上角保存即可！" + "\n");
-                                    label28.Text = news777.PadLeft(6, ' ');
+                                    label28.Text = weight.PadLeft(6, ' ');
                                 }
-                                else if (news555[15].ToString() == "2")
+                                else if (chars[15].ToString() == "2")
                                 {
                                     comboBox15.Text = "2";
 
                                     richTextBox2.AppendText("正常输出数据 启用二号秤 后，点左上角保存即可！" + "\n");
-                                    label28.Text = string.Format("{0:f2}", Double.Parse(news777.PadLeft(6, ' ')) / 100);
+                                    label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                                 }
-                                else if (news555[15].ToString() == "1")
+                                else if (chars[15].ToString() == "1")
                                 {
                                     comboBox15.Text = "1";
 
                                     richTextBox2.AppendText("正常输出数据 启用二号秤 后，点左上角保存即可！" + "\n");
-                                    label28.Text = string.Format("{0:f1}", Double.Parse(news777.PadLeft(6, ' ')) / 10);
+                                    label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                                 }
-                                else if (news555[15].ToString() == "3")
+                                else if (chars[15].ToString() == "3")
                                 {
                                     comboBox15.Text = "3";
 
                                     richTextBox2.AppendText("正常输出数据 启用二号秤 后，点左上角保存即可！" + "\n");
-                                    label28.Text = string.Format("{0:f3}", Double.Parse(news777.PadLeft(6, ' ')) / 1000);
+                                    label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                                 }
                                 else
                                 {
-                                    label28.Text = news777.PadLeft(6, ' ');
+                                    label28.Text = weight.PadLeft(6, ' ');
                                     comboBox15.Text = "0";
                                 }
 
@@ -786,36 +786,36 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news45 = "";
-                        int news43 = sPort2.ReadByte();
-                        if (news43 == 61)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 61)
                         {
-                            for (int news44 = 0; news44 < 8; news44++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news45 = news45 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
 
                             System.Threading.Thread.Sleep(10);
-                            string news46 = news45.Replace(" ", "");
+                            string hex = frame.Replace(" ", "");
                             // The "2E" to "3." change lets a point byte in the digit range reach
                             // double.Parse as '.'.
-                            string news47 = news46.Replace("2E", "3.");
+                            string digits = hex.Replace("2E", "3.");
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
-                            string news48 = "";
-                            char[] news49 = news47.ToCharArray();
-                            news48 = news49[11].ToString() + news49[9].ToString() + news49[7].ToString() + news49[5].ToString() + news49[3].ToString() + news49[1].ToString();
+                            string weight = "";
+                            char[] chars = digits.ToCharArray();
+                            weight = chars[11].ToString() + chars[9].ToString() + chars[7].ToString() + chars[5].ToString() + chars[3].ToString() + chars[1].ToString();
                             // The sign test runs on the text after the change. "2D" anywhere
                             // counts as negative.
-                            if (news47.Contains("2D"))
+                            if (digits.Contains("2D"))
                             {
-                                news48 = "-" + double.Parse(news48.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news48 = double.Parse(news48.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news48.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -873,43 +873,43 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news224 = "";
+                        string frame = "";
                         int f4 = sPort2.ReadByte();
                         if (f4 == 2)
                         {
                             for (int f5 = 0; f5 < 9; f5++)
                             {
-                                news224 = news224 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，请联系开发人员 " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            char[] news226 = news224.Replace(" ", "").ToCharArray();
-                            string news227 = news226[3].ToString() + news226[5].ToString() + news226[7].ToString() + news226[9].ToString() + news226[11].ToString() + news226[13].ToString();
-                            if (news226[1].ToString() == "B")
+                            char[] chars = frame.Replace(" ", "").ToCharArray();
+                            string weight = chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString();
+                            if (chars[1].ToString() == "B")
                             {
-                                news227 = double.Parse(news227.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news227 = "-" + double.Parse(news227.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             // Scaling follows comboBox15, with values above 2 meaning three
                             // places.
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news227.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news227.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news227.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news227.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -926,55 +926,55 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news13 = "";
-                        int news11 = sPort2.ReadByte();
-                        if (news11 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news12 = 0; news12 < 8; news12++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news13 = news13 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送!" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news14 = news13.Replace(" ", "");
-                            string news15 = news14.Replace("2E", "3.");
-                            char[] news16 = news15.ToCharArray();
-                            string news17 = news16[3].ToString() + news16[5].ToString() + news16[7].ToString() + news16[9].ToString() + news16[11].ToString() + news16[13].ToString();
+                            string hex = frame.Replace(" ", "");
+                            string digits = hex.Replace("2E", "3.");
+                            char[] chars = digits.ToCharArray();
+                            string weight = chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString();
                             // A 'B' at character 1 means positive. Any other character gives a
                             // minus.
-                            if (news16[1] == 'B')
+                            if (chars[1] == 'B')
                             {
-                                news17 = double.Parse(news17.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news17 = "-" + double.Parse(news17.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             // The decimal count from the frame sets both the display and
                             // comboBox15. An unknown value falls back to "0".
-                            if (news16[15].ToString() == "0")
+                            if (chars[15].ToString() == "0")
                             {
                                 comboBox15.Text = "0";
-                                label28.Text = news17.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
-                            else if (news16[15].ToString() == "2")
+                            else if (chars[15].ToString() == "2")
                             {
                                 comboBox15.Text = "2";
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news17.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
-                            else if (news16[15].ToString() == "1")
+                            else if (chars[15].ToString() == "1")
                             {
                                 comboBox15.Text = "1";
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news17.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
-                            else if (news16[15].ToString() == "3")
+                            else if (chars[15].ToString() == "3")
                             {
                                 comboBox15.Text = "3";
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news17.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             else
                             {
-                                label28.Text = news17.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                                 comboBox15.Text = "0";
                             }
                             if (rom2.Next(1, 30) == 5)
@@ -992,32 +992,32 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news32 = "";
-                        int news30 = sPort2.ReadByte();
-                        if (news30 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news31 = 0; news31 < 9; news31++)
+                            for (int i = 0; i < 9; i++)
                             {
-                                news32 = news32 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行 请联系开发人员 为您解决!" + "\n");
                             System.Threading.Thread.Sleep(10);
 
-                            string news35 = news32.Replace(" ", "");
-                            string news36 = news35;
-                            string news37 = "";
-                            char[] news38 = news36.ToCharArray();
-                            news37 = news38[7].ToString() + news38[9].ToString() + news38[11].ToString() + news38[13].ToString() + news38[15].ToString() + news38[17].ToString();
-                            if (news38[3].ToString() == "A")
+                            string hex = frame.Replace(" ", "");
+                            string text = hex;
+                            string weight = "";
+                            char[] chars = text.ToCharArray();
+                            weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
+                            if (chars[3].ToString() == "A")
                             {
-                                news37 = "-" + double.Parse(news37.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news37 = double.Parse(news37.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news37.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             // This branch uses rom rather than rom2 for the random log clearing.
                             if (rom.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1035,35 +1035,35 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news39 = "";
-                        int news37 = sPort2.ReadByte();
-                        if (news37 == 205)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 205)
                         {
-                            for (int news38 = 0; news38 < 7; news38++)
+                            for (int i = 0; i < 7; i++)
                             {
-                                news39 = news39 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行 请联系开发人员 为您解决!" + "\n");
                             System.Threading.Thread.Sleep(10);
 
-                            string news342 = news39.Replace(" ", "");
+                            string hex = frame.Replace(" ", "");
                             // 'A' and 'B' become '0', so sign or status nibbles in the digit range
                             // do not break double.Parse.
-                            string news343 = news342.Replace("A", "0").Replace("B", "0");
-                            char[] news344 = news343.ToCharArray();
-                            string news345 = news344[1].ToString() + news344[3].ToString() + news344[5].ToString() + news344[7].ToString() + news344[9].ToString() + news344[11].ToString();
+                            string digits = hex.Replace("A", "0").Replace("B", "0");
+                            char[] chars = digits.ToCharArray();
+                            string weight = chars[1].ToString() + chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString();
                             // The sign is tested on the text before the replacement. Any 'B' in
                             // the raw hex means negative.
-                            if (news342.Contains("B"))
+                            if (hex.Contains("B"))
                             {
-                                news345 = "-" + double.Parse(news345.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news345 = double.Parse(news345.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news345.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1079,42 +1079,42 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3110 = "";
-                        int news32 = sPort2.ReadByte();
-                        if (news32 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news35 = 0; news35 < 16; news35++)
+                            for (int i = 0; i < 16; i++)
                             {
-                                news3110 = news3110 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news3110) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3111 = news3110.Replace(" ", "");
-                            char[] news3112 = news3111.ToCharArray();
-                            string news3113 = news3112[7].ToString() + news3112[9].ToString() + news3112[11].ToString() + news3112[13].ToString() + news3112[15].ToString() + news3112[17].ToString();
-                            if (news3112[3].ToString() == "2")
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
+                            if (chars[3].ToString() == "2")
                             {
-                                news3113 = "-" + double.Parse(news3113.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3113 = double.Parse(news3113.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3113.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3113.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3113.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3113.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1131,42 +1131,42 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3114 = "";
-                        int news3114_x = sPort2.ReadByte();
-                        if (news3114_x == 13 || news3114_x == 141)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 13 || header == 141)
                         {
-                            for (int news3115 = 0; news3115 < 8; news3115++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news3114 = news3114 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3116 = news3114.Replace(" ", "");
-                            char[] news3117 = news3116.ToCharArray();
-                            string news3118 = news3117[5].ToString() + news3117[7].ToString() + news3117[9].ToString() + news3117[11].ToString() + news3117[13].ToString() + news3117[15].ToString();
-                            if (news3117[3] == 'B')
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString();
+                            if (chars[3] == 'B')
                             {
-                                news3118 = double.Parse(news3118.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3118 = "-" + double.Parse(news3118.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3118.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3118.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3118.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3118.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1183,28 +1183,28 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3125 = "";
-                        int news3123 = sPort2.ReadByte();
-                        if (news3123 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news3124 = 0; news3124 < 8; news3124++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news3125 = news3125 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3126 = news3125.Replace(" ", "");
-                            char[] news3127 = news3126.ToCharArray();
-                            string news3128 = news3127[5].ToString() + news3127[7].ToString() + news3127[9].ToString() + news3127[11].ToString() + news3127[13].ToString() + news3127[15].ToString();
-                            if (news3127[1] == 'D')
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString();
+                            if (chars[1] == 'D')
                             {
-                                news3128 = "-" + double.Parse(news3128.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3128 = double.Parse(news3128.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news3128.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom.Next(1, 30) == 5)
                                 richTextBox2.Clear();
 
@@ -1223,24 +1223,24 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3129 = "";
-                        int news3127 = sPort2.ReadByte();
+                        string frame = "";
+                        int header = sPort2.ReadByte();
                         // textBox2 is parsed on every byte read. Non-numeric text throws and ends
                         // the loop.
-                        if (news3127 == int.Parse(textBox2.Text.Trim()))
+                        if (header == int.Parse(textBox2.Text.Trim()))
                         {
-                            for (int news3128 = 0; news3128 < int.Parse(dujiwei2.Trim()); news3128++)
+                            for (int i = 0; i < int.Parse(dujiwei2.Trim()); i++)
                             {
-                                news3129 = news3129 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             System.Threading.Thread.Sleep(10);
-                            richTextBox2.AppendText(string.Format("{0:X2}", news3129) + " " + "\n");
-                            string news3130 = news3129.Replace(" ", "");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
+                            string hex = frame.Replace(" ", "");
                             // Every 'B' becomes '3' before indexing, as in the model with the 130
                             // header.
-                            string news3131 = news3130.Replace("B", "3");
-                            string news3132 = "";
-                            char[] news3133 = news3131.ToCharArray();
+                            string digits = hex.Replace("B", "3");
+                            string weight = "";
+                            char[] chars = digits.ToCharArray();
                             // The six digits take every second character from kk to kk+10. The
                             // body must therefore be at least (kk + 11) / 2 bytes long, rounded
                             // up. With kk = 7, that means 9 bytes.
@@ -1249,38 +1249,38 @@ namespace JALBELIO
                             // in reverse.
                             if (zhengfanxu2 == "0")
                             {
-                                news3132 = news3133[kk].ToString() + news3133[kk + 2].ToString() + news3133[kk + 4].ToString() + news3133[kk + 6].ToString() + news3133[kk + 8].ToString() + news3133[kk + 10].ToString();
+                                weight = chars[kk].ToString() + chars[kk + 2].ToString() + chars[kk + 4].ToString() + chars[kk + 6].ToString() + chars[kk + 8].ToString() + chars[kk + 10].ToString();
                             }
                             else
                             {
-                                news3132 = news3133[kk + 10].ToString() + news3133[kk + 8].ToString() + news3133[kk + 6].ToString() + news3133[kk + 4].ToString() + news3133[kk + 2].ToString() + news3133[kk].ToString();
+                                weight = chars[kk + 10].ToString() + chars[kk + 8].ToString() + chars[kk + 6].ToString() + chars[kk + 4].ToString() + chars[kk + 2].ToString() + chars[kk].ToString();
                             }
                             int vs = int.Parse(fushuwei2.Trim());
                             // The sign character is compared after the B-to-3 change. A sign of
                             // 'B' therefore has to be entered as "3".
-                            if (news3133[vs].ToString() == fu2.Trim())
+                            if (chars[vs].ToString() == fu2.Trim())
                             {
-                                news3132 = "-" + double.Parse(news3132.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3132 = double.Parse(news3132.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3132.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3132.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3132.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3132.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1297,43 +1297,43 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3134 = "";
-                        string news3132_x = string.Format("{0:X2}", sPort2.ReadByte());
-                        if (news3132_x == "82")
+                        string frame = "";
+                        string header = string.Format("{0:X2}", sPort2.ReadByte());
+                        if (header == "82")
                         {
-                            for (int news3133 = 0; news3133 < 16; news3133++)
+                            for (int i = 0; i < 16; i++)
                             {
-                                news3134 = news3134 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news3134) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3135 = news3134.Replace(" ", "");
-                            char[] news3136 = news3135.ToCharArray();
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
                             // Digits are at characters 7 to 17, and a "3" at character 3 marks
                             // negative.
-                            string news3137 = news3136[7].ToString() + news3136[9].ToString() + news3136[11].ToString() + news3136[13].ToString() + news3136[15].ToString() + news3136[17].ToString();
+                            string weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
                             // Parsing happens before the minus is added, so leading zeros are
                             // dropped first. A zero weight can show as "-0".
-                            news3137 = double.Parse(news3137.Trim()).ToString();
-                            if (news3136[3].ToString() == "3")
+                            weight = double.Parse(weight.Trim()).ToString();
+                            if (chars[3].ToString() == "3")
                             {
-                                news3137 = "-" + news3137;
+                                weight = "-" + weight;
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3137.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3137.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3137.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3137.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1350,39 +1350,39 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3138 = "";
-                        int news3136 = sPort2.ReadByte();
-                        if (news3136 == 58)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 58)
                         {
-                            for (int news3137 = 0; news3137 < 8; news3137++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news3138 = news3138 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news3138) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3139 = news3138.Replace(" ", "");
-                            char[] news3140 = news3139.ToCharArray();
-                            string news3141 = news3140[3].ToString() + news3140[5].ToString() + news3140[7].ToString() + news3140[9].ToString() + news3140[11].ToString() + news3140[13].ToString() + news3140[15].ToString();
-                            news3141 = double.Parse(news3141.Trim()).ToString();
-                            if (news3140[1].ToString() == "3")
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString();
+                            weight = double.Parse(weight.Trim()).ToString();
+                            if (chars[1].ToString() == "3")
                             {
-                                news3141 = "-" + news3141;
+                                weight = "-" + weight;
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3141.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3141.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3141.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3141.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1399,39 +1399,39 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3142 = "";
-                        int news3143 = sPort2.ReadByte();
-                        if (news3143 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news3144 = 0; news3144 < 16; news3144++)
+                            for (int i = 0; i < 16; i++)
                             {
-                                news3142 = news3142 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news3142) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3145 = news3142.Replace(" ", "");
-                            char[] news3146 = news3145.ToCharArray();
-                            string news3147 = news3146[7].ToString() + news3146[9].ToString() + news3146[11].ToString() + news3146[13].ToString() + news3146[15].ToString() + news3146[17].ToString();
-                            news3147 = double.Parse(news3147.Trim()).ToString();
-                            if (news3146[3].ToString() == "2")
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
+                            weight = double.Parse(weight.Trim()).ToString();
+                            if (chars[3].ToString() == "2")
                             {
-                                news3147 = "-" + news3147;
+                                weight = "-" + weight;
                             }
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news3147.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3147.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3147.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3147.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1448,35 +1448,35 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news401 = "";
-                        int news402 = sPort2.ReadByte();
-                        if (news402 == 72)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 72)
                         {
-                            for (int news403 = 0; news403 < 8; news403++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news401 = news401 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news401) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news404 = news401.Replace(" ", "");
-                            char[] news405 = news404.ToCharArray();
-                            string news406 = news405[1].ToString() + news405[3].ToString() + news405[5].ToString() + news405[7].ToString() + news405[9].ToString() + news405[11].ToString();
-                            news406 = double.Parse(news406.Trim()).ToString();
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[1].ToString() + chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString();
+                            weight = double.Parse(weight.Trim()).ToString();
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news406.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news406.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news406.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news406.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
@@ -1492,36 +1492,36 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news17 = "";
-                        int news15 = sPort2.ReadByte();
-                        if (news15 == 46)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 46)
                         {
-                            for (int news16 = 0; news16 < 7; news16++)
+                            for (int i = 0; i < 7; i++)
                             {
-                                news17 = news17 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             Thread.Sleep(10);
 
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
-                            string news18 = news17.Replace(" ", "").Trim();
+                            string hex = frame.Replace(" ", "").Trim();
                             // Only the first 13 characters are kept. Seven bytes give 14, so the
                             // last character is dropped.
-                            string news19 = news18.Substring(0, 13);
-                            char[] news20 = news19.ToCharArray();
+                            string digits = hex.Substring(0, 13);
+                            char[] chars = digits.ToCharArray();
                             // A 'D' at character 11 means the highest digit slot holds the sign.
                             // Five digits are then read. Otherwise six digits are read from
                             // characters 11 down to 1.
-                            if (news20[11].ToString() == "D")
+                            if (chars[11].ToString() == "D")
                             {
                                 // news2 is a field, so its last value persists between frames and
                                 // calls.
-                                news2 = news20[9].ToString() + news20[7].ToString() + news20[5].ToString() + news20[3].ToString() + news20[1].ToString();
+                                news2 = chars[9].ToString() + chars[7].ToString() + chars[5].ToString() + chars[3].ToString() + chars[1].ToString();
                                 news2 = "-" + double.Parse(news2.Trim()).ToString();
 
                             }
                             else
                             {
-                                news2 = news20[11].ToString() + news20[9].ToString() + news20[7].ToString() + news20[5].ToString() + news20[3].ToString() + news20[1].ToString();
+                                news2 = chars[11].ToString() + chars[9].ToString() + chars[7].ToString() + chars[5].ToString() + chars[3].ToString() + chars[1].ToString();
                                 news2 = double.Parse(news2.Trim()).ToString();
                             }
 
@@ -1561,42 +1561,42 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news315 = "";
-                        int news313 = sPort2.ReadByte();
-                        if (news313 == 10)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 10)
                         {
-                            for (int news316 = 0; news316 < 15; news316++)
+                            for (int i = 0; i < 15; i++)
                             {
-                                news315 = news315 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news315) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
                             // The "2E" to "3." change comes before the sign test and the indexing.
-                            string news3151 = news315.Replace(" ", "").Replace("2E", "3.");
-                            string news3152 = "";
+                            string hex = frame.Replace(" ", "").Replace("2E", "3.");
+                            string weight = "";
                             // When negative, five digits are read from character 19. Otherwise six
                             // are read from character 17.
-                            if (news3151.Contains("2D"))
+                            if (hex.Contains("2D"))
                             {
-                                char[] news31522 = news3151.ToCharArray();
-                                news3152 = news31522[19].ToString() + news31522[21].ToString() + news31522[23].ToString() + news31522[25].ToString() + news31522[27].ToString();
-                                news3152 = "-" + double.Parse(news3152.Trim()).ToString();
+                                char[] chars = hex.ToCharArray();
+                                weight = chars[19].ToString() + chars[21].ToString() + chars[23].ToString() + chars[25].ToString() + chars[27].ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                char[] news3152521 = news3151.ToCharArray();
-                                news3152 = news3152521[17].ToString() + news3152521[19].ToString() + news3152521[21].ToString() + news3152521[23].ToString() + news3152521[25].ToString() + news3152521[27].ToString();
-                                news3152 = double.Parse(news3152.Trim()).ToString();
+                                char[] chars = hex.ToCharArray();
+                                weight = chars[17].ToString() + chars[19].ToString() + chars[21].ToString() + chars[23].ToString() + chars[25].ToString() + chars[27].ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
 
                             // A point in the frame forces comboBox15 to "2". The displayed value
                             // is not scaled.
-                            if (news3151.Contains("3."))
+                            if (hex.Contains("3."))
                             {
                                 comboBox15.Text = "2";
                             }
-                            label28.Text = news3152.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1612,58 +1612,58 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3152 = "";
-                        int news315 = sPort2.ReadByte();
-                        if (news315 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news316 = 0; news316 < 8; news316++)
+                            for (int i = 0; i < 8; i++)
                             {
-                                news3152 = news3152 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送!" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3153 = news3152.Replace(" ", "");
-                            string news3154 = news3153.Replace("2E", "3.");
-                            char[] news3155 = news3154.ToCharArray();
-                            string news3156 = news3155[3].ToString() + news3155[5].ToString() + news3155[7].ToString() + news3155[9].ToString() + news3155[11].ToString() + news3155[13].ToString();
-                            if (news3155[1] == 'B')
+                            string hex = frame.Replace(" ", "");
+                            string digits = hex.Replace("2E", "3.");
+                            char[] chars = digits.ToCharArray();
+                            string weight = chars[3].ToString() + chars[5].ToString() + chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString();
+                            if (chars[1] == 'B')
                             {
-                                news3156 = double.Parse(news3156.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            else if (double.Parse(news3156.Trim()) > 0)
+                            else if (double.Parse(weight.Trim()) > 0)
                             {
-                                news3156 = "-" + double.Parse(news3156.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3156 = double.Parse(news3156.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
                             // The decimal count from the frame drives both the display and
                             // comboBox15. An unknown value falls back to "0".
-                            if (news3155[15].ToString() == "0")
+                            if (chars[15].ToString() == "0")
                             {
                                 comboBox15.Text = "0";
-                                label28.Text = news3156.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
-                            else if (news3155[15].ToString() == "2")
+                            else if (chars[15].ToString() == "2")
                             {
                                 comboBox15.Text = "2";
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news3156.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
-                            else if (news3155[15].ToString() == "1")
+                            else if (chars[15].ToString() == "1")
                             {
                                 comboBox15.Text = "1";
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news3156.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
-                            else if (news3155[15].ToString() == "3")
+                            else if (chars[15].ToString() == "3")
                             {
                                 comboBox15.Text = "3";
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news3156.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
                             else
                             {
-                                label28.Text = news3156.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                                 comboBox15.Text = "0";
                             }
                             if (rom2.Next(1, 30) == 5)
@@ -1681,32 +1681,32 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news3157 = "";
-                        int news3155 = sPort2.ReadByte();
-                        if (news3155 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news3156 = 0; news3156 < 9; news3156++)
+                            for (int i = 0; i < 9; i++)
                             {
-                                news3157 = news3157 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news3158 = news3157.Replace("2E", "3.").Replace(" ", "");
-                            string news3159 = news3158;
-                            string news3160 = "";
-                            char[] news3161 = news3159.ToCharArray();
-                            news3160 = news3161[7].ToString() + news3161[9].ToString() + news3161[11].ToString() + news3161[13].ToString() + news3161[15].ToString() + news3161[17].ToString();
+                            string hex = frame.Replace("2E", "3.").Replace(" ", "");
+                            string text = hex;
+                            string weight = "";
+                            char[] chars = text.ToCharArray();
+                            weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
                             // "2D" anywhere in the changed text means negative.
-                            if (news3158.Contains("2D"))
+                            if (hex.Contains("2D"))
                             {
-                                news3160 = "-" + double.Parse(news3160.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news3160 = double.Parse(news3160.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news3160.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1722,31 +1722,31 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news21 = "";
-                        int news19 = sPort2.ReadByte();
-                        if (news19 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news20 = 0; news20 < 9; news20++)
+                            for (int i = 0; i < 9; i++)
                             {
-                                news21 = news21 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news32 = news21.Replace(" ", "");
+                            string hex = frame.Replace(" ", "");
 
-                            string news33 = news32;
-                            string news34 = "";
-                            char[] news35 = news33.ToCharArray();
-                            news34 = news35[7].ToString() + news35[9].ToString() + news35[11].ToString() + news35[13].ToString() + news35[15].ToString() + news35[17].ToString();
-                            if (news35[3].ToString() == "2")
+                            string text = hex;
+                            string weight = "";
+                            char[] chars = text.ToCharArray();
+                            weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
+                            if (chars[3].ToString() == "2")
                             {
-                                news34 = "-" + double.Parse(news34.Trim()).ToString();
+                                weight = "-" + double.Parse(weight.Trim()).ToString();
                             }
                             else
                             {
-                                news34 = double.Parse(news34.Trim()).ToString();
+                                weight = double.Parse(weight.Trim()).ToString();
                             }
-                            label28.Text = news34.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1761,30 +1761,30 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news311 = "";
-                        int news309 = sPort2.ReadByte();
-                        if (news309 == 2)
+                        string frame = "";
+                        int header = sPort2.ReadByte();
+                        if (header == 2)
                         {
-                            for (int news310 = 0; news310 < 9; news310++)
+                            for (int i = 0; i < 9; i++)
                             {
-                                news311 = news311 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news311) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
                             // Every 'E' in the joined hex becomes '.', not just "2E". A high
                             // nibble of E in any byte also turns into a point.
-                            string news312 = news311.Replace(" ", "").Replace("E", ".");
-                            char[] news313 = news312.ToCharArray();
-                            string news314 = news313[7].ToString() + news313[9].ToString() + news313[11].ToString() + news313[13].ToString() + news313[15].ToString() + news313[17].ToString();
+                            string hex = frame.Replace(" ", "").Replace("E", ".");
+                            char[] chars = hex.ToCharArray();
+                            string weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
                             // Parsing happens before the minus is added, so a zero weight can show
                             // as "-0".
-                            news314 = double.Parse(news314.Trim()).ToString();
-                            if (news313[3].ToString() == "2")
+                            weight = double.Parse(weight.Trim()).ToString();
+                            if (chars[3].ToString() == "2")
                             {
-                                news314 = "-" + news314;
+                                weight = "-" + weight;
                             }
-                            label28.Text = news314.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1800,28 +1800,28 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news315 = "";
+                        string frame = "";
                         string new315_x = string.Format("{0:X2}", sPort2.ReadByte());
                         if (new315_x == "82")
                         {
-                            for (int news315_i = 0; news315_i < 16; news315_i++)
+                            for (int i = 0; i < 16; i++)
                             {
-                                news315 = news315 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
-                            richTextBox2.AppendText(string.Format("{0:X2}", news315) + " " + "\n");
+                            richTextBox2.AppendText(string.Format("{0:X2}", frame) + " " + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news316 = news315.Replace(" ", "");
-                            char[] news317 = news316.ToCharArray();
+                            string hex = frame.Replace(" ", "");
+                            char[] chars = hex.ToCharArray();
                             // Digits are at characters 7 to 17, and a "2" at character 3 marks
                             // negative.
-                            string news318 = news317[7].ToString() + news317[9].ToString() + news317[11].ToString() + news317[13].ToString() + news317[15].ToString() + news317[17].ToString();
-                            news318 = double.Parse(news318.Trim()).ToString();
-                            if (news317[3].ToString() == "2")
+                            string weight = chars[7].ToString() + chars[9].ToString() + chars[11].ToString() + chars[13].ToString() + chars[15].ToString() + chars[17].ToString();
+                            weight = double.Parse(weight.Trim()).ToString();
+                            if (chars[3].ToString() == "2")
                             {
-                                news318 = "-" + news318;
+                                weight = "-" + weight;
                             }
-                            label28.Text = news318.PadLeft(6, ' ');
+                            label28.Text = weight.PadLeft(6, ' ');
                             if (rom2.Next(1, 30) == 5)
                                 richTextBox2.Clear();
                         }
@@ -1837,42 +1837,42 @@ namespace JALBELIO
                 {
                     while (bRunning2)
                     {
-                        string news331 = "";
+                        string frame = "";
                         string net331_x = string.Format("{0:X2}", sPort2.ReadByte());
                         if (net331_x == "0D")
                         {
-                            for (int news316 = 0; news316 < 12; news316++)
+                            for (int i = 0; i < 12; i++)
                             {
-                                news331 = news331 + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
+                                frame = frame + string.Format("{0:X2}", sPort2.ReadByte()) + " ";
 
                             }
                             richTextBox2.AppendText("正常输出数据 如仅此一行，可能发送方式为：指令发送 请根据说明书设置仪表数据发送方式为：连续发送" + "\n");
                             System.Threading.Thread.Sleep(10);
-                            string news332 = news331.Replace(" ", "");
-                            string news333 = "";
-                            char[] chars6 = news332.ToCharArray();
+                            string hex = frame.Replace(" ", "");
+                            string digits = "";
+                            char[] chars6 = hex.ToCharArray();
                             // Digits are the low nibbles at characters 11 to 21, which are body
                             // bytes 5 to 10. This format has no sign handling.
-                            news333 = chars6[11].ToString() + chars6[13].ToString() + chars6[15].ToString() + chars6[17].ToString() + chars6[19].ToString() + chars6[21].ToString();
-                            string news314 = double.Parse(news333.Trim()).ToString();
+                            digits = chars6[11].ToString() + chars6[13].ToString() + chars6[15].ToString() + chars6[17].ToString() + chars6[19].ToString() + chars6[21].ToString();
+                            string weight = double.Parse(digits.Trim()).ToString();
                             // Scaling follows comboBox15, with values above 2 meaning three
                             // places.
                             if (comboBox15.Text.Trim().Equals("0"))
                             {
-                                label28.Text = news314.PadLeft(6, ' ');
+                                label28.Text = weight.PadLeft(6, ' ');
                             }
                             else if (comboBox15.Text.Trim().Equals("1"))
                             {
-                                label28.Text = string.Format("{0:f1}", Double.Parse(news314.PadLeft(6, ' ')) / 10);
+                                label28.Text = string.Format("{0:f1}", Double.Parse(weight.PadLeft(6, ' ')) / 10);
                             }
                             else if (comboBox15.Text.Trim().Equals("2"))
                             {
 
-                                label28.Text = string.Format("{0:f2}", Double.Parse(news314.PadLeft(6, ' ')) / 100);
+                                label28.Text = string.Format("{0:f2}", Double.Parse(weight.PadLeft(6, ' ')) / 100);
                             }
                             else
                             {
-                                label28.Text = string.Format("{0:f3}", Double.Parse(news314.PadLeft(6, ' ')) / 1000);
+                                label28.Text = string.Format("{0:f3}", Double.Parse(weight.PadLeft(6, ' ')) / 1000);
                             }
 
                             if (rom2.Next(1, 30) == 5)
