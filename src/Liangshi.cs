@@ -1352,25 +1352,25 @@ namespace JALBELIO
                                         string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0' ";
                                         try
                                         {
-                                            DataTable kaoqindt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
+                                            DataTable chengzhongdt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
 
 
 
-                                            foreach (System.Data.DataRow kaoqinrow in kaoqindt.Rows)
+                                            foreach (System.Data.DataRow chengzhongrow in chengzhongdt.Rows)
                                             {
-                                                liushuihaol.Text = kaoqinrow[0].ToString();
-                                                zidingliushui.Text = kaoqinrow[1].ToString();
-                                                jinxiaoneil.Text = kaoqinrow[2].ToString();
+                                                liushuihaol.Text = chengzhongrow[0].ToString();
+                                                zidingliushui.Text = chengzhongrow[1].ToString();
+                                                jinxiaoneil.Text = chengzhongrow[2].ToString();
                                                 if (Form1denglu.main.qiyongtiaoma == "1")
                                                 {
-                                                    tiaomacode = kaoqinrow["tiaoma"].ToString();
+                                                    tiaomacode = chengzhongrow["tiaoma"].ToString();
                                                     if (tiaomacode.Trim() == "0")
                                                     {
-                                                        string david = liushuihaol.Text.Substring(kongge(liushuihaol.Text));
+                                                        string liushuiWei = liushuihaol.Text.Substring(kongge(liushuihaol.Text));
 
-                                                        david = david.Replace(" 0", "");
+                                                        liushuiWei = liushuiWei.Replace(" 0", "");
 
-                                                        tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + david.Trim();
+                                                        tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + liushuiWei.Trim();
 
                                                     }
                                                 }
@@ -2021,12 +2021,12 @@ namespace JALBELIO
                                 string danhuozhuanpei = "";
                                 string shijian="";
                                 double pizhongshu = 0;
-                                DataTable kaoqindt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
-                                foreach (System.Data.DataRow kaoqinrow in kaoqindt.Rows)
+                                DataTable chechehaodt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
+                                foreach (System.Data.DataRow chechehaorow in chechehaodt.Rows)
                                 {
-                                    danhuozhuanpei = kaoqinrow["liushuihao"].ToString();
-                                    pizhongshu = Convert.ToDouble(kaoqinrow["pizhong"].ToString());
-                                    shijian = kaoqinrow["pizhongshijian"].ToString();
+                                    danhuozhuanpei = chechehaorow["liushuihao"].ToString();
+                                    pizhongshu = Convert.ToDouble(chechehaorow["pizhong"].ToString());
+                                    shijian = chechehaorow["pizhongshijian"].ToString();
                                 }
 
 
@@ -2370,25 +2370,25 @@ namespace JALBELIO
                                 string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
                                 try
                                 {
-                                    DataTable kaoqindt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
+                                    DataTable chengzhongdt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
 
-                                    foreach (System.Data.DataRow kaoqinrow in kaoqindt.Rows)
+                                    foreach (System.Data.DataRow chengzhongrow in chengzhongdt.Rows)
                                     {
-                                        liushuihaol.Text = kaoqinrow[0].ToString();
-                                        zidingliushui.Text = kaoqinrow[1].ToString();
-                                        jinxiaoneil.Text = kaoqinrow[2].ToString();
+                                        liushuihaol.Text = chengzhongrow[0].ToString();
+                                        zidingliushui.Text = chengzhongrow[1].ToString();
+                                        jinxiaoneil.Text = chengzhongrow[2].ToString();
 
 
                                         if (Form1denglu.main.qiyongtiaoma == "1")
                                         {
-                                            tiaomacode = kaoqinrow["tiaoma"].ToString();
+                                            tiaomacode = chengzhongrow["tiaoma"].ToString();
                                             if (tiaomacode.Trim() == "0")
                                             {
-                                                string david = liushuihaol.Text.Substring(kongge(liushuihaol.Text));
+                                                string liushuiWei = liushuihaol.Text.Substring(kongge(liushuihaol.Text));
 
-                                                david = david.Replace(" 0", "");
+                                                liushuiWei = liushuiWei.Replace(" 0", "");
 
-                                                tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + david.Trim();
+                                                tiaomacode = Form1denglu.main.tiaomaqianzhui.Trim() + DateTime.Now.ToString("yyMMdd") + Form1denglu.main.tiaomahouzhui.Trim() + liushuiWei.Trim();
 
                                             }
                                         }
