@@ -864,8 +864,7 @@ namespace JALBELIO
 						{
 							// In tonne mode the result is rounded to the configured number of
 							// decimals and a trailing ".00" is stripped. For example, 9.00 shows as "9".
-							string jingzhongstr = num.ToString("f" + Form1denglu.main.zhongliangweishu);
-							label23.Text = jingzhongstr.EndsWith(".00") ? jingzhongstr.Substring(0, jingzhongstr.Length - 3) : jingzhongstr;
+							label23.Text = zhongliangwenben(num);
 						}
 
 					   shizhong(double.Parse(label23.Text));

@@ -340,8 +340,7 @@ namespace JALBELIO
                                         {
                                                 // Otherwise the decimals follow zhongliangweishu,
                                                 // and only a trailing ".00" is dropped.
-                                                string jingzhong = (yunsunvalue).ToString("f" + Form1denglu.main.zhongliangweishu);
-                                                label23.Text = jingzhong.EndsWith(".00") ? jingzhong.Substring(0, jingzhong.Length - 3) : jingzhong;
+                                                label23.Text = zhongliangwenben(yunsunvalue);
                                             
                                     }
 
