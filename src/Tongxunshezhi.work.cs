@@ -114,27 +114,7 @@ namespace JALBELIO
                 }
                 catch
                 {
-                    if (this.bRunning)
-                    {
-                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
-                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
-                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
-                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
-                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
-                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
-                        try
-                        {
-                            this.bRunning = false;
-                            if (this.sPort.IsOpen)
-                            {
-                                this.sPort.DiscardInBuffer();
-                                this.sPort.Close();
-                            }
-                        }
-                        catch
-                        {
-                        }
-                    }
+                    meiyoushujutishi();
                     return;
                 }
             }
@@ -2431,27 +2411,36 @@ namespace JALBELIO
                 }
                 catch
                 {
-                    if (this.bRunning)
+                    meiyoushujutishi();
+                }
+            }
+        }
+
+        /// <summary>
+        /// While the test is still running: prints the troubleshooting list and stops the test,
+        /// closing the port, as the other models' catch blocks do.
+        /// </summary>
+        private void meiyoushujutishi()
+        {
+            if (this.bRunning)
+            {
+                this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
+                this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
+                this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
+                this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
+                this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
+                this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
+                try
+                {
+                    this.bRunning = false;
+                    if (this.sPort.IsOpen)
                     {
-                        this.richTextBox1.AppendText("没有接收到数据! 可能情况如下 请依次检查！\n");
-                        this.richTextBox1.AppendText("1：波特率 设置是否正确 1200 2400  4800 9600 都要测试一遍\n");
-                        this.richTextBox1.AppendText("2：数据线是否 焊接正确\n");
-                        this.richTextBox1.AppendText("3：是否设置仪表数据发送方式为：连续发送\n");
-                        this.richTextBox1.AppendText("4：是否存在该COM口 是否安装了 COM扩展卡 是否选择了正确的COM口 \n");
-                        this.richTextBox1.AppendText("5： 如以上情况都查了 仍不通讯 及时来电话 联系我们！\n");
-                        try
-                        {
-                            this.bRunning = false;
-                            if (this.sPort.IsOpen)
-                            {
-                                this.sPort.DiscardInBuffer();
-                                this.sPort.Close();
-                            }
-                        }
-                        catch
-                        {
-                        }
+                        this.sPort.DiscardInBuffer();
+                        this.sPort.Close();
                     }
+                }
+                catch
+                {
                 }
             }
         }
