@@ -431,8 +431,7 @@ namespace JALBELIO
 
                     // The seed row goes in last, after all tables exist, and only gongsiliebiao is
                     // needed for it. If it fails, for example because a value is longer than its
-                    // column, the failure is ignored. The success message below is still shown,
-                    // but gongsiliebiao has no row.
+                    // column, the failure is shown and the success message is not.
                     try
                     {
                         // The same fixed start date is written to both date columns. The explicit
@@ -452,7 +451,7 @@ namespace JALBELIO
                             // from the text boxes, so this mapping must be kept when the form
                             // changes. No size is given, so the parameter takes its length from
                             // the text. Text longer than the 30-character columns makes the insert
-                            // fail, and that failure is swallowed.
+                            // fail.
                             insertCommand.Parameters.Add("@ftpServerIP", SqlDbType.NVarChar).Value = textBox22.Text;
                             insertCommand.Parameters.Add("@ftpPassword", SqlDbType.NVarChar).Value = textBox21.Text;
                             insertCommand.Parameters.Add("@ftpUser", SqlDbType.NVarChar).Value = textBox20.Text;
@@ -463,8 +462,10 @@ namespace JALBELIO
                             insertCommand.ExecuteNonQuery();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.ToString());
+                        return;
                     }
 
                     // The close here happens before the success dialog is shown. The finally below
@@ -474,8 +475,8 @@ namespace JALBELIO
                     // pictures, the later columns of chengzhong, chechehao, yucunkuan…), as the
                     // login runs it on a server whose version is behind; "创建" keeps chechehao.
                     new shujukuDAL().chuangjian1048(strDSN1, "创建");
-                    // Reached whenever every unguarded CREATE succeeded, even if guarded creates
-                    // or the seed insert failed.
+                    // Reached whenever every unguarded CREATE and the seed insert succeeded, even
+                    // if guarded creates failed.
                     MessageBox.Show("初始化数据成功！可以进行远程设置和上传保存！");
                 }
                 catch (Exception ex)
