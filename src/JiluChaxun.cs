@@ -1329,11 +1329,13 @@ namespace JALBELIO
                             }
                             
                             mmm += " where liushuihao='" + zhuanyi(id) + "' ";
+                            string riqi = dgvInfo[2, dgvInfo.CurrentCell.RowIndex].Value.ToString();
+                            string shangchuan = dgvInfo[52, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim();
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, mmm);
                             data(sql);
                            
 
-                            if (dgvInfo[2, dgvInfo.CurrentCell.RowIndex].Value.ToString().Contains(DateTime.Now.ToString("yy-MM-dd")))
+                            if (riqi.Contains(DateTime.Now.ToString("yy-MM-dd")))
                             {
                                 Form1denglu.main.data();
                             }
@@ -1344,7 +1346,7 @@ namespace JALBELIO
                                 Form1denglu.main.leijishua = false;
                             }
                             MessageBox.Show("作废成功！该流水号不可继续使用!");
-                            if (dgvInfo[52, dgvInfo.CurrentCell.RowIndex].Value.ToString().Trim() == "已上传")
+                            if (shangchuan == "已上传")
                             {
                                 Form1denglu.main.feibiaozhi = true;
                                 Form1denglu.main.shangchuangaifeicun();

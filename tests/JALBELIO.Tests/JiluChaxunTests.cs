@@ -167,7 +167,8 @@ namespace JALBELIO.Tests
             JiluChaxun f = Chaxun("鲁A10001");
             DataGridView dgv = Biao(f);
             dgv.CurrentCell = dgv[8, 0];
-            Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "shanshanchu"), d => d.DialogResult = DialogResult.Yes);
+            // the voided record leaves the grid; the date and upload state are read before that
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "shanshanchu"), d => d.DialogResult = DialogResult.Yes), k => k.Contains("作废成功"));
             Assert.Equal("已作废", AccessHelper.ExecuteScalar(main.SQL, "select zhuangtai from chengzhong where chehao='鲁A10001' and riqi>'2021-01-01'").ToString());
             Assert.Equal(0, dgv.Rows.Count);
             // 记录报表 → 删除记录 removes the voided record for good, and only it
