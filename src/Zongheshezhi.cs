@@ -682,7 +682,12 @@ namespace JALBELIO
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    if (textBox29.Text.Trim() == textBox39.Text.Trim() ||
+                                                                                    if (textBox29.Text.Trim() == Form1denglu.main.kouyunfeiname ||
+                                                                textBox29.Text.Trim() == Form1denglu.main.koukuanname ||
+                                                                textBox29.Text.Trim() == Form1denglu.main.yundanjianame ||
+                                                                textBox29.Text.Trim() == Form1denglu.main.yunfeiname ||
+                                                                textBox29.Text.Trim() == Form1denglu.main.lingkou2name ||
+                                                                textBox29.Text.Trim() == textBox39.Text.Trim() ||
                                                                 textBox29.Text.Trim() == textBox40.Text.Trim() ||
                                                                         textBox29.Text.Trim() == textBox30.Text.Trim() ||
                                                                                        textBox29.Text.Trim() == textBox2.Text.Trim() ||
@@ -703,6 +708,7 @@ namespace JALBELIO
                                                                                         )
                                                                                     {
                                                                                         //textBox29绑定   回单
+                                                                                        tishichongming(textBox29.Text.Trim(), "  ");
                                                                                         jieguo = false;
                                                                                     }
                                                                                     else

@@ -84,8 +84,14 @@ namespace JALBELIO.Tests
             Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("此名称为软件扣货款 保留字段"));
             Assert.False(jieguo);
             Chuangkou.Ziduan<TextBox>(zh, "textBox3").Text = pinming;
+            string bei2 = Chuangkou.Ziduan<TextBox>(zh, "textBox13").Text;
             Chuangkou.Ziduan<TextBox>(zh, "textBox13").Text = main.yunfeiname;
             Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("[" + main.yunfeiname + "] 这个名称！"));
+            Assert.False(jieguo);
+            // 回单's box against the fee names
+            Chuangkou.Ziduan<TextBox>(zh, "textBox13").Text = bei2;
+            Chuangkou.Ziduan<TextBox>(zh, "textBox29").Text = main.koukuanname;
+            Assert.Contains(Chuangkou.Yunxing(() => jieguo = (bool)Chuangkou.Diaoyong(zh, "panduanchongming")), k => k.Contains("[" + main.koukuanname + "] 这个名称！"));
             Assert.False(jieguo);
         }
 
