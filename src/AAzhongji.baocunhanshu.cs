@@ -365,8 +365,9 @@ public partial class AAzhongji : ImeForm
 							Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show("保存失败: " + ex.Message);
 					}
 					gengxinbaocunshijian();
 					zidongzhuangtai();
@@ -1353,8 +1354,9 @@ public partial class AAzhongji : ImeForm
 								Form1denglu.main.maozhs.Add(textBox3.Text.Trim());
 								Form1denglu.main.maopibangfei = "mao";
 							}
-							catch
+							catch (Exception ex)
 							{
+								MessageBox.Show("保存失败: " + ex.Message);
 							}
 							if (liushuihaol.Text.Length > 0)
 							{
@@ -1543,8 +1545,9 @@ public partial class AAzhongji : ImeForm
 											}
 										}
 									}
-									catch
+									catch (Exception ex)
 									{
+										MessageBox.Show("保存失败: " + ex.Message);
 									}
 									zidongzhuangtai();
 								}
@@ -1775,8 +1778,9 @@ public partial class AAzhongji : ImeForm
 										}
 									}
 								}
-								catch
+								catch (Exception ex)
 								{
+									MessageBox.Show("保存失败: " + ex.Message);
 								}
 							}
 							catch

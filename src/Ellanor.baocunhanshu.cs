@@ -1500,6 +1500,7 @@ namespace JALBELIO
                                             }
                                             catch (Exception ex)
                                             {
+                                                System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                                             }
                                         }
                                         catch (Exception ex)
@@ -1955,6 +1956,7 @@ namespace JALBELIO
                                 }
                                 catch (Exception ex)
                                 {
+                                    System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                                 }
                             }
                         }
@@ -2479,6 +2481,7 @@ namespace JALBELIO
                                     }
                                     catch (Exception ex)
                                     {
+                                        System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                                     }
                                 }
                                 catch (Exception ex)
@@ -2830,6 +2833,7 @@ namespace JALBELIO
                     }
                     catch (Exception ex)
                     {
+                        System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                     }
                 }
 

@@ -1403,8 +1403,10 @@ namespace JALBELIO
                                             }
                                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql4);
                                         }
-                                        catch 
-                                        { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show(ex.Message, "保存失败!");
+                                        }
 
 
                                         buchongpaishe();
@@ -1962,8 +1964,9 @@ namespace JALBELIO
                                     Form1denglu.main.maozhs.Remove(textBox3.Text.Trim());
                                     Form1denglu.main.maozhs.Add(textBox3.Text.Trim());
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show(ex.Message, "保存失败!");
                                 }
                             }
                         }
@@ -2179,8 +2182,10 @@ namespace JALBELIO
                                                 }
                                             }
                                         }
-                                        catch
-                                        { }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show(ex.Message, "保存失败!");
+                                        }
                                     }
                                     else
                                     {
@@ -2546,8 +2551,9 @@ namespace JALBELIO
                                             }
                                         }
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show(ex.Message, "保存失败!");
                                     }
                                 }
                                 catch
@@ -2970,8 +2976,9 @@ namespace JALBELIO
                         }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "保存失败!");
                     }
                 }
                 //以上完成保存过磅单

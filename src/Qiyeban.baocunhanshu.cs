@@ -1611,8 +1611,10 @@ namespace JALBELIO
                                             }
                                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
                                         }
-                                        catch
-                                        { }
+                                        catch (Exception ex)
+                                        {
+                                            System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
+                                        }
                                         if (Form1denglu.main.liushuiguize == "dangri")
                                         {
                                             Form1denglu.main.zhuatupian("mao", liushuihaol.Text, chehaoBox.Text.Trim() + textBox3.Text.Trim(), textBox1.Text, zidingliushui.Text.Trim());
@@ -2072,8 +2074,10 @@ namespace JALBELIO
 
                                     }
                                 }
-                                catch
-                                { }
+                                catch (Exception ex)
+                                {
+                                    System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
+                                }
                                 zidongzhuangtai();
                             }
                         }
@@ -2753,8 +2757,10 @@ namespace JALBELIO
                                         button6.Enabled = true;
                                         button6.BackColor = Color.PaleGreen;
                                     }
-                                    catch
-                                    { }
+                                    catch (Exception ex)
+                                    {
+                                        System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
+                                    }
 
                                 }
                                 catch
@@ -3106,8 +3112,9 @@ namespace JALBELIO
                             #endregion
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        System.Windows.Forms.MessageBox.Show(ex.Message, "保存失败!");
                     }
 
                 }

@@ -32,6 +32,10 @@ namespace JALBELIO
                 kahaoSS = lab_kahao.Text.Trim();
             }
             string riqiString = DateTime.Now.ToString("yyyy-MM-dd");
+            if (textBox2.Text.Trim().Length == 0)
+            {
+                textBox2.Text = "0";
+            }
             double lingkou2Zhi = 0.0;
             if (Form1denglu.main.wulianxiao == "重量" && Form1denglu.main.kgdun == "吨")
             {
@@ -2031,8 +2035,10 @@ namespace JALBELIO
                     {
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chengzhongSql);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "保存失败!");
+                        return;
                     }
                     try
                     {
@@ -2116,8 +2122,10 @@ namespace JALBELIO
                 gengxinbaocunshijian();
                 Form1denglu.main.data();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "保存失败!");
+                return;
             }
             buchongpaishe();
             textBox55.Enabled = false;

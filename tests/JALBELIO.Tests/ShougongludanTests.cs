@@ -38,6 +38,8 @@ namespace JALBELIO.Tests
             main.kgdunshoufei = "吨";
             Shougongludan f = Luru("鲁A12345", "25000", "10000", "2");
             Assert.Equal("15000", Chuangkou.Ziduan<TextBox>(f, "textBox8").Text);
+            // a blank 扣重2 counts as none
+            Chuangkou.Ziduan<TextBox>(f, "textBox2").Text = "";
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
             DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,shijikouliang,feiyong,jinedaxie,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
             Assert.Equal("鲁A12345", dr["chehao"].ToString());
@@ -64,6 +66,17 @@ namespace JALBELIO.Tests
                 Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
             }
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " 0002", AccessHelper.ExecuteScalar(main.SQL, "select liushuihao from chengzhong where chehao='鲁A22222'").ToString());
+        }
+
+        [Fact]
+        public void AFailedSaveIsReportedAndTheTicketStaysOpen()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            Shougongludan f = Luru("鲁A12345", "30000", "12000");
+            Chuangkou.Ziduan<TextBox>(f, "textBox55").Text = "五十";
+            Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty)), k => k.Contains("保存失败"));
+            Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong").ToString());
+            Assert.True(Chuangkou.Ziduan<TextBox>(f, "textBox55").Enabled);
         }
 
         // a preset tare as the manual-tare dialog stores it: a 预存 serial and the tare time
