@@ -110,7 +110,7 @@ public partial class AAzhongji : ImeForm
 				{
 					if (Form1denglu.main.fajianbaocun == "11" && comboBox4.Text.Trim().Length > 0)
 					{
-						string cmdText = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim() + "' ";
+						string cmdText = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
 						DataTable dataTable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, cmdText);
 						foreach (DataRow row in dataTable.Rows)
 						{
@@ -220,27 +220,27 @@ public partial class AAzhongji : ImeForm
 							cmdText = ((Form1denglu.main.suodingmaopi != "1") ? (cmdText + " wancheng='1' ") : (cmdText + " jingzhong > 0 "));
 							if (Form1denglu.main.tongjifangshi == "pinming")
 							{
-								cmdText = cmdText + "and pinming = '" + comboBox2.Text.Trim() + "' ";
+								cmdText = cmdText + "and pinming = '" + comboBox2.Text.Trim().Replace("'", "''") + "' ";
 							}
 							else if (Form1denglu.main.tongjifangshi == "danwei")
 							{
-								cmdText = cmdText + "and danwei = '" + comboBox3.Text.Trim() + "' ";
+								cmdText = cmdText + "and danwei = '" + comboBox3.Text.Trim().Replace("'", "''") + "' ";
 							}
 							else if (Form1denglu.main.tongjifangshi == "guige")
 							{
-								cmdText = cmdText + "and guige = '" + comboBox4.Text.Trim() + "' ";
+								cmdText = cmdText + "and guige = '" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
 							}
 							else if (Form1denglu.main.tongjifangshi == "bei1")
 							{
-								cmdText = cmdText + "and bei1 = '" + comboBox5.Text.Trim() + "' ";
+								cmdText = cmdText + "and bei1 = '" + comboBox5.Text.Trim().Replace("'", "''") + "' ";
 							}
 							else if (Form1denglu.main.tongjifangshi == "bei2")
 							{
-								cmdText = cmdText + "and bei2 = '" + comboBox6.Text.Trim() + "' ";
+								cmdText = cmdText + "and bei2 = '" + comboBox6.Text.Trim().Replace("'", "''") + "' ";
 							}
 							else if (Form1denglu.main.tongjifangshi == "chehao")
 							{
-								cmdText = cmdText + "and chehao = '" + chehaoQuan + "' ";
+								cmdText = cmdText + "and chehao = '" + chehaoQuan.Replace("'", "''") + "' ";
 							}
 							cmdText = cmdText + " and " + Form1denglu.main.dangriziduan;
 							DataTable dataTable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, cmdText);
@@ -317,18 +317,18 @@ public partial class AAzhongji : ImeForm
 					{
 						sql = sql + "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',";
 					}
-					sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+					sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
 					if (Form1denglu.main.kgdun == "kg")
 					{
-						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 					}
 					else if (Form1denglu.main.gongshikouzhong == "相加")
 					{
-						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='" + double.Parse(label23.Text) * 1000.0 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='" + double.Parse(label38.Text) * 1000.0 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='" + double.Parse(label23.Text) * 1000.0 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='" + double.Parse(label38.Text) * 1000.0 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 					}
 					else
 					{
-						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='" + double.Parse(label23.Text) * 1000.0 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text) * 1000.0 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+						sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',lingkou2='" + lingkou2Zhi + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='" + double.Parse(label23.Text) * 1000.0 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text) * 1000.0 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 					}
 					if (Form1denglu.main.zongzhongshoufei == "1")
 					{
@@ -377,21 +377,21 @@ public partial class AAzhongji : ImeForm
 					chanshengliushuihao();
 					try
 					{
-						string sql2 = "INSERT INTO chengzhong(kahao,zhenghao,tiaoma,fajian1,fajian2,beiyongjine,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shijikouliang,shizhong,lingkou,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,maozhongsibang,lingkoupinming,maozhongshijian,pizhongsibang,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('" + kahao + "','" + textBox3.Text.Trim() + "','" + tiaomacode + "',";
-						sql2 = sql2 + "'" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
+						string sql2 = "INSERT INTO chengzhong(kahao,zhenghao,tiaoma,fajian1,fajian2,beiyongjine,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shijikouliang,shizhong,lingkou,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,maozhongsibang,lingkoupinming,maozhongshijian,pizhongsibang,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('" + kahao + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + tiaomacode + "',";
+						sql2 = sql2 + "'" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
 						if (Form1denglu.main.kgdun == "kg")
 						{
-							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "','" + shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim() + "'";
+							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "','" + shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim().Replace("'", "''") + "'";
 						}
 						else if (Form1denglu.main.gongshikouzhong == "相加")
 						{
-							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000.0 + "','" + double.Parse(textBox1.Text) * 1000.0 + "','" + double.Parse(label23.Text) * 1000.0 + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + double.Parse(label38.Text) * 1000.0 + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "'";
+							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000.0 + "','" + double.Parse(textBox1.Text) * 1000.0 + "','" + double.Parse(label23.Text) * 1000.0 + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + double.Parse(label38.Text) * 1000.0 + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "'";
 						}
 						else
 						{
-							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000.0 + "','" + double.Parse(textBox1.Text) * 1000.0 + "','" + double.Parse(label23.Text) * 1000.0 + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + double.Parse(label38.Text) * 1000.0 + "','" + textBox5.Text.Trim() + "'";
+							sql2 = sql2 + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000.0 + "','" + double.Parse(textBox1.Text) * 1000.0 + "','" + double.Parse(label23.Text) * 1000.0 + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + double.Parse(label38.Text) * 1000.0 + "','" + textBox5.Text.Trim().Replace("'", "''") + "'";
 						}
-						sql2 = sql2 + ",'" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + pizhongsibangl.Text + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text) + "','" + comboBox6.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
+						sql2 = sql2 + ",'" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + maozhongshijianl.Text.Trim() + "','" + pizhongsibangl.Text + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
 						AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql2);
 					}
 					catch (Exception ex)
@@ -401,12 +401,12 @@ public partial class AAzhongji : ImeForm
 					zidongzhuangtai();
 				}
 				double dayinci = dayincishu + 1.0;
-				string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',";
+				string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',";
 				empSql = empSql + "fujian1=' ',fujian2=' ',fujian3=' ',fujian4=' ',fujian5=' ',fujian6=' ',fajian3=' ',baoguanyijian=' ',";
-				empSql = empSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "'," + "bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+				empSql = empSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "'," + "bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
 				if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
 				{
-					empSql = empSql + "kouliangname = '" + comboBox1.Text + "',";
+					empSql = empSql + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
 				}
 				else
 				{
@@ -434,7 +434,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
 					{
-						empSql = empSql + "yuanfa='" + textBox6.Text + "',";
+						empSql = empSql + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -442,7 +442,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox37.Text.Trim().Length != 0 && !(textBox37.Text.Trim() == "0"))
 					{
-						empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+						empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -450,7 +450,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox48.Text.Trim().Length != 0 && !(textBox48.Text.Trim() == "0"))
 					{
-						empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+						empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -458,7 +458,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox39.Text.Trim().Length != 0 && !(textBox39.Text.Trim() == "0"))
 					{
-						empSql = empSql + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+						empSql = empSql + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
 					}
 					else
 					{
@@ -466,7 +466,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox41.Text.Trim().Length != 0 && !(textBox41.Text.Trim() == "0"))
 					{
-						empSql = empSql + "kouyunfei='" + textBox41.Text.Trim() + "',";
+						empSql = empSql + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -482,7 +482,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
 					{
-						empSql = empSql + "sunhao='" + textBox7.Text + "',";
+						empSql = empSql + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -496,7 +496,7 @@ public partial class AAzhongji : ImeForm
 					{
 						if (textBox4.Text.Trim().Length != 0 && !(textBox4.Text.Trim() == "0"))
 						{
-							empSql = empSql + "danjia='" + textBox4.Text + "',";
+							empSql = empSql + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
 						}
 						else
 						{
@@ -504,7 +504,7 @@ public partial class AAzhongji : ImeForm
 						}
 						if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
 						{
-							empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+							empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
 						}
 						else
 						{
@@ -512,7 +512,7 @@ public partial class AAzhongji : ImeForm
 						}
 						if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
 						{
-							empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+							empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
 						}
 						else
 						{
@@ -529,7 +529,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
 					{
-						empSql = empSql + "lingkou2='" + textBox2.Text + "',";
+						empSql = empSql + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -537,7 +537,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
 					{
-						empSql = empSql + "zhefangxishu='" + textBox11.Text + "',";
+						empSql = empSql + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -545,7 +545,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox12.Text.Trim().Length != 0 && !(textBox12.Text.Trim() == "0"))
 					{
-						empSql = empSql + "fangliang='" + textBox12.Text + "',";
+						empSql = empSql + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -553,7 +553,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox1.Text.Trim().Length != 0 && !(textBox1.Text.Trim() == "0"))
 					{
-						empSql = empSql + "pizhong='" + textBox1.Text + "',";
+						empSql = empSql + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -569,7 +569,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
 					{
-						empSql = empSql + "maozhong='" + textBox8.Text + "',";
+						empSql = empSql + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -577,7 +577,7 @@ public partial class AAzhongji : ImeForm
 					}
 					if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
 					{
-						empSql = empSql + "lingkou='" + textBox5.Text.Trim() + "',";
+						empSql = empSql + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
 					}
 					else
 					{
@@ -603,9 +603,9 @@ public partial class AAzhongji : ImeForm
 				catch
 				{
 				}
-				empSql = empSql + "chehao='" + chehaoQuan.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',";
+				empSql = empSql + "chehao='" + chehaoQuan.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',";
 				empSql = empSql + "maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
-				empSql = empSql + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+				empSql = empSql + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 				try
 				{
 					if (maozhongshijianl.Text.Trim().Length == 0)
@@ -633,7 +633,7 @@ public partial class AAzhongji : ImeForm
 				catch
 				{
 				}
-				empSql = empSql + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+				empSql = empSql + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 				AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, empSql);
 				buchongpaishe();
 				if (Form1denglu.main.shipin == "1")
@@ -763,8 +763,8 @@ public partial class AAzhongji : ImeForm
 					string koujiaSql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,bei3,jiesuan,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan,feiyong,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi)";
 					chanshengliushuihao();
 					string wancheng = "2";
-					string sql4 = koujiaSql + "values('" + kahao + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
-					sql4 = ((!(Form1denglu.main.kgdun == "kg")) ? (sql4 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2.0).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','" + comboBox1.Text.Trim() + "','0','0','" + wancheng + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'") : (sql4 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2.0).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','" + comboBox1.Text.Trim() + "','0','0','" + wancheng + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'")) + ",'0','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+					string sql4 = koujiaSql + "values('" + kahao + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "'," + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
+					sql4 = ((!(Form1denglu.main.kgdun == "kg")) ? (sql4 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2.0).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + wancheng + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'") : (sql4 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2.0).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + wancheng + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'")) + ",'0','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
 					AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql4);
 					buchongpaishe();
 					if (Form1denglu.main.shipin == "1")
@@ -957,25 +957,25 @@ public partial class AAzhongji : ImeForm
 										}
 									}
 									maoSql = maoSql + "values('" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "',";
-									maoSql = maoSql + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+									maoSql = maoSql + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
 									if (Form1denglu.main.kgdun == "kg")
 									{
-										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
 									}
 									else if (Form1denglu.main.gongshikouzhong == "相加")
 									{
-										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000.0 + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "','0','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000.0 + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
 									}
 									else
 									{
-										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000.0 + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+										maoSql = maoSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000.0 + "','0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + wancheng + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
 									}
 									AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, maoSql);
 									zidongzhuangtai();
 								}
 								else if (Form1denglu.main.chongfu == "2")
 								{
-									string sql = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng = '0'";
+									string sql = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng = '0'";
 									AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 									maoi = 0;
 									baocunhanshu();
@@ -984,7 +984,7 @@ public partial class AAzhongji : ImeForm
 								}
 								else if (Form1denglu.main.chongfu == "3")
 								{
-									string cmdText = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='0' ";
+									string cmdText = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'and wancheng='0' ";
 									try
 									{
 										DataTable dataTable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, cmdText);
@@ -1005,23 +1005,23 @@ public partial class AAzhongji : ImeForm
 											}
 										}
 										string maoDaxie = "毛重" + DateTime.Now.AddMinutes(-1.0).ToString("yyyy-MM-dd HH:mm:ss");
-										string sql = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
-										sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + maoDaxie + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+										string sql = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+										sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + maoDaxie + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
 										if (yuanlaiyunfei == "0")
 										{
 											sql = sql + "fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',";
 										}
 										if (Form1denglu.main.kgdun == "kg")
 										{
-											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 										}
 										else if (Form1denglu.main.gongshikouzhong == "相加")
 										{
-											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 										}
 										else
 										{
-											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+											sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000.0 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian='" + maozhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 										}
 										AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 									}
@@ -1117,13 +1117,13 @@ public partial class AAzhongji : ImeForm
 								}
 								Form1denglu.main.taoda = "0";
 								double dayinci = dayincishu + 1.0;
-								string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+								string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
 								empSql += "fujian1=' ',fujian2=' ',fujian3=' ',fujian4=' ',fujian5=' ',fujian6=' ',";
 								empSql = empSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-								empSql = empSql + "bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+								empSql = empSql + "bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
 								if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
 								{
-									empSql = empSql + "kouliangname = '" + comboBox1.Text + "',";
+									empSql = empSql + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
 								}
 								else
 								{
@@ -1150,7 +1150,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
 									{
-										empSql = empSql + "yuanfa='" + textBox6.Text + "',";
+										empSql = empSql + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1158,7 +1158,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox37.Text.Trim().Length != 0 && !(textBox37.Text.Trim() == "0"))
 									{
-										empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+										empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1166,7 +1166,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox48.Text.Trim().Length != 0 && !(textBox48.Text.Trim() == "0"))
 									{
-										empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+										empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1174,7 +1174,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox39.Text.Trim().Length != 0 && !(textBox39.Text.Trim() == "0"))
 									{
-										empSql = empSql + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+										empSql = empSql + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
 									}
 									else
 									{
@@ -1182,7 +1182,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox41.Text.Trim().Length != 0 && !(textBox41.Text.Trim() == "0"))
 									{
-										empSql = empSql + "kouyunfei='" + textBox41.Text.Trim() + "',";
+										empSql = empSql + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1198,7 +1198,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
 									{
-										empSql = empSql + "sunhao='" + textBox7.Text + "',";
+										empSql = empSql + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1212,7 +1212,7 @@ public partial class AAzhongji : ImeForm
 									{
 										if (textBox4.Text.Trim().Length != 0 && !(textBox4.Text.Trim() == "0"))
 										{
-											empSql = empSql + "danjia='" + textBox4.Text + "',";
+											empSql = empSql + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
 										}
 										else
 										{
@@ -1220,7 +1220,7 @@ public partial class AAzhongji : ImeForm
 										}
 										if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
 										{
-											empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+											empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
 										}
 										else
 										{
@@ -1228,7 +1228,7 @@ public partial class AAzhongji : ImeForm
 										}
 										if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
 										{
-											empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+											empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
 										}
 										else
 										{
@@ -1245,7 +1245,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
 									{
-										empSql = empSql + "lingkou2='" + textBox2.Text + "',";
+										empSql = empSql + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1253,7 +1253,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
 									{
-										empSql = empSql + "zhefangxishu='" + textBox11.Text + "',";
+										empSql = empSql + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1261,7 +1261,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox12.Text.Trim().Length != 0 && !(textBox12.Text.Trim() == "0"))
 									{
-										empSql = empSql + "fangliang='" + textBox12.Text + "',";
+										empSql = empSql + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1269,7 +1269,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox1.Text.Trim().Length != 0 && !(textBox1.Text.Trim() == "0"))
 									{
-										empSql = empSql + "pizhong='" + textBox1.Text + "',";
+										empSql = empSql + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1285,7 +1285,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
 									{
-										empSql = empSql + "maozhong='" + textBox8.Text + "',";
+										empSql = empSql + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1293,7 +1293,7 @@ public partial class AAzhongji : ImeForm
 									}
 									if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
 									{
-										empSql = empSql + "lingkou='" + textBox5.Text.Trim() + "',";
+										empSql = empSql + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
 									}
 									else
 									{
@@ -1320,7 +1320,7 @@ public partial class AAzhongji : ImeForm
 								{
 								}
 								empSql = ((Form1denglu.main.liushuiguize == "chazhang") ? (empSql + "noduan='No:',nochang = ' ',liushuihao='" + chazhangliushui.Text.Trim() + "',") : ((Form1denglu.main.suodingmaopi != "0") ? ((Form1denglu.main.liushuiyangshi == "1") ? (empSql + "noduan=' ',nochang = 'No:',liushuihao='" + jinxiaoneil.Text + "',") : ((Form1denglu.main.liushuiyangshi == "3") ? (empSql + "noduan=' ',nochang = 'No:',liushuihao='" + jinxiaoneil.Text + "',") : (empSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',"))) : ((Form1denglu.main.liushuiyangshi == "0") ? ((!(Form1denglu.main.liushuiguize == "riqi")) ? (empSql + "noduan='No:',nochang = ' ',liushuihao='" + zidingliushui.Text.Substring(kongge(zidingliushui.Text)) + "',") : (empSql + "noduan='No:',nochang = ' ',liushuihao='" + liushuihaol.Text.Substring(kongge(liushuihaol.Text)) + "',")) : ((!(Form1denglu.main.liushuiguize == "riqi")) ? (empSql + "noduan=' ',nochang = 'No:',liushuihao='" + zidingliushui.Text + "',") : (empSql + "noduan=' ',nochang = 'No:',liushuihao='" + liushuihaol.Text + "',")))));
-								empSql = empSql + "dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+								empSql = empSql + "dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehaoQuan.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 								try
 								{
 									if (maozhongshijianl.Text.Trim().Length == 0)
@@ -1348,7 +1348,7 @@ public partial class AAzhongji : ImeForm
 								catch
 								{
 								}
-								empSql = empSql + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text.Trim() + "'";
+								empSql = empSql + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Trim().Replace("'", "''") + "'";
 								AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, empSql);
 								Form1denglu.main.maozhs.Remove(textBox3.Text.Trim());
 								Form1denglu.main.maozhs.Add(textBox3.Text.Trim());
@@ -1413,7 +1413,7 @@ public partial class AAzhongji : ImeForm
 						}
 						if (pii == 0)
 						{
-							string cmdText = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'";
+							string cmdText = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'";
 							string yucunLiushui = "";
 							string yucunShijian = "";
 							double yucunPizhong = 0.0;
@@ -1440,7 +1440,7 @@ public partial class AAzhongji : ImeForm
 									jinxiaoneil.Text = yucunLiushui;
 									Form1denglu.main.zhuatupian("pi", liushuihaol.Text, chehaoBox.Text.Trim() + textBox3.Text.Trim(), textBox1.Text, jinxiaoneil.Text);
 									Form1denglu.main.maopibangfei = "pi";
-									string sql = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',guige='" + comboBox4.Text.Trim() + "',bei1='" + comboBox5.Text.Trim() + "',bei2='" + comboBox6.Text.Trim() + "',bei3='" + comboBox7.Text.Trim() + "',";
+									string sql = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',guige='" + comboBox4.Text.Trim().Replace("'", "''") + "',bei1='" + comboBox5.Text.Trim().Replace("'", "''") + "',bei2='" + comboBox6.Text.Trim().Replace("'", "''") + "',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',";
 									if (Form1denglu.main.kgdun == "kg")
 									{
 										sql = sql + "pizhong='" + double.Parse(textBox1.Text.Trim()) + "',";
@@ -1581,18 +1581,18 @@ public partial class AAzhongji : ImeForm
 									}
 								}
 								piSql = piSql + "values('" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "',";
-								piSql = piSql + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+								piSql = piSql + "'" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
 								if (Form1denglu.main.kgdun == "kg")
 								{
-									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + wancheng + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + wancheng + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
 								}
 								else if (Form1denglu.main.gongshikouzhong == "相加")
 								{
-									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "','0','" + wancheng + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "','0','" + wancheng + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
 								}
 								else
 								{
-									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + wancheng + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+									piSql = piSql + "'" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000.0 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + wancheng + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
 								}
 								if (Form1denglu.main.zongzhongshoufei == "1" && (Form1denglu.main.qiyongdanjia != "0" || Form1denglu.main.kaiqishoufei != "0") && maopi == "pz")
 								{
@@ -1653,7 +1653,7 @@ public partial class AAzhongji : ImeForm
 						}
 						else if (Form1denglu.main.chongfu == "2")
 						{
-							string sql = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2' ";
+							string sql = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'and wancheng='2' ";
 							AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 							pii = 0;
 							baocunhanshu();
@@ -1662,7 +1662,7 @@ public partial class AAzhongji : ImeForm
 						}
 						else if (Form1denglu.main.chongfu == "3")
 						{
-							string cmdText = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2' ";
+							string cmdText = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'and wancheng='2' ";
 							try
 							{
 								DataTable dataTable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, cmdText);
@@ -1683,23 +1683,23 @@ public partial class AAzhongji : ImeForm
 									}
 								}
 								string piDaxie = "皮重" + DateTime.Now.AddMinutes(-1.0).ToString("yyyy-MM-dd HH:mm:ss");
-								string sql = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+								string sql = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
 								if (yuanlaiyunfei == "0")
 								{
 									sql = sql + "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',";
 								}
-								sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + piDaxie + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+								sql = sql + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + piDaxie + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
 								if (Form1denglu.main.kgdun == "kg")
 								{
-									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 								}
 								else if (Form1denglu.main.gongshikouzhong == "相加")
 								{
-									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000.0 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 								}
 								else
 								{
-									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+									sql = sql + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000.0 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000.0 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 								}
 								try
 								{
@@ -1798,13 +1798,13 @@ public partial class AAzhongji : ImeForm
 							zidongzhuangtai();
 						}
 						double dayinci = dayincishu + 1.0;
-						string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+						string empSql = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
 						empSql += "fujian1='0',fujian2='0',fujian3='0',fujian4='0',fujian5='0',fujian6='0',fajian3='0',baoguanyijian=' ',";
 						empSql = empSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-						empSql = empSql + "bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+						empSql = empSql + "bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
 						if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
 						{
-							empSql = empSql + "kouliangname = '" + comboBox1.Text + "',";
+							empSql = empSql + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
 						}
 						else
 						{
@@ -1832,7 +1832,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
 							{
-								empSql = empSql + "yuanfa='" + textBox6.Text + "',";
+								empSql = empSql + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1840,7 +1840,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox37.Text.Trim().Length != 0 && !(textBox37.Text.Trim() == "0"))
 							{
-								empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+								empSql = empSql + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1848,7 +1848,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox48.Text.Trim().Length != 0 && !(textBox48.Text.Trim() == "0"))
 							{
-								empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+								empSql = empSql + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1856,7 +1856,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox39.Text.Trim().Length != 0 && !(textBox39.Text.Trim() == "0"))
 							{
-								empSql = empSql + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+								empSql = empSql + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
 							}
 							else
 							{
@@ -1864,7 +1864,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox41.Text.Trim().Length != 0 && !(textBox41.Text.Trim() == "0"))
 							{
-								empSql = empSql + "kouyunfei='" + textBox41.Text.Trim() + "',";
+								empSql = empSql + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1880,7 +1880,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
 							{
-								empSql = empSql + "sunhao='" + textBox7.Text + "',";
+								empSql = empSql + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1894,7 +1894,7 @@ public partial class AAzhongji : ImeForm
 							{
 								if (textBox4.Text.Trim().Length != 0 && !(textBox4.Text.Trim() == "0"))
 								{
-									empSql = empSql + "danjia='" + textBox4.Text + "',";
+									empSql = empSql + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
 								}
 								else
 								{
@@ -1902,7 +1902,7 @@ public partial class AAzhongji : ImeForm
 								}
 								if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
 								{
-									empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+									empSql = empSql + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
 								}
 								else
 								{
@@ -1910,7 +1910,7 @@ public partial class AAzhongji : ImeForm
 								}
 								if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
 								{
-									empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+									empSql = empSql + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
 								}
 								else
 								{
@@ -1927,7 +1927,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
 							{
-								empSql = empSql + "lingkou2='" + textBox2.Text + "',";
+								empSql = empSql + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1935,7 +1935,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
 							{
-								empSql = empSql + "zhefangxishu='" + textBox11.Text + "',";
+								empSql = empSql + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1943,7 +1943,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox12.Text.Trim().Length != 0 && !(textBox12.Text.Trim() == "0"))
 							{
-								empSql = empSql + "fangliang='" + textBox12.Text + "',";
+								empSql = empSql + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1951,7 +1951,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox1.Text.Trim().Length != 0 && !(textBox1.Text.Trim() == "0"))
 							{
-								empSql = empSql + "pizhong='" + textBox1.Text + "',";
+								empSql = empSql + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1967,7 +1967,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
 							{
-								empSql = empSql + "maozhong='" + textBox8.Text + "',";
+								empSql = empSql + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -1975,7 +1975,7 @@ public partial class AAzhongji : ImeForm
 							}
 							if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
 							{
-								empSql = empSql + "lingkou='" + textBox5.Text.Trim() + "',";
+								empSql = empSql + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
 							}
 							else
 							{
@@ -2001,7 +2001,7 @@ public partial class AAzhongji : ImeForm
 						catch
 						{
 						}
-						empSql = empSql + "dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+						empSql = empSql + "dayincishu='" + dayinci + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehaoQuan.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text.Trim() + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 						try
 						{
 							if (maozhongshijianl.Text.Trim().Length == 0)
@@ -2029,7 +2029,7 @@ public partial class AAzhongji : ImeForm
 						catch
 						{
 						}
-						empSql = empSql + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+						empSql = empSql + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 						AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, empSql);
 						Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
 						Form1denglu.main.pizhs.Add(textBox3.Text.Trim());
@@ -2118,7 +2118,7 @@ public partial class AAzhongji : ImeForm
 									}
 									string piDaxie = "皮重" + DateTime.Now.AddMinutes(-1.0).ToString("yyyy-MM-dd HH:mm:ss");
 									string sql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + kahao + "','" + tiaomacode + "',";
-									sql = sql + "'" + bencicunshu + "','" + leijifahuo + "','" + piDaxie + "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiao + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0',";
+									sql = sql + "'" + bencicunshu + "','" + leijifahuo + "','" + piDaxie + "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiao + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0',";
 									if (Form1denglu.main.kgdun == "kg")
 									{
 										sql = sql + "'" + double.Parse(textBox8.Text) + "',";
@@ -2127,7 +2127,7 @@ public partial class AAzhongji : ImeForm
 									{
 										sql = sql + "'" + double.Parse(textBox8.Text) * 1000.0 + "',";
 									}
-									sql = sql + "'0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','0',' ','0','0','2','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+									sql = sql + "'0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','0',' ','0','0','2','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
 									AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 									MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + textBox8.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
 									checkBox2.Checked = false;
@@ -2177,7 +2177,7 @@ public partial class AAzhongji : ImeForm
 									jinxiao = liushuihaol.Text;
 								}
 								string maoDaxie = "毛重" + DateTime.Now.AddMinutes(-1.0).ToString("yyyy-MM-dd HH:mm:ss");
-								string sql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + maoDaxie + "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiao + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehaoQuan.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "',";
+								string sql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + maoDaxie + "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiao + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehaoQuan.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "',";
 								if (Form1denglu.main.kgdun == "kg")
 								{
 									sql = sql + "'" + double.Parse(textBox1.Text) + "',";
@@ -2186,7 +2186,7 @@ public partial class AAzhongji : ImeForm
 								{
 									sql = sql + "'" + double.Parse(textBox1.Text) * 1000.0 + "',";
 								}
-								sql = sql + "'0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','0',' ','0','0','0','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+								sql = sql + "'0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','0',' ','0','0','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
 								AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 								MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + textBox1.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
 							}
@@ -2229,7 +2229,7 @@ public partial class AAzhongji : ImeForm
 			{
 				if (Form1denglu.main.qiyongxp == "2")
 				{
-					string sql = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and beiyong3 = 0";
+					string sql = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and beiyong3 = 0";
 					AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 					Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
 				}

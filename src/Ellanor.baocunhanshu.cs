@@ -248,7 +248,7 @@ namespace JALBELIO
                             {
                                 if (comboBox4.Text.Trim().Length > 0)
                                 {
-                                    string shuyingyong = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim() + "' ";
+                                    string shuyingyong = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
                                     DataTable yingyongtable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, shuyingyong);
                                     guige1 = comboBox4.Text.Trim();
                                     foreach (DataRow yingyong in yingyongtable.Rows)
@@ -261,7 +261,7 @@ namespace JALBELIO
                             {
                                 if (comboBox9.Text.Trim().Length > 0)
                                 {
-                                    string shuyingyong = "select fengding,fengding2,maijinpizhong,teshudanjia1,maichupizhong,teshudanjia2 from bei5 where name='" + comboBox9.Text.Trim() + "' ";
+                                    string shuyingyong = "select fengding,fengding2,maijinpizhong,teshudanjia1,maichupizhong,teshudanjia2 from bei5 where name='" + comboBox9.Text.Trim().Replace("'", "''") + "' ";
                                     DataTable yingyongtable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, shuyingyong);
                                     guige1 = comboBox9.Text.Trim();
                                     foreach (DataRow yingyong in yingyongtable.Rows)
@@ -429,23 +429,23 @@ namespace JALBELIO
                                     }
                                     if (Form1denglu.main.tongjifangshi == "pinming")
                                     {
-                                        leijishuliang = leijishuliang + "and pinming = '" + comboBox2.Text.Trim() + "' ";
+                                        leijishuliang = leijishuliang + "and pinming = '" + comboBox2.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "danwei")
                                     {
-                                        leijishuliang = leijishuliang + "and danwei = '" + comboBox3.Text.Trim() + "' ";
+                                        leijishuliang = leijishuliang + "and danwei = '" + comboBox3.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "guige")
                                     {
-                                        leijishuliang = leijishuliang + "and guige = '" + comboBox4.Text.Trim() + "' ";
+                                        leijishuliang = leijishuliang + "and guige = '" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei1")
                                     {
-                                        leijishuliang = leijishuliang + "and bei1 = '" + comboBox5.Text.Trim() + "' ";
+                                        leijishuliang = leijishuliang + "and bei1 = '" + comboBox5.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei2")
                                     {
-                                        leijishuliang = leijishuliang + "and bei2 = '" + comboBox6.Text.Trim() + "' ";
+                                        leijishuliang = leijishuliang + "and bei2 = '" + comboBox6.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "chehao")
                                     {
@@ -585,26 +585,26 @@ namespace JALBELIO
                         {
                             bianliU1 = bianliU1 + "fujian6='" + Form1denglu.main.getzhibanliushui() + "',";
                         }
-                        bianliU1 = bianliU1 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                        bianliU1 = bianliU1 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                         }
                         else
                         {
                             if (Form1denglu.main.gongshikouzhong == "相加")
                             {
-                                bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text);
-                                bianliU1 = bianliU1 + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
+                                bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text);
+                                bianliU1 = bianliU1 + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
                                 bianliU1 = bianliU1 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000;
-                                bianliU1 = bianliU1 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                                bianliU1 = bianliU1 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             }
                             else
                             {
-                                bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text);
-                                bianliU1 = bianliU1 + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
+                                bianliU1 = bianliU1 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',lingkou2='" + lingkou + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text);
+                                bianliU1 = bianliU1 + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
                                 bianliU1 = bianliU1 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000;
-                                bianliU1 = bianliU1 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                                bianliU1 = bianliU1 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             }
                         }
                         if (Form1denglu.main.zongzhongshoufei == "1")
@@ -647,36 +647,36 @@ namespace JALBELIO
                         try
                         {
                             string bianliCZ = "INSERT INTO chengzhong(fujian6,qitafei,zhuangtai,kahao,zhenghao,tiaoma,fajian1,fajian2,beiyongjine,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shijikouliang,shizhong,lingkou,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,maozhongsibang,lingkoupinming,maozhongshijian,pizhongsibang,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)";
-                            bianliCZ += "values('" + double.Parse(Form1denglu.main.getzhibanliushui()) + "','" + double.Parse(textBox46.Text) + "','" + chengzhongzhuangtai + "','" + kahao + "','" + textBox3.Text.Trim() + "','" + tiaomacode + "','";
+                            bianliCZ += "values('" + double.Parse(Form1denglu.main.getzhibanliushui()) + "','" + double.Parse(textBox46.Text) + "','" + chengzhongzhuangtai + "','" + kahao + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + tiaomacode + "','";
                             bianliCZ += bencicunshu + "','" + leijifahuo + "','" + chalv + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','";
-                            bianliCZ += jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','";
+                            bianliCZ += jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','";
                             bianliCZ += double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','";
-                            bianliCZ += comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','";
+                            bianliCZ += comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','";
                             bianliCZ += Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                bianliCZ += comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "','";
-                                bianliCZ += shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim() + "'";
+                                bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                bianliCZ += comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "','";
+                                bianliCZ += shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim().Replace("'", "''") + "'";
                             }
                             else
                             {
                                 if (Form1denglu.main.gongshikouzhong == "相加")
                                 {
-                                    bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                    bianliCZ += comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "','";
+                                    bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                    bianliCZ += comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "','";
                                     bianliCZ += double.Parse(shijikouliang.Trim()) * 1000 + "','" + double.Parse(label38.Text) * 1000 + "','" + double.Parse(textBox5.Text.Trim()) * 1000 + "'";
                                 }
                                 else
                                 {
-                                    bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                    bianliCZ += comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "','";
-                                    bianliCZ += double.Parse(shijikouliang.Trim()) * 1000 + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox5.Text.Trim() + "'";
+                                    bianliCZ += "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + leijichecibiu + "','" + leijifangliangbiu + "','" + leijijingzhong + "','" + leijijinebiu + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                    bianliCZ += comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "','";
+                                    bianliCZ += double.Parse(shijikouliang.Trim()) * 1000 + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox5.Text.Trim().Replace("'", "''") + "'";
                                 }
                             }
-                            bianliCZ += ",'" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','1','";
-                            bianliCZ += zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim() + "','" + maozhongshijianl.Text + "','" + pizhongsibangl.Text + "','" + textBox4.Text + "','" + comboBox5.Text + "','";
-                            bianliCZ += double.Parse(label39.Text) + "','" + comboBox6.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                            bianliCZ += ",'" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','1','";
+                            bianliCZ += zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + maozhongshijianl.Text + "','" + pizhongsibangl.Text + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','";
+                            bianliCZ += double.Parse(label39.Text) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, bianliCZ);
                         }
                         catch (Exception ex)
@@ -685,7 +685,7 @@ namespace JALBELIO
                         }
                     }
                     double dayincishu1 = dayincishu + 1;
-                    string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',";
+                    string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',leijicheci='" + leijichecibiu + "',leijifang='" + leijifangliangbiu + "',leijizhong='" + leijijingzhong + "',leijijine='" + leijijinebiu + "',dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',";
                     if (chehaoBox.Text == "牛")
                     {
                         EMPU1 = EMPU1 + "guigename = '数量',";
@@ -695,10 +695,10 @@ namespace JALBELIO
                         EMPU1 = EMPU1 + "guigename='" + Form1denglu.main.guigename + "',";
                     }
                     EMPU1 = EMPU1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                    EMPU1 = EMPU1 + "bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+                    EMPU1 = EMPU1 + "bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                     {
-                        EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text + "',";
+                        EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                     }
                     else
                     {
@@ -755,7 +755,7 @@ namespace JALBELIO
                     {
                         if (textBox46.Text.Trim().Length != 0 && textBox46.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "qitafei='" + textBox46.Text + "',";
+                            EMPU1 = EMPU1 + "qitafei='" + textBox46.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -780,7 +780,7 @@ namespace JALBELIO
                         }
                         if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text + "',";
+                            EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -788,7 +788,7 @@ namespace JALBELIO
                         }
                         if (textBox37.Text.Trim().Length != 0 && textBox37.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                            EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -797,7 +797,7 @@ namespace JALBELIO
                         }
                         if (textBox48.Text.Trim().Length != 0 && textBox48.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                            EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -806,7 +806,7 @@ namespace JALBELIO
                         }
                         if (textBox39.Text.Trim().Length != 0 && textBox39.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                            EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -814,7 +814,7 @@ namespace JALBELIO
                         }
                         if (textBox41.Text.Trim().Length != 0 && textBox41.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                            EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -830,7 +830,7 @@ namespace JALBELIO
                         }
                         if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "sunhao='" + textBox7.Text + "',";
+                            EMPU1 = EMPU1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -845,7 +845,7 @@ namespace JALBELIO
                         {
                             if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                             {
-                                EMPU1 = EMPU1 + "danjia='" + textBox4.Text + "',";
+                                EMPU1 = EMPU1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -854,7 +854,7 @@ namespace JALBELIO
                             }
                             if (textBox43.Text.Trim().Length != 0 && textBox43.Text.Trim() != "0")
                             {
-                                EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                                EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -863,7 +863,7 @@ namespace JALBELIO
                             }
                             if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                             {
-                                EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -882,7 +882,7 @@ namespace JALBELIO
                         }
                         if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text + "',";
+                            EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -890,7 +890,7 @@ namespace JALBELIO
                         }
                         if (textBox11.Text.Trim().Length != 0 && textBox11.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text + "',";
+                            EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -899,7 +899,7 @@ namespace JALBELIO
                         }
                         if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "fangliang='" + textBox12.Text + "',";
+                            EMPU1 = EMPU1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -908,7 +908,7 @@ namespace JALBELIO
                         }
                         if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "pizhong='" + textBox1.Text + "',";
+                            EMPU1 = EMPU1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -925,7 +925,7 @@ namespace JALBELIO
                         }
                         if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "maozhong='" + textBox8.Text + "',";
+                            EMPU1 = EMPU1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -933,7 +933,7 @@ namespace JALBELIO
                         }
                         if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                         {
-                            EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                            EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -962,9 +962,9 @@ namespace JALBELIO
                     catch
                     {
                     }
-                    EMPU1 = EMPU1 + "chehao='" + chehao.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim() + "',";
-                    EMPU1 = EMPU1 + "danwei='" + comboBox3.Text.Trim() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
-                    EMPU1 = EMPU1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                    EMPU1 = EMPU1 + "chehao='" + chehao.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                    EMPU1 = EMPU1 + "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
+                    EMPU1 = EMPU1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
                     try
                     {
                         if (maozhongshijianl.Text.Trim().Length == 0)
@@ -992,7 +992,7 @@ namespace JALBELIO
                     catch
                     {
                     }
-                    EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                    EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, EMPU1);
                     buchongpaishe();
                     zidongzhuangtai();
@@ -1137,24 +1137,24 @@ namespace JALBELIO
                         chanshengliushuihao();
                         string zhuangtaihao = "2";
                         bianli2 = bianli2 + "values('" + hetongyue + "','" + kahao + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','";
-                        bianli2 = bianli2 + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
+                        bianli2 = bianli2 + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            bianli2 = bianli2 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                            bianli2 = bianli2 + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) + "','0','',";
+                            bianli2 = bianli2 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                            bianli2 = bianli2 + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) + "','0','',";
                             bianli2 = bianli2 + "'" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + System.DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','";
-                            bianli2 = bianli2 + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0',";
-                            bianli2 = bianli2 + "'" + comboBox1.Text.Trim() + "','0','0','" + zhuangtaihao + "','0','" + comboBox5.Text + "',";
-                            bianli2 = bianli2 + "'0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                            bianli2 = bianli2 + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0',";
+                            bianli2 = bianli2 + "'" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + zhuangtaihao + "','0','" + comboBox5.Text.Replace("'", "''") + "',";
+                            bianli2 = bianli2 + "'0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         else
                         {
-                            bianli2 = bianli2 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                            bianli2 = bianli2 + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','',";
+                            bianli2 = bianli2 + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                            bianli2 = bianli2 + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','',";
                             bianli2 = bianli2 + "'" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + System.DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','";
-                            bianli2 = bianli2 + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0',";
-                            bianli2 = bianli2 + "'" + comboBox1.Text.Trim() + "','0','0','" + zhuangtaihao + "','0','" + comboBox5.Text + "',";
-                            bianli2 = bianli2 + "'0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                            bianli2 = bianli2 + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0',";
+                            bianli2 = bianli2 + "'" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + zhuangtaihao + "','0','" + comboBox5.Text.Replace("'", "''") + "',";
+                            bianli2 = bianli2 + "'0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         bianli2 = bianli2 + ",'0','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, bianli2);
@@ -1333,37 +1333,37 @@ namespace JALBELIO
                                                 fangsupi = "1";
                                             }
                                         }
-                                        bianli = bianli + "values('" + double.Parse(Form1denglu.main.getzhibanliushui()) + "','" + chengzhongzhuangtai + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+                                        bianli = bianli + "values('" + double.Parse(Form1denglu.main.getzhibanliushui()) + "','" + chengzhongzhuangtai + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
-                                            bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                            bianli = bianli + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','0','" + label23.Text + "','";
+                                            bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                            bianli = bianli + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','0','" + label23.Text + "','";
                                             bianli = bianli + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','";
-                                            bianli = bianli + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim() + "','"
-                                                + textBox5.Text.Trim() + "','" + double.Parse(label38.Text) + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','"
-                                                + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
+                                            bianli = bianli + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','"
+                                                + textBox5.Text.Trim().Replace("'", "''") + "','" + double.Parse(label38.Text) + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','"
+                                                + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
                                                 + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                         }
                                         else
                                         {
                                             if (Form1denglu.main.gongshikouzhong == "相加")
                                             {
-                                                bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                                bianli = bianli + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "','";
+                                                bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                                bianli = bianli + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "','";
                                                 bianli = bianli + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','";
-                                                bianli = bianli + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim() + "','"
-                                                    + double.Parse(textBox5.Text.Trim()) * 1000 + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','"
-                                                    + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
+                                                bianli = bianli + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','"
+                                                    + double.Parse(textBox5.Text.Trim()) * 1000 + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','"
+                                                    + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
                                                     + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                             }
                                             else
                                             {
-                                                bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                                bianli = bianli + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "','";
+                                                bianli = bianli + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                                bianli = bianli + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "','";
                                                 bianli = bianli + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','";
-                                                bianli = bianli + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim() + "','"
-                                                    + textBox5.Text.Trim() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','"
-                                                    + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
+                                                bianli = bianli + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox9.Text) + "','" + fangsupi + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','"
+                                                    + textBox5.Text.Trim().Replace("'", "''") + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','"
+                                                    + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','"
                                                     + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                             }
                                         }
@@ -1402,7 +1402,7 @@ namespace JALBELIO
                                     }
                                     else if (Form1denglu.main.chongfu == "2")
                                     {
-                                        string dada11 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng = '0'";
+                                        string dada11 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng = '0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, dada11);
                                         maoi = 0;
                                         baocunhanshu();
@@ -1439,7 +1439,7 @@ namespace JALBELIO
                                     }
                                     else if (Form1denglu.main.chongfu == "3")
                                     {
-                                        string clata11 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0' ";
+                                        string clata11 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='0' ";
                                         try
                                         {
                                             DataTable attccBB = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, clata11);
@@ -1460,8 +1460,8 @@ namespace JALBELIO
                                                 }
                                             }
                                             string _cha_xun21 = "毛重" + System.DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss");
-                                            string dada111 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
-                                            string dada1113 = dada111 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + _cha_xun21 + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                                            string dada111 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+                                            string dada1113 = dada111 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + _cha_xun21 + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                                             if ((yuanlaifeiyong == 0 && textBox9.Text != "0"))
                                             {
                                                 dada1113 = dada1113 + "fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',";
@@ -1473,25 +1473,25 @@ namespace JALBELIO
                                             string dada12;
                                             if (Form1denglu.main.kgdun == "kg")
                                             {
-                                                dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                             }
                                             else
                                             {
                                                 if (Form1denglu.main.gongshikouzhong == "相加")
                                                 {
-                                                    dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim();
-                                                    dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
+                                                    dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim();
+                                                    dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
                                                     dada12 = dada12 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text);
-                                                    dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000;
-                                                    dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                    dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000;
+                                                    dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                                 }
                                                 else
                                                 {
-                                                    dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim();
-                                                    dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
+                                                    dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim();
+                                                    dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000;
                                                     dada12 = dada12 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text);
-                                                    dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim();
-                                                    dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                    dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim();
+                                                    dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                                 }
                                             }
                                             try
@@ -1585,7 +1585,7 @@ namespace JALBELIO
                                     }
                                     Form1denglu.main.taoda = "0";
                                     double dayincishu1 = dayincishu + 1;
-                                    string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+                                    string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
 
                                     if (chehaoBox.Text == "牛")
                                     {
@@ -1596,10 +1596,10 @@ namespace JALBELIO
                                         EMPU1 = EMPU1 + "guigename='" + Form1denglu.main.guigename + "',";
                                     }
                                     EMPU1 = EMPU1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                                    EMPU1 = EMPU1 + " bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+                                    EMPU1 = EMPU1 + " bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                                     {
-                                        EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text + "',";
+                                        EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -1671,7 +1671,7 @@ namespace JALBELIO
                                         }
                                         if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text + "',";
+                                            EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1679,7 +1679,7 @@ namespace JALBELIO
                                         }
                                         if (textBox46.Text.Trim().Length != 0 && textBox46.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "qitafei='" + textBox46.Text + "',";
+                                            EMPU1 = EMPU1 + "qitafei='" + textBox46.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1687,7 +1687,7 @@ namespace JALBELIO
                                         }
                                         if (textBox37.Text.Trim().Length != 0 && textBox37.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                                            EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1695,7 +1695,7 @@ namespace JALBELIO
                                         }
                                         if (textBox48.Text.Trim().Length != 0 && textBox48.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                                            EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1704,7 +1704,7 @@ namespace JALBELIO
                                         }
                                         if (textBox39.Text.Trim().Length != 0 && textBox39.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                                            EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                                         }
                                         else
                                         {
@@ -1712,7 +1712,7 @@ namespace JALBELIO
                                         }
                                         if (textBox41.Text.Trim().Length != 0 && textBox41.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                                            EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1728,7 +1728,7 @@ namespace JALBELIO
                                         }
                                         if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "sunhao='" + textBox7.Text + "',";
+                                            EMPU1 = EMPU1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1742,7 +1742,7 @@ namespace JALBELIO
                                         {
                                             if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                                             {
-                                                EMPU1 = EMPU1 + "danjia='" + textBox4.Text + "',";
+                                                EMPU1 = EMPU1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                             }
                                             else
                                             {
@@ -1750,7 +1750,7 @@ namespace JALBELIO
                                             }
                                             if (textBox43.Text.Trim().Length != 0 && textBox43.Text.Trim() != "0")
                                             {
-                                                EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                                                EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                                             }
                                             else
                                             {
@@ -1758,7 +1758,7 @@ namespace JALBELIO
                                             }
                                             if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                                             {
-                                                EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                                EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                             }
                                             else
                                             {
@@ -1775,7 +1775,7 @@ namespace JALBELIO
                                         }
                                         if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text + "',";
+                                            EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1783,7 +1783,7 @@ namespace JALBELIO
                                         }
                                         if (textBox11.Text.Trim().Length != 0 && textBox11.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text + "',";
+                                            EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1791,7 +1791,7 @@ namespace JALBELIO
                                         }
                                         if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "fangliang='" + textBox12.Text + "',";
+                                            EMPU1 = EMPU1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1799,7 +1799,7 @@ namespace JALBELIO
                                         }
                                         if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "pizhong='" + textBox1.Text + "',";
+                                            EMPU1 = EMPU1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1815,7 +1815,7 @@ namespace JALBELIO
                                         }
                                         if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "maozhong='" + textBox8.Text + "',";
+                                            EMPU1 = EMPU1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1823,7 +1823,7 @@ namespace JALBELIO
                                         }
                                         if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                                         {
-                                            EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                                            EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1850,7 +1850,7 @@ namespace JALBELIO
                                     catch
                                     {
                                     }
-                                    EMPU1 = EMPU1 + "dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian=' ',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                                    EMPU1 = EMPU1 + "dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian=' ',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
                                     try
                                     {
                                         if (maozhongshijianl.Text.Trim().Length == 0)
@@ -1878,7 +1878,7 @@ namespace JALBELIO
                                     catch
                                     {
                                     }
-                                    EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text.Trim() + "'";
+                                    EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Trim().Replace("'", "''") + "'";
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, EMPU1);
                                     buchongpaishe();
                                     Form1denglu.main.maopibangfei = "mao";
@@ -2008,7 +2008,7 @@ namespace JALBELIO
                             }
                             if (pii == 0)
                             {
-                                string _cha_xun = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'";
+                                string _cha_xun = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'";
                                 string liushuihaol1 = "";
                                 string pizhongsibangl1 = "";
                                 double ji_lv_ce = 0;
@@ -2035,7 +2035,7 @@ namespace JALBELIO
                                         jinxiaoneil.Text = liushuihaol1;
                                         Form1denglu.main.zhuatupian("pi", liushuihaol.Text, chehaoBox.Text.Trim() + textBox3.Text.Trim(), textBox1.Text, jinxiaoneil.Text);
                                         Form1denglu.main.maopibangfei = "pi";
-                                        string bianli2 = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',guige='" + comboBox4.Text.Trim() + "',bei1='" + comboBox5.Text.Trim() + "',bei2='" + comboBox6.Text.Trim() + "',bei3='" + comboBox7.Text.Trim() + "',";
+                                        string bianli2 = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',guige='" + comboBox4.Text.Trim().Replace("'", "''") + "',bei1='" + comboBox5.Text.Trim().Replace("'", "''") + "',bei2='" + comboBox6.Text.Trim().Replace("'", "''") + "',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
                                             bianli2 = bianli2 + "pizhong='" + double.Parse(textBox1.Text.Trim()) + "',";
@@ -2173,38 +2173,38 @@ namespace JALBELIO
                                         }
                                     }
                                     _bian_li = _bian_li + "values('" + double.Parse(Form1denglu.main.getzhibanliushui()) + "','" + chengzhongzhuangtai + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','";
-                                    _bian_li = _bian_li + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+                                    _bian_li = _bian_li + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                        _bian_li = _bian_li + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim();
+                                        _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                        _bian_li = _bian_li + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim();
                                         _bian_li = _bian_li + "','0','" + double.Parse(textBox1.Text) + "','0','" + "','" + pizhongsibangl.Text;
-                                        _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','";
-                                        _bian_li = _bian_li + textBox12.Text.Trim() + "','" + zhongliang + "','" + shijikouliang + "','";
-                                        _bian_li = _bian_li + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + zhuangtaihao + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','";
-                                        _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                        _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','";
+                                        _bian_li = _bian_li + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + shijikouliang + "','";
+                                        _bian_li = _bian_li + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + zhuangtaihao + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','";
+                                        _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                     }
                                     else
                                     {
                                         if (Form1denglu.main.gongshikouzhong == "相加")
                                         {
-                                            _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                            _bian_li = _bian_li + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim();
+                                            _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim();
                                             _bian_li = _bian_li + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','" + "','" + pizhongsibangl.Text;
-                                            _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','";
-                                            _bian_li = _bian_li + textBox12.Text.Trim() + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','";
-                                            _bian_li = _bian_li + comboBox1.Text.Trim() + "','" + double.Parse(textBox5.Text.Trim()) * 1000 + "','0','" + zhuangtaihao + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','";
-                                            _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                            _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','";
+                                            _bian_li = _bian_li + comboBox1.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox5.Text.Trim()) * 1000 + "','0','" + zhuangtaihao + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                         }
                                         else
                                         {
-                                            _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim() + "','";
-                                            _bian_li = _bian_li + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim();
+                                            _bian_li = _bian_li + "'" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + lingkou + "','" + liushuihaol.Text.Trim() + "','" + chehao.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim();
                                             _bian_li = _bian_li + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','" + "','" + pizhongsibangl.Text;
-                                            _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','";
-                                            _bian_li = _bian_li + textBox12.Text.Trim() + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','";
-                                            _bian_li = _bian_li + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + zhuangtaihao + "','" + textBox4.Text + "','" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','";
-                                            _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                            _bian_li = _bian_li + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','";
+                                            _bian_li = _bian_li + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + zhuangtaihao + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','";
+                                            _bian_li = _bian_li + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                         }
                                     }
                                     if (Form1denglu.main.zongzhongshoufei == "1")
@@ -2309,7 +2309,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "2")
                             {
-                                string dada11 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
+                                string dada11 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='2' ";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, dada11);
                                 pii = 0;
                                 baocunhanshu();
@@ -2318,7 +2318,7 @@ namespace JALBELIO
                             else if (Form1denglu.main.chongfu == "3")
                             {
 
-                                string clata11 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
+                                string clata11 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='2' ";
                                 try
                                 {
                                     DataTable attccBB = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, clata11);
@@ -2339,8 +2339,8 @@ namespace JALBELIO
                                         }
                                     }
                                     string _cha_xun21 = "皮重" + System.DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss");
-                                    string dada111 = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
-                                    string dada1113 = dada111 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + _cha_xun21 + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                                    string dada111 = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+                                    string dada1113 = dada111 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + _cha_xun21 + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                                     if ((yuanlaifeiyong == 0 && textBox9.Text != "0"))
                                     {
                                         dada1113 = dada1113 + "fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',";
@@ -2352,25 +2352,25 @@ namespace JALBELIO
                                     string dada12;
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                     }
                                     else
                                     {
                                         if (Form1denglu.main.gongshikouzhong == "相加")
                                         {
-                                            dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim();
-                                            dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000;
+                                            dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim();
+                                            dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000;
                                             dada12 = dada12 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim());
-                                            dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000;
-                                            dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                            dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000;
+                                            dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                         }
                                         else
                                         {
-                                            dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim();
-                                            dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000;
+                                            dada12 = dada1113 + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + lingkou + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim();
+                                            dada12 = dada12 + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000;
                                             dada12 = dada12 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim());
-                                            dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim();
-                                            dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                            dada12 = dada12 + "',zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim();
+                                            dada12 = dada12 + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                         }
                                     }
                                     try
@@ -2531,7 +2531,7 @@ namespace JALBELIO
                                 button6.BackColor = System.Drawing.Color.PaleGreen;
                             }
                             double dayincishu1 = dayincishu + 1;
-                            string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+                            string EMPU1 = "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + System.DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
                             if (chehaoBox.Text == "牛")
                             {
                                 EMPU1 = EMPU1 + "guigename = '数量',";
@@ -2541,10 +2541,10 @@ namespace JALBELIO
                                 EMPU1 = EMPU1 + "guigename='" + Form1denglu.main.guigename + "',";
                             }
                             EMPU1 = EMPU1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            EMPU1 = EMPU1 + " bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+                            EMPU1 = EMPU1 + " bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text + "',";
+                                EMPU1 = EMPU1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -2571,7 +2571,7 @@ namespace JALBELIO
                                 }
                                 if (textBox46.Text.Trim().Length != 0 && textBox46.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "qitafei='" + textBox46.Text + "',";
+                                    EMPU1 = EMPU1 + "qitafei='" + textBox46.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2579,7 +2579,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text + "',";
+                                    EMPU1 = EMPU1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2587,7 +2587,7 @@ namespace JALBELIO
                                 }
                                 if (textBox37.Text.Trim().Length != 0 && textBox37.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                                    EMPU1 = EMPU1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2595,7 +2595,7 @@ namespace JALBELIO
                                 }
                                 if (textBox48.Text.Trim().Length != 0 && textBox48.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                                    EMPU1 = EMPU1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2603,7 +2603,7 @@ namespace JALBELIO
                                 }
                                 if (textBox39.Text.Trim().Length != 0 && textBox39.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                                    EMPU1 = EMPU1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -2611,7 +2611,7 @@ namespace JALBELIO
                                 }
                                 if (textBox41.Text.Trim().Length != 0 && textBox41.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                                    EMPU1 = EMPU1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2627,7 +2627,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "sunhao='" + textBox7.Text + "',";
+                                    EMPU1 = EMPU1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2642,7 +2642,7 @@ namespace JALBELIO
 
                                     if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                                     {
-                                        EMPU1 = EMPU1 + "danjia='" + textBox4.Text + "',";
+                                        EMPU1 = EMPU1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -2650,7 +2650,7 @@ namespace JALBELIO
                                     }
                                     if (textBox43.Text.Trim().Length != 0 && textBox43.Text.Trim() != "0")
                                     {
-                                        EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                                        EMPU1 = EMPU1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -2658,7 +2658,7 @@ namespace JALBELIO
                                     }
                                     if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                                     {
-                                        EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                        EMPU1 = EMPU1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -2676,7 +2676,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text + "',";
+                                    EMPU1 = EMPU1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2684,7 +2684,7 @@ namespace JALBELIO
                                 }
                                 if (textBox11.Text.Trim().Length != 0 && textBox11.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text + "',";
+                                    EMPU1 = EMPU1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2692,7 +2692,7 @@ namespace JALBELIO
                                 }
                                 if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "fangliang='" + textBox12.Text + "',";
+                                    EMPU1 = EMPU1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2700,7 +2700,7 @@ namespace JALBELIO
                                 }
                                 if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "pizhong='" + textBox1.Text + "',";
+                                    EMPU1 = EMPU1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2716,7 +2716,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "maozhong='" + textBox8.Text + "',";
+                                    EMPU1 = EMPU1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2724,7 +2724,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                                 {
-                                    EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    EMPU1 = EMPU1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2796,7 +2796,7 @@ namespace JALBELIO
                                 }
                             }
 
-                            EMPU1 = EMPU1 + "dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                            EMPU1 = EMPU1 + "dayincishu='" + dayincishu1 + "',kgdun='" + Form1denglu.main.kgdun + "',chehao='" + chehao.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
                             try
                             {
                                 if (maozhongshijianl.Text.Trim().Length == 0)
@@ -2824,7 +2824,7 @@ namespace JALBELIO
                             catch
                             {
                             }
-                            EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            EMPU1 = EMPU1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, EMPU1);
                             Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
                             Form1denglu.main.pizhs.Add(textBox3.Text.Trim());
@@ -2907,7 +2907,7 @@ namespace JALBELIO
                                             dabiaosb = liushuihaol.Text;
                                         }
                                         string _cha_xun2 = "皮重" + System.DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss");
-                                        string bianli = "INSERT INTO chengzhong(shuifenkouzhong,kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + hetongyue + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + _cha_xun2 + "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + dabiaosb + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehao.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','";
+                                        string bianli = "INSERT INTO chengzhong(shuifenkouzhong,kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + hetongyue + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + _cha_xun2 + "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + dabiaosb + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehao.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
                                             bianli = bianli + "" + double.Parse(textBox8.Text) + "','";
@@ -2916,7 +2916,7 @@ namespace JALBELIO
                                         {
                                             bianli = bianli + "" + double.Parse(textBox8.Text) * 1000 + "','";
                                         }
-                                        bianli = bianli + "0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','0',' ','0','0','2','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                        bianli = bianli + "0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','0',' ','0','0','2','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, bianli);
                                         System.Windows.Forms.MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + textBox8.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
                                         checkBox2.Checked = false;
@@ -2967,7 +2967,7 @@ namespace JALBELIO
                                         dabiaosb = liushuihaol.Text;
                                     }
                                     string _cha_xun21 = "毛重" + System.DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss");
-                                    string bianli = "INSERT INTO chengzhong(shuifenkouzhong,kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + hetongyue + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + _cha_xun21 + "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + dabiaosb + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehao.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','";
+                                    string bianli = "INSERT INTO chengzhong(shuifenkouzhong,kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('" + hetongyue + "','" + kahao + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + _cha_xun21 + "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + dabiaosb + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text + "','" + chehao.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
                                         bianli = bianli + "" + double.Parse(textBox1.Text) + "','";
@@ -2976,7 +2976,7 @@ namespace JALBELIO
                                     {
                                         bianli = bianli + "" + double.Parse(textBox1.Text) * 1000 + "','";
                                     }
-                                    bianli = bianli + "0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','0','0','0',' ','0','0','0','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                    bianli = bianli + "0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','0','0','0',' ','0','0','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, bianli);
                                     System.Windows.Forms.MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + textBox1.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
                                 }
@@ -3025,7 +3025,7 @@ namespace JALBELIO
                 {
                     if (Form1denglu.main.qiyongxp == "2")
                     {
-                        string _xiuGai = "UPDATE yuzhuang set beiyong3='1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and beiyong3 = '0'";
+                        string _xiuGai = "UPDATE yuzhuang set beiyong3='1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and beiyong3 = '0'";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, _xiuGai);
                         Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
                     }

@@ -108,7 +108,7 @@ namespace JALBELIO
                     {
                         if (Form1denglu.main.fajianbaocun == "11" && comboBox4.Text.Trim().Length>0)
                         {
-                            string sql = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim() +"' ";
+                            string sql = "select jinchuleibie from guige where name='" + comboBox4.Text.Trim().Replace("'", "''") +"' ";
                             DataTable dtable = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql);
                             foreach (System.Data.DataRow row in dtable.Rows)
                             {
@@ -236,27 +236,27 @@ namespace JALBELIO
 
                                     if (Form1denglu.main.tongjifangshi == "pinming")
                                     {
-                                        sql = sql + "and pinming = '" + comboBox2.Text.Trim() + "' ";
+                                        sql = sql + "and pinming = '" + comboBox2.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "danwei")
                                     {
-                                        sql = sql + "and danwei = '" + comboBox3.Text.Trim() + "' ";
+                                        sql = sql + "and danwei = '" + comboBox3.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "guige")
                                     {
-                                        sql = sql + "and guige = '" + comboBox4.Text.Trim() + "' ";
+                                        sql = sql + "and guige = '" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei1")
                                     {
-                                        sql = sql + "and bei1 = '" + comboBox5.Text.Trim() + "' ";
+                                        sql = sql + "and bei1 = '" + comboBox5.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei2")
                                     {
-                                        sql = sql + "and bei2 = '" + comboBox6.Text.Trim() + "' ";
+                                        sql = sql + "and bei2 = '" + comboBox6.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "chehao")
                                     {
-                                        sql = sql + "and chehao = '" + chehaoban + "' ";
+                                        sql = sql + "and chehao = '" + chehaoban.Replace("'", "''") + "' ";
                                     }
                                     sql = sql + " and " + Form1denglu.main.dangriziduan;
 
@@ -392,26 +392,26 @@ namespace JALBELIO
                     //以上完成入库和预存扣款处理
                     if (!liushuihaol.Text.Trim().Contains("预存") && !hetongqiangzhi && !lishipi)
                     {
-                        string uu = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu+ "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
+                        string uu = "UPDATE chengzhong set beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu+ "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
                         if (yuanlaiyunfei == "0")
                         {
                             uu = uu + "fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',";
                         }
 
-                        uu = uu + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                        uu = uu + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + Form1denglu.main.shijianqidian + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text).ToString() + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao='" + double.Parse(textBox7.Text.Trim()) + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='" + double.Parse(label23.Text) + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text).ToString() + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                         }
                         else if (Form1denglu.main.gongshikouzhong == "相加")
                         {
-                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='"+zhongliang+"',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='"+zhongliang+"',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             
                             
                         }
                         else
                         {
-                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            uu = uu + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',liusunhao ='" + double.Parse(textBox57.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',lingkou2='" + dingliang + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='" + double.Parse(label23.Text) * 1000 + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                              
                         }
 
@@ -459,34 +459,34 @@ namespace JALBELIO
                         {
                             string sql = "INSERT INTO chengzhong(kahao,zhenghao,tiaoma,fajian1,fajian2,fujian1,fujian2,fujian3,fujian4,fujian5,fujian6,beiyongjine,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,liuliang,liusunhao,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,shijikouliang,shizhong,lingkou,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,maozhongsibang,lingkoupinming,maozhongshijian,pizhongsibang,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)values('" + qianzhui + "','" + zhongzhijishu + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "',";
                             sql = sql + "'" + double.Parse(textBox60.Text.Trim()) + "','" + double.Parse(textBox62.Text.Trim()) + "','" + double.Parse(textBox64.Text.Trim()) + "','" + double.Parse(textBox66.Text.Trim()) + "','" + double.Parse(textBox68.Text.Trim()) + "','" + double.Parse(textBox70.Text.Trim()) + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "',";
-                            sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','"+comboBox12.Text.Trim()+"',";
+                            sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','"+comboBox12.Text.Trim().Replace("'", "''")+"',";
                             sql = sql + "'" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "',";
 
-                            sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "',";
+                            sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "',";
                             sql = sql + "'" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
 
                             if (Form1denglu.main.kgdun == "kg")
                             {
                                 sql = sql + "'" + double.Parse(textBox55.Text.Trim()) + "','" + double.Parse(textBox57.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + leijigeshu + "','" + leijifangshu + "','" + leijizhongshu + "','" + leijijine + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "',";
-                                sql = sql + "'" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "',";
-                                sql = sql + "'" + shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim() + "',";
+                                sql = sql + "'" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','" + double.Parse(textBox1.Text) + "','" + double.Parse(label23.Text) + "',";
+                                sql = sql + "'" + shijikouliang + "','" + double.Parse(label38.Text) + "','" + textBox5.Text.Trim().Replace("'", "''") + "',";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相加")
                             {
                                 sql = sql + "'" + double.Parse(textBox55.Text.Trim())*1000 + "','" + double.Parse(textBox57.Text.Trim())*1000 + "','" + double.Parse(textBox6.Text.Trim())*1000 + "','" + double.Parse(textBox7.Text.Trim())*1000 + "','" + leijigeshu + "','" + leijifangshu + "','" + leijizhongshu + "','" + leijijine + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "',";
-                                sql = sql + "'" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "',";
+                                sql = sql + "'" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "',";
                                 sql = sql + "'" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + double.Parse(label38.Text) * 1000 + "','" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',";
                             }
                             else
                             {
                                 sql = sql + "'" + double.Parse(textBox55.Text.Trim())*1000 + "','" + double.Parse(textBox57.Text.Trim())*1000 + "','" + double.Parse(textBox6.Text.Trim())*1000 + "','" + double.Parse(textBox7.Text.Trim())*1000 + "','" + leijigeshu + "','" + leijifangshu + "','" + leijizhongshu + "','" + leijijine + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "',";
-                                sql = sql + "'" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "',";
-                                sql = sql + "'" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox5.Text.Trim() + "',";
+                                sql = sql + "'" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','" + double.Parse(textBox1.Text) * 1000 + "','" + double.Parse(label23.Text) * 1000 + "',";
+                                sql = sql + "'" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox5.Text.Trim().Replace("'", "''") + "',";
                             }
 
-                            sql = sql + "'" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                            sql = sql + "'" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim() + "','" + maozhongshijianl.Text + "','" + pizhongsibangl.Text + "','" + textBox4.Text + "','" + comboBox5.Text + "',";
-                            sql = sql + "'" + double.Parse(label39.Text) + "','" + comboBox6.Text + "','" + comboBox4.Text + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                            sql = sql + "'" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                            sql = sql + "'" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + maozhongsibangl.Text + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + maozhongshijianl.Text + "','" + pizhongsibangl.Text + "','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "',";
+                            sql = sql + "'" + double.Parse(label39.Text) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
 
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
                         }
@@ -498,7 +498,7 @@ namespace JALBELIO
 
                     double dayincishu2 = dayincishu + 1;
 
-                    string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text + "',liusunhao ='" + textBox57.Text.Trim() + "',tebieshu1='" + tebieshu1 +"',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() +"',jiesuan=' ',bei3='" + comboBox7.Text.Trim() +"',bei4='" + comboBox8.Text.Trim() +"',bei5='" + comboBox9.Text.Trim() + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',";
+                    string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text.Replace("'", "''") + "',liusunhao ='" + textBox57.Text.Trim().Replace("'", "''") + "',tebieshu1='" + tebieshu1 +"',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") +"',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") +"',bei4='" + comboBox8.Text.Trim().Replace("'", "''") +"',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',leijicheci='" + leijigeshu + "',leijifang='" + leijifangshu + "',leijizhong='" + leijizhongshu + "',leijijine='" + leijijine + "',dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',";
                     if (chehaoBox.Text=="牛")
                     {
                         sql1 = sql1 + "guigename = '数量',";
@@ -508,10 +508,10 @@ namespace JALBELIO
                         sql1 = sql1 + "guigename='" + Form1denglu.main.guigename + "',";
                     }
                     sql1 = sql1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                    sql1 = sql1 + "bei6='" + comboBox11.Text.Trim() +"',bei7='" + comboBox12.Text.Trim() + "',";
+                    sql1 = sql1 + "bei6='" + comboBox11.Text.Trim().Replace("'", "''") +"',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                     if (Form1denglu.main.gongshikouzhong.Trim()== "相乘")
                     {
-                        sql1 = sql1 + "kouliangname = '" + comboBox1.Text + "',";
+                        sql1 = sql1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                     }
                     else
                     {
@@ -596,7 +596,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian1='" + textBox60.Text + "',";
+                            sql1 = sql1 + "fujian1='" + textBox60.Text.Replace("'", "''") + "',";
                         }
                         if (textBox62.Text.Trim().Length == 0 || textBox62.Text.Trim() == "0")
                         {
@@ -604,7 +604,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian2='" + textBox62.Text + "',";
+                            sql1 = sql1 + "fujian2='" + textBox62.Text.Replace("'", "''") + "',";
                         }
                         if (textBox64.Text.Trim().Length == 0 || textBox64.Text.Trim() == "0")
                         {
@@ -612,7 +612,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian3='" + textBox64.Text + "',";
+                            sql1 = sql1 + "fujian3='" + textBox64.Text.Replace("'", "''") + "',";
                         }
                         if (textBox66.Text.Trim().Length == 0 || textBox66.Text.Trim() == "0")
                         {
@@ -620,7 +620,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian4='" + textBox66.Text + "',";
+                            sql1 = sql1 + "fujian4='" + textBox66.Text.Replace("'", "''") + "',";
                         }
                         if (textBox68.Text.Trim().Length == 0 || textBox68.Text.Trim() == "0")
                         {
@@ -628,7 +628,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian5='" + textBox68.Text + "',";
+                            sql1 = sql1 + "fujian5='" + textBox68.Text.Replace("'", "''") + "',";
                         }
                         if (textBox70.Text.Trim().Length == 0 || textBox70.Text.Trim() == "0")
                         {
@@ -636,7 +636,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fujian6='" + textBox70.Text + "',";
+                            sql1 = sql1 + "fujian6='" + textBox70.Text.Replace("'", "''") + "',";
                         }
                         if (textBox6.Text.Trim().Length == 0 || textBox6.Text.Trim() == "0")
                         {
@@ -644,7 +644,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "yuanfa='" + textBox6.Text + "',";
+                            sql1 = sql1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                         }
 
                         if (textBox37.Text.Trim().Length == 0 || textBox37.Text.Trim() == "0")
@@ -653,7 +653,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                            sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                         }
                         if (textBox48.Text.Trim().Length == 0 || textBox48.Text.Trim() == "0")
                         {
@@ -661,7 +661,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                            sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                         }
                         if (textBox39.Text.Trim().Length == 0 || textBox39.Text.Trim() == "0")
                         {
@@ -669,7 +669,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                            sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                         }
                         if (textBox41.Text.Trim().Length == 0 || textBox41.Text.Trim() == "0")
                         {
@@ -677,7 +677,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                            sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                         }
 
                         if (hetongyue == 0)
@@ -695,7 +695,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "sunhao='" + textBox7.Text + "',";
+                            sql1 = sql1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                         }
                         if (textBox4.Text.Trim().Length == 0 || textBox4.Text.Trim() == "0")
                         {
@@ -703,7 +703,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "danjia='" + textBox4.Text + "',";
+                            sql1 = sql1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                         }
 
                         if (textBox43.Text.Trim().Length == 0 || textBox43.Text.Trim() == "0")
@@ -712,7 +712,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                            sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                         }
 
 
@@ -722,7 +722,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                            sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                         }
                         
 
@@ -732,7 +732,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "lingkou2='" + textBox2.Text + "',";
+                            sql1 = sql1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                         }
                         if (textBox11.Text.Trim().Length == 0 || textBox11.Text.Trim() == "0")
                         {
@@ -740,7 +740,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "zhefangxishu='" + textBox11.Text + "',";
+                            sql1 = sql1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                         }
                         if (textBox12.Text.Trim().Length == 0 || textBox12.Text.Trim() == "0")
                         {
@@ -748,7 +748,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "fangliang='" + textBox12.Text + "',";
+                            sql1 = sql1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                         }
                        
                         if (label39.Text.Trim().Length == 0 || label39.Text.Trim() == "0")
@@ -768,7 +768,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "pizhong='" + textBox1.Text + "',";
+                            sql1 = sql1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                         }
                         if (label23.Text.Trim().Length == 0 || label23.Text.Trim() == "0")
                         {
@@ -784,7 +784,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "maozhong='" + textBox8.Text + "',";
+                            sql1 = sql1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                         }
                         if (textBox5.Text.Trim().Length == 0 || textBox5.Text.Trim() == "0")
                         {
@@ -792,7 +792,7 @@ namespace JALBELIO
                         }
                         else
                         {
-                            sql1 = sql1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                            sql1 = sql1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                         }
                         if (shijikouliang == "0")
                         {
@@ -818,9 +818,9 @@ namespace JALBELIO
                     }
 
 
-                    sql1 = sql1 + "chehao='" + chehaoban.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim() + "',";
-                    sql1 = sql1 + "danwei='" + comboBox3.Text.Trim() + "',maozhongsibang='" + maozhongsibangl.Text +"',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text +"',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
-                    sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                    sql1 = sql1 + "chehao='" + chehaoban.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                    sql1 = sql1 + "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhongsibang='" + maozhongsibangl.Text +"',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + maozhongshijianl.Text +"',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
+                    sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 
                     try
                     {
@@ -852,7 +852,7 @@ namespace JALBELIO
                     }
 
 
-                    sql1 = sql1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                    sql1 = sql1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
 
                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, sql1);
 
@@ -1013,18 +1013,18 @@ namespace JALBELIO
                         
                         string kp = "2";
 
-                        sql=sql+"values('" + qianzhui + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
+                        sql=sql+"values('" + qianzhui + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            sql = sql + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
+                            sql = sql + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
 
-                            sql = sql + "'0','0','" + comboBox1.Text.Trim() + "','0','0','" + kp + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                            sql = sql + "'0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + kp + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         else
                         {
-                            sql = sql + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
+                            sql = sql + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
 
-                            sql = sql + "'0','0','" + comboBox1.Text.Trim() + "','0','0','" + kp + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                            sql = sql + "'0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + kp + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         sql = sql + ",'0','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
@@ -1217,34 +1217,34 @@ namespace JALBELIO
 
                                         sql = sql + "values('" + qianzhui + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "',";
                                         sql = sql + "'" + double.Parse(textBox60.Text.Trim()) + "','" + double.Parse(textBox62.Text.Trim()) + "','" + double.Parse(textBox64.Text.Trim()) + "','" + double.Parse(textBox66.Text.Trim()) + "','" + double.Parse(textBox68.Text.Trim()) + "','" + double.Parse(textBox70.Text.Trim()) + "','" + chalv.ToString("f2") + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "',";
-                                        sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "',";
+                                        sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                                         sql = sql + "'" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "',";
 
-                                        sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+                                        sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
 
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
-                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) + "','" + double.Parse(textBox57.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                            sql = sql + "'" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) + "','0','" + label23.Text + "',";
-                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(label38.Text) + "','" + textBox4.Text + "',";
-                                            sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) + "','" + double.Parse(textBox57.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) + "','0','" + label23.Text + "',";
+                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','" + double.Parse(label38.Text) + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                         }
                                         else if (Form1denglu.main.gongshikouzhong == "相加")
                                         {
-                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                            sql = sql + "'" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "',";
-                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text + "',";
-                                            sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "',";
+                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                         }
                                         else
                                         {
-                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                            sql = sql + "'" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "',";
-                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text + "',";
-                                            sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
+                                            sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 + "','0','" + double.Parse(label23.Text) * 1000 + "',";
+                                            sql = sql + "'" + maozhongsibangl.Text + "','" + pizhongsibangl.Text.Trim() + "','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                            sql = sql + "'" + double.Parse(textBox9.Text) + "','" + piandouliang + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','" + double.Parse(label38.Text) * 1000 + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                            sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "')";
                                         }
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 
@@ -1298,7 +1298,7 @@ namespace JALBELIO
                                     //方法1　重新称重
                                     else if (Form1denglu.main.chongfu == "2")
                                     {
-                                        string sql3 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng = '0'";
+                                        string sql3 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng = '0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                         maoi = 0;
                                         baocunhanshu();
@@ -1349,7 +1349,7 @@ namespace JALBELIO
                                     //方法2　修改重量
                                     else if (Form1denglu.main.chongfu == "3")
                                     {
-                                        string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='0' ";
+                                        string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='0' ";
                                         try
                                         {
                                             DataTable chengzhongdt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
@@ -1379,27 +1379,27 @@ namespace JALBELIO
                                             DateTime dt1 = DateTime.Now;
                                             DateTime dt2 = dt1.AddMinutes(-2);
                                             string jiaopi = jiaopi1 + dt2.ToString("yyyy-MM-dd HH:mm:ss");
-                                            string sql4 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "', fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+                                            string sql4 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "', fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
 
-                                            sql4 = sql4 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + jiaopi + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                                            sql4 = sql4 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + jiaopi + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                                             if (yuanlaiyunfei == "0")
                                             {
                                                 sql4 = sql4 + "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',";
                                             }
                                             if (Form1denglu.main.kgdun == "kg")
                                             {
-                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
-                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
+                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                             }
                                             else if (Form1denglu.main.gongshikouzhong == "相加")
                                             {
-                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
-                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
+                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                             }
                                             else
                                             {
-                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
-                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='" + double.Parse(textBox8.Text) * 1000 + "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian='" + maozhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "',";
+                                                sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                             }
                                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql4);
                                         }
@@ -1521,7 +1521,7 @@ namespace JALBELIO
 
                                     double dayincishu2 = dayincishu + 1;
 
-                                    string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text + "',liusunhao ='" + textBox57.Text.Trim() + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+                                    string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text.Replace("'", "''") + "',liusunhao ='" + textBox57.Text.Trim().Replace("'", "''") + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
 
 
 
@@ -1534,10 +1534,10 @@ namespace JALBELIO
                                         sql1 = sql1 + "guigename='" + Form1denglu.main.guigename + "',";
                                     }
                                     sql1 = sql1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                                    sql1 = sql1 + " bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+                                    sql1 = sql1 + " bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                                     {
-                                        sql1 = sql1 + "kouliangname = '" + comboBox1.Text + "',";
+                                        sql1 = sql1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -1622,7 +1622,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian1='" + textBox60.Text + "',";
+                                            sql1 = sql1 + "fujian1='" + textBox60.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox62.Text.Trim().Length == 0 || textBox62.Text.Trim() == "0")
                                         {
@@ -1630,7 +1630,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian2='" + textBox62.Text + "',";
+                                            sql1 = sql1 + "fujian2='" + textBox62.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox64.Text.Trim().Length == 0 || textBox64.Text.Trim() == "0")
                                         {
@@ -1638,7 +1638,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian3='" + textBox64.Text + "',";
+                                            sql1 = sql1 + "fujian3='" + textBox64.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox66.Text.Trim().Length == 0 || textBox66.Text.Trim() == "0")
                                         {
@@ -1646,7 +1646,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian4='" + textBox66.Text + "',";
+                                            sql1 = sql1 + "fujian4='" + textBox66.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox68.Text.Trim().Length == 0 || textBox68.Text.Trim() == "0")
                                         {
@@ -1654,7 +1654,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian5='" + textBox68.Text + "',";
+                                            sql1 = sql1 + "fujian5='" + textBox68.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox70.Text.Trim().Length == 0 || textBox70.Text.Trim() == "0")
                                         {
@@ -1662,7 +1662,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fujian6='" + textBox70.Text + "',";
+                                            sql1 = sql1 + "fujian6='" + textBox70.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox6.Text.Trim().Length == 0 || textBox6.Text.Trim() == "0")
                                         {
@@ -1670,7 +1670,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "yuanfa='" + textBox6.Text + "',";
+                                            sql1 = sql1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                         }
 
                                         if (textBox37.Text.Trim().Length == 0 || textBox37.Text.Trim() == "0")
@@ -1679,7 +1679,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                                            sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         if (textBox48.Text.Trim().Length == 0 || textBox48.Text.Trim() == "0")
                                         {
@@ -1687,7 +1687,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                                            sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         if (textBox39.Text.Trim().Length == 0 || textBox39.Text.Trim() == "0")
                                         {
@@ -1695,7 +1695,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                                            sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                                         }
                                         if (textBox41.Text.Trim().Length == 0 || textBox41.Text.Trim() == "0")
                                         {
@@ -1703,7 +1703,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                                            sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                                         }
 
                                         if (hetongyue == 0)
@@ -1721,7 +1721,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "sunhao='" + textBox7.Text + "',";
+                                            sql1 = sql1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox4.Text.Trim().Length == 0 || textBox4.Text.Trim() == "0")
                                         {
@@ -1729,7 +1729,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "danjia='" + textBox4.Text + "',";
+                                            sql1 = sql1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox43.Text.Trim().Length == 0 || textBox43.Text.Trim() == "0")
                                         {
@@ -1737,7 +1737,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                                            sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         if (textBox9.Text.Trim().Length == 0 || textBox9.Text.Trim() == "0")
                                         {
@@ -1745,7 +1745,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                            sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox2.Text.Trim().Length == 0 || textBox2.Text.Trim() == "0")
                                         {
@@ -1753,7 +1753,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "lingkou2='" + textBox2.Text + "',";
+                                            sql1 = sql1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox11.Text.Trim().Length == 0 || textBox11.Text.Trim() == "0")
                                         {
@@ -1761,7 +1761,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "zhefangxishu='" + textBox11.Text + "',";
+                                            sql1 = sql1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox12.Text.Trim().Length == 0 || textBox12.Text.Trim() == "0")
                                         {
@@ -1769,7 +1769,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "fangliang='" + textBox12.Text + "',";
+                                            sql1 = sql1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                         }
                                        
                                         if (label39.Text.Trim().Length == 0 || label39.Text.Trim() == "0")
@@ -1789,7 +1789,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "pizhong='" + textBox1.Text + "',";
+                                            sql1 = sql1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                         }
                                         if (label23.Text.Trim().Length == 0 || label23.Text.Trim() == "0")
                                         {
@@ -1805,7 +1805,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "maozhong='" + textBox8.Text + "',";
+                                            sql1 = sql1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                         }
                                         if (textBox5.Text.Trim().Length == 0 || textBox5.Text.Trim() == "0")
                                         {
@@ -1813,7 +1813,7 @@ namespace JALBELIO
                                         }
                                         else
                                         {
-                                            sql1 = sql1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                                            sql1 = sql1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         if (shijikouliang == "0")
                                         {
@@ -1838,8 +1838,8 @@ namespace JALBELIO
                                     }
 
 
-                                    sql1 = sql1 + "dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',chehao='" + chehaoban.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
-                                    sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                                    sql1 = sql1 + "dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',chehao='" + chehaoban.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text + "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
+                                    sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 
 
                                     try
@@ -1876,7 +1876,7 @@ namespace JALBELIO
 
 
 
-                                    sql1 = sql1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text.Trim() + "'";
+                                    sql1 = sql1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Trim().Replace("'", "''") + "'";
 
 
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, sql1);
@@ -2020,7 +2020,7 @@ namespace JALBELIO
 
                             if (pii == 0)
                             {
-                                string sql2 = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'";
+                                string sql2 = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'";
                                 string danhuozhuanpei = "";
                                 string shijian="";
                                 double pizhongshu = 0;
@@ -2053,7 +2053,7 @@ namespace JALBELIO
                                         Form1denglu.main.zhuatupian("pi", liushuihaol.Text, chehaoBox.Text.Trim() + textBox3.Text.Trim(), textBox1.Text, jinxiaoneil.Text);
                                         Form1denglu.main.maopibangfei = "pi";
 
-                                        string sql = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',guige='"+comboBox4.Text.Trim()+"',bei1='"+comboBox5.Text.Trim()+"',bei2='"+comboBox6.Text.Trim()+"',bei3='"+comboBox7.Text.Trim()+"',";
+                                        string sql = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',guige='"+comboBox4.Text.Trim().Replace("'", "''")+"',bei1='"+comboBox5.Text.Trim().Replace("'", "''")+"',bei2='"+comboBox6.Text.Trim().Replace("'", "''")+"',bei3='"+comboBox7.Text.Trim().Replace("'", "''")+"',";
 
 
                                         if (Form1denglu.main.kgdun == "kg")
@@ -2221,31 +2221,31 @@ namespace JALBELIO
 
                                     sql = sql + "values('" + qianzhui + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "',";
                                     sql = sql + "'" + double.Parse(textBox60.Text.Trim()) + "','" + double.Parse(textBox62.Text.Trim()) + "','" + double.Parse(textBox64.Text.Trim()) + "','" + double.Parse(textBox66.Text.Trim()) + "','" + double.Parse(textBox68.Text.Trim()) + "','" + double.Parse(textBox70.Text.Trim()) + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "',";
-                                    sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim() + "','" + comboBox11.Text.Trim() + "','" + comboBox12.Text.Trim() + "',";
+                                    sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','" + comboBox11.Text.Trim().Replace("'", "''") + "','" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                                     sql = sql + "'" + double.Parse(textBox37.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "',";
 
-                                    sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + comboBox9.Text.Trim() + "','" + hetongyue + "',";
+                                    sql = sql + "'" + double.Parse(textBox39.Text.Trim()) + "','" + Form1denglu.main.shijianqidian + "','" + double.Parse(textBox41.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','_','" + comboBox7.Text.Trim().Replace("'", "''") + "','" + comboBox8.Text.Trim().Replace("'", "''") + "','" + comboBox9.Text.Trim().Replace("'", "''") + "','" + hetongyue + "',";
 
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) + "','" + double.Parse(textBox57.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                        sql = sql + "'" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                        sql = sql + "'" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + piandouliang + "','" + textBox4.Text + "',";
-                                        sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) + "','" + double.Parse(textBox57.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + zhongliang + "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + piandouliang + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                     }
                                     else if (Form1denglu.main.gongshikouzhong == "相加")
                                     {
-                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                        sql = sql + "'" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                        sql = sql + "'" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "','0','" + piandouliang + "','" + textBox4.Text + "',";
-                                        sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "','0','" + piandouliang + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                     }
                                     else
                                     {
-                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "',";
-                                        sql = sql + "'" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                        sql = sql + "'" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim() + "','" + textBox5.Text.Trim() + "','0','" + piandouliang + "','" + textBox4.Text + "',";
-                                        sql = sql + "'" + comboBox5.Text + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                        sql = sql + "'" + double.Parse(textBox55.Text.Trim()) * 1000 + "','" + double.Parse(textBox57.Text.Trim()) * 1000 + "','" + double.Parse(textBox6.Text.Trim()) * 1000 + "','" + double.Parse(textBox7.Text.Trim()) * 1000 + "','" + dingliang + "','" + liushuihaol.Text.Trim() + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 + "','0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "','" + comboBox1.Text.Trim().Replace("'", "''") + "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + piandouliang + "','" + textBox4.Text.Replace("'", "''") + "',";
+                                        sql = sql + "'" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                     }
 
                                     if (Form1denglu.main.zongzhongshoufei == "1")
@@ -2363,7 +2363,7 @@ namespace JALBELIO
 
                             else if (Form1denglu.main.chongfu == "2")
                             {
-                                string sql3 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
+                                string sql3 = "UPDATE chengzhong set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='2' ";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql3);
                                 pii = 0;
                                 baocunhanshu();
@@ -2372,7 +2372,7 @@ namespace JALBELIO
 
                             else if (Form1denglu.main.chongfu == "3")
                             {
-                                string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
+                                string sql2 = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='2' ";
                                 try
                                 {
                                     DataTable chengzhongdt = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sql2);
@@ -2402,28 +2402,28 @@ namespace JALBELIO
                                     DateTime dt1 = DateTime.Now;
                                     DateTime dt2 = dt1.AddMinutes(-2);
                                     string jiaopi = jiaopi1 + dt2.ToString("yyyy-MM-dd HH:mm:ss");
-                                    string sql4 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan='_',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
+                                    string sql4 = "UPDATE chengzhong set beiyongjine='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',fujian1='" + double.Parse(textBox60.Text.Trim()) + "',fujian2='" + double.Parse(textBox62.Text.Trim()) + "',fujian3='" + double.Parse(textBox64.Text.Trim()) + "',fujian4='" + double.Parse(textBox66.Text.Trim()) + "',fujian5='" + double.Parse(textBox68.Text.Trim()) + "',fujian6='" + double.Parse(textBox70.Text.Trim()) + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',yucunliushui='" + yucunliushui + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan='_',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
 
-                                    sql4 = sql4 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + jiaopi + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
+                                    sql4 = sql4 + "shuifenkouzhong='" + hetongyue + "',bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',yunfeidanjia='" + double.Parse(textBox37.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox39.Text.Trim()) + "',yunfeidaxie='" + jiaopi + "',kouyunfei='" + double.Parse(textBox41.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox43.Text.Trim()) + "',";
                                     if (yuanlaiyunfei == "0")
                                     {
                                         sql4 = sql4 + "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',";
                                     }
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
-                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
-                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
+                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                     }
                                     else if (Form1denglu.main.gongshikouzhong == "相加")
                                     {
-                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
-                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
+                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + (double.Parse(textBox5.Text.Trim()) * 1000).ToString() + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
 
                                     }
                                     else
                                     {
-                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "',fangliang='" + textBox12.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
-                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        sql4 = sql4 + "liuliang='" + double.Parse(textBox55.Text.Trim()) * 1000 + "',yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 + "',lingkou2='" + dingliang + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "',fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "',jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 + "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text + "',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "',";
+                                        sql4 = sql4 + "zhongliang='" + zhongliang + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000).ToString() + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                     }
 
                                     try
@@ -2616,7 +2616,7 @@ namespace JALBELIO
 
                             double dayincishu2 = dayincishu + 1;
 
-                            string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text + "',liusunhao ='" + textBox57.Text + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim() + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim() + "',bei4='" + comboBox8.Text.Trim() + "',bei5='" + comboBox9.Text.Trim() + "',";
+                            string sql1 = "UPDATE emp set tiaoma='" + tiaomacode + "',liuliang='" + textBox55.Text.Replace("'", "''") + "',liusunhao ='" + textBox57.Text.Replace("'", "''") + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox10.Text.Trim().Replace("'", "''") + "',jiesuan=' ',bei3='" + comboBox7.Text.Trim().Replace("'", "''") + "',bei4='" + comboBox8.Text.Trim().Replace("'", "''") + "',bei5='" + comboBox9.Text.Trim().Replace("'", "''") + "',";
                             if (chehaoBox.Text=="牛")
                             {
                                 sql1 = sql1 + "guigename = '数量',";
@@ -2628,10 +2628,10 @@ namespace JALBELIO
 
 
                             sql1 = sql1 + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            sql1 = sql1 + " bei6='" + comboBox11.Text.Trim() + "',bei7='" + comboBox12.Text.Trim() + "',";
+                            sql1 = sql1 + " bei6='" + comboBox11.Text.Trim().Replace("'", "''") + "',bei7='" + comboBox12.Text.Trim().Replace("'", "''") + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                sql1 = sql1 + "kouliangname = '" + comboBox1.Text + "',";
+                                sql1 = sql1 + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -2666,7 +2666,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian1='" + textBox60.Text + "',";
+                                    sql1 = sql1 + "fujian1='" + textBox60.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox62.Text.Trim().Length == 0 || textBox62.Text.Trim() == "0")
                                 {
@@ -2674,7 +2674,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian2='" + textBox62.Text + "',";
+                                    sql1 = sql1 + "fujian2='" + textBox62.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox64.Text.Trim().Length == 0 || textBox64.Text.Trim() == "0")
                                 {
@@ -2682,7 +2682,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian3='" + textBox64.Text + "',";
+                                    sql1 = sql1 + "fujian3='" + textBox64.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox66.Text.Trim().Length == 0 || textBox66.Text.Trim() == "0")
                                 {
@@ -2690,7 +2690,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian4='" + textBox66.Text + "',";
+                                    sql1 = sql1 + "fujian4='" + textBox66.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox68.Text.Trim().Length == 0 || textBox68.Text.Trim() == "0")
                                 {
@@ -2698,7 +2698,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian5='" + textBox68.Text + "',";
+                                    sql1 = sql1 + "fujian5='" + textBox68.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox70.Text.Trim().Length == 0 || textBox70.Text.Trim() == "0")
                                 {
@@ -2706,7 +2706,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fujian6='" + textBox70.Text + "',";
+                                    sql1 = sql1 + "fujian6='" + textBox70.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox6.Text.Trim().Length == 0 || textBox6.Text.Trim() == "0")
                                 {
@@ -2714,7 +2714,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "yuanfa='" + textBox6.Text + "',";
+                                    sql1 = sql1 + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                 }
 
                                 if (textBox37.Text.Trim().Length == 0 || textBox37.Text.Trim() == "0")
@@ -2723,7 +2723,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim() + "',";
+                                    sql1 = sql1 + "yunfeidanjia='" + textBox37.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 if (textBox48.Text.Trim().Length == 0 || textBox48.Text.Trim() == "0")
                                 {
@@ -2731,7 +2731,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim() + "',";
+                                    sql1 = sql1 + "yingjieyunfei='" + textBox48.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 if (textBox39.Text.Trim().Length == 0 || textBox39.Text.Trim() == "0")
                                 {
@@ -2739,7 +2739,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
+                                    sql1 = sql1 + "yunfeijine='" + textBox39.Text.Trim().Replace("'", "''") + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox39.Text.Trim()) + "',";
                                 }
                                 if (textBox41.Text.Trim().Length == 0 || textBox41.Text.Trim() == "0")
                                 {
@@ -2747,7 +2747,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim() + "',";
+                                    sql1 = sql1 + "kouyunfei='" + textBox41.Text.Trim().Replace("'", "''") + "',";
                                 }
 
                                 if (hetongyue == 0)
@@ -2765,7 +2765,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "sunhao='" + textBox7.Text + "',";
+                                    sql1 = sql1 + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox4.Text.Trim().Length == 0 || textBox4.Text.Trim() == "0")
                                 {
@@ -2773,7 +2773,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "danjia='" + textBox4.Text + "',";
+                                    sql1 = sql1 + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox43.Text.Trim().Length == 0 || textBox43.Text.Trim() == "0")
                                 {
@@ -2781,7 +2781,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim() + "',";
+                                    sql1 = sql1 + "kouhuokuan='" + textBox43.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 if (textBox9.Text.Trim().Length == 0 || textBox9.Text.Trim() == "0")
                                 {
@@ -2789,7 +2789,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                    sql1 = sql1 + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox2.Text.Trim().Length == 0 || textBox2.Text.Trim() == "0")
                                 {
@@ -2797,7 +2797,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "lingkou2='" + textBox2.Text + "',";
+                                    sql1 = sql1 + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox11.Text.Trim().Length == 0 || textBox11.Text.Trim() == "0")
                                 {
@@ -2805,7 +2805,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "zhefangxishu='" + textBox11.Text + "',";
+                                    sql1 = sql1 + "zhefangxishu='" + textBox11.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox12.Text.Trim().Length == 0 || textBox12.Text.Trim() == "0")
                                 {
@@ -2813,7 +2813,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "fangliang='" + textBox12.Text + "',";
+                                    sql1 = sql1 + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                 }
                             
                                 if (label39.Text.Trim().Length == 0 || label39.Text.Trim() == "0")
@@ -2833,7 +2833,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "pizhong='" + textBox1.Text + "',";
+                                    sql1 = sql1 + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                 }
                                 if (label23.Text.Trim().Length == 0 || label23.Text.Trim() == "0")
                                 {
@@ -2849,7 +2849,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "maozhong='" + textBox8.Text + "',";
+                                    sql1 = sql1 + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                 }
                                 if (textBox5.Text.Trim().Length == 0 || textBox5.Text.Trim() == "0")
                                 {
@@ -2857,7 +2857,7 @@ namespace JALBELIO
                                 }
                                 else
                                 {
-                                    sql1 = sql1 + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    sql1 = sql1 + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 if (shijikouliang == "0")
                                 {
@@ -2929,8 +2929,8 @@ namespace JALBELIO
                                 }
                             }
                        
-                            sql1 = sql1 + "dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',chehao='" + chehaoban.Trim() + "',pinming='" + comboBox2.Text.Trim() + "',danwei='" + comboBox3.Text.Trim() + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
-                            sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "'";
+                            sql1 = sql1 + "dayincishu='" + dayincishu2 + "',kgdun='"+Form1denglu.main.kgdun+"',chehao='" + chehaoban.Trim().Replace("'", "''") + "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',bilishoufei='" + Form1denglu.main.bilishoufei.ToString() + "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text + "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',";
+                            sql1 = sql1 + "gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'";
 
 
 
@@ -2967,7 +2967,7 @@ namespace JALBELIO
                             catch
                             { }
 
-                            sql1 = sql1 + ",bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                            sql1 = sql1 + ",bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, sql1);
 
                             Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
@@ -3058,8 +3058,8 @@ namespace JALBELIO
 
                                         sql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('";
                                         sql = sql + qianzhui + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + jiaopi + "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "',";
-                                        sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaohao + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "',";
-                                        sql = sql + "'0','0','0','" + liushuihaol.Text + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','0',";
+                                        sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaohao + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "',";
+                                        sql = sql + "'0','0','0','" + liushuihaol.Text + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0',";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
                                             sql = sql + "'" + double.Parse(textBox8.Text) + "',";
@@ -3068,8 +3068,8 @@ namespace JALBELIO
                                         {
                                             sql = sql + "'" + double.Parse(textBox8.Text) * 1000 + "',";
                                         }
-                                        sql = sql + "'0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                        sql = sql + "'0','0','0',' ','0','0','2','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                        sql = sql + "'0','','" + pizhongsibangl.Text + "','" + pizhongshijianl.Text + "','" + pizhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                        sql = sql + "'0','0','0',' ','0','0','2','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 
                                         MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + textBox8.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
@@ -3125,8 +3125,8 @@ namespace JALBELIO
 
                                     sql = "INSERT INTO chengzhong(kahao,tiaoma,fajian1,fajian2,yunfeidaxie,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,yucunliushui,jinxiaoliushui,leixing,jiesuan,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yuanfa,sunhao,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,wancheng,danjia,bei1,feiyong2,bei2,guige,jinedaxie,zhenghao,fahuoyuan)values('";
                                     sql = sql + qianzhui + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + jiaopi + "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "',";
-                                    sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaohao + "','" + comboBox10.Text.Trim() + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "',";
-                                    sql = sql + "'0','0','0','" + liushuihaol.Text + "','" + chehaoban.Trim() + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "',";
+                                    sql = sql + "'" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaohao + "','" + comboBox10.Text.Trim().Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "',";
+                                    sql = sql + "'0','0','0','" + liushuihaol.Text + "','" + chehaoban.Trim().Replace("'", "''") + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "',";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
                                         sql = sql + "'" + double.Parse(textBox1.Text) + "',";
@@ -3135,8 +3135,8 @@ namespace JALBELIO
                                     {
                                         sql = sql + "'" + double.Parse(textBox1.Text) * 1000 + "',";
                                     }
-                                    sql = sql + "'0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "',";
-                                    sql = sql + "'0','0','0',' ','0','0','0','" + textBox4.Text + "','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                    sql = sql + "'0','0','" + maozhongsibangl.Text + "','','" + maozhongshijianl.Text + "','" + maozhongshijianl.Text + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "',";
+                                    sql = sql + "'0','0','0',' ','0','0','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, sql);
 
                                     MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + textBox1.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
@@ -3176,7 +3176,7 @@ namespace JALBELIO
                 {
                     if (Form1denglu.main.qiyongxp == "2")
                     {
-                        string yuzhuangsql = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and beiyong3 = 0";
+                        string yuzhuangsql = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and beiyong3 = 0";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, yuzhuangsql);
                         Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
                     }

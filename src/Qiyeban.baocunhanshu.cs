@@ -285,23 +285,23 @@ namespace JALBELIO
                                     }
                                     if (Form1denglu.main.tongjifangshi == "pinming")
                                     {
-                                        chengcisql = chengcisql + "and pinming = '" + comboBox2.Text.Trim() + "' ";
+                                        chengcisql = chengcisql + "and pinming = '" + comboBox2.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "danwei")
                                     {
-                                        chengcisql = chengcisql + "and danwei = '" + comboBox3.Text.Trim() + "' ";
+                                        chengcisql = chengcisql + "and danwei = '" + comboBox3.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "guige")
                                     {
-                                        chengcisql = chengcisql + "and guige = '" + comboBox4.Text.Trim() + "' ";
+                                        chengcisql = chengcisql + "and guige = '" + comboBox4.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei1")
                                     {
-                                        chengcisql = chengcisql + "and bei1 = '" + comboBox5.Text.Trim() + "' ";
+                                        chengcisql = chengcisql + "and bei1 = '" + comboBox5.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "bei2")
                                     {
-                                        chengcisql = chengcisql + "and bei2 = '" + comboBox6.Text.Trim() + "' ";
+                                        chengcisql = chengcisql + "and bei2 = '" + comboBox6.Text.Trim().Replace("'", "''") + "' ";
                                     }
                                     else if (Form1denglu.main.tongjifangshi == "chehao")
                                     {
@@ -450,8 +450,8 @@ namespace JALBELIO
                                  "tebiewenzi='" + chazhangliushui.Text.Trim() + "'," +
                                  "shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "'," +
                                  "jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "'," +
-                                 "leixing='" + comboBox10.Text + "'," +
-                                 "bei3='" + comboBox7.Text + "'," +
+                                 "leixing='" + comboBox10.Text.Replace("'", "''") + "'," +
+                                 "bei3='" + comboBox7.Text.Replace("'", "''") + "'," +
                                  "jiesuan='_',zidingliushui ='" + zidingliushui.Text + "'," +
                                   "diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
                                   "pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
@@ -471,8 +471,8 @@ namespace JALBELIO
                                         "tebiewenzi='" + chazhangliushui.Text.Trim() + "'," +
                                         "shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "'," +
                                         "jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "'," +
-                                        "leixing='" + comboBox10.Text + "'," +
-                                        "bei3='" + comboBox7.Text + "'," +
+                                        "leixing='" + comboBox10.Text.Replace("'", "''") + "'," +
+                                        "bei3='" + comboBox7.Text.Replace("'", "''") + "'," +
                                         "jiesuan='_',zidingliushui ='" + zidingliushui.Text + "'," +
                                         "diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
                                         "pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
@@ -489,8 +489,8 @@ namespace JALBELIO
                                         "tebiewenzi='" + chazhangliushui.Text.Trim() + "'," +
                                         "shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") + "'," +
                                         "jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "'," +
-                                        "leixing='" + comboBox10.Text + "'," +
-                                        "bei3='" + comboBox7.Text + "'," +
+                                        "leixing='" + comboBox10.Text.Replace("'", "''") + "'," +
+                                        "bei3='" + comboBox7.Text.Replace("'", "''") + "'," +
                                         "jiesuan='_',zidingliushui ='" + zidingliushui.Text + "'," +
                                         "diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
                                         "pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',yucunliushui = '" + yucunliushui + "',";
@@ -506,11 +506,11 @@ namespace JALBELIO
                                 "leijizhong='" + jingzhongleiji + "'," +
                                 "leijijine='" + jin + "'," +
                                 "lingkou2='" + lingkou2 + "'," +
-                                 "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                 "fangliang='" + textBox12.Text.Trim() + "'," +
+                                 "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                 "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                  "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                 "pinming='" + comboBox2.Text.Trim() + "'," +
-                                 "danwei='" + comboBox3.Text.Trim() + "'," +
+                                 "pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "'," +
+                                 "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                  "maozhong='" + double.Parse(textBox8.Text) +
                                      "',pizhong='" + double.Parse(textBox1.Text) +
                                      "',jingzhong='" + double.Parse(label23.Text) +
@@ -523,9 +523,9 @@ namespace JALBELIO
                                     "feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
                                     "zhongliang='" + zhongliang + "'," +
                                     "shijikouliang='" + shijikouliang + "'," +
-                                    "lingkoupinming='" + comboBox1.Text.Trim() + "'," +
-                                    "lingkou='" + textBox5.Text.Trim() + "'," +
-                                    "shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                                    "lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'," +
+                                    "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                    "shizhong='" + double.Parse(label38.Text) + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -537,11 +537,11 @@ namespace JALBELIO
                                 "leijizhong='" + jingzhongleiji + "'," +
                                 "leijijine='" + jin + "'," +
                                 "lingkou2='" + lingkou2 + "'," +
-                                 "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                 "fangliang='" + textBox12.Text.Trim() + "'," +
+                                 "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                 "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                  "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                 "pinming='" + comboBox2.Text.Trim() + "'," +
-                                 "danwei='" + comboBox3.Text.Trim() + "'," +
+                                 "pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "'," +
+                                 "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                  "maozhong='" + double.Parse(textBox8.Text) * 1000 +
                                      "',pizhong='" + double.Parse(textBox1.Text) * 1000 +
                                      "',jingzhong='" + double.Parse(label23.Text) * 1000 +
@@ -554,9 +554,9 @@ namespace JALBELIO
                                     "feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
                                     "zhongliang='" + zhongliang + "'," +
                                     "shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "'," +
-                                    "lingkoupinming='" + comboBox1.Text.Trim() + "'," +
+                                    "lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'," +
                                     "lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "'," +
-                                    "shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                                    "shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             }
                             else
                             {
@@ -566,11 +566,11 @@ namespace JALBELIO
                                "leijizhong='" + jingzhongleiji + "'," +
                                "leijijine='" + jin + "'," +
                                "lingkou2='" + lingkou2 + "'," +
-                                "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                "fangliang='" + textBox12.Text.Trim() + "'," +
+                                "fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                 "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                "pinming='" + comboBox2.Text.Trim() + "'," +
-                                "danwei='" + comboBox3.Text.Trim() + "'," +
+                                "pinming='" + comboBox2.Text.Trim().Replace("'", "''") + "'," +
+                                "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                 "maozhong='" + double.Parse(textBox8.Text) * 1000 +
                                     "',pizhong='" + double.Parse(textBox1.Text) * 1000 +
                                     "',jingzhong='" + double.Parse(label23.Text) * 1000 +
@@ -583,9 +583,9 @@ namespace JALBELIO
                                    "feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
                                    "zhongliang='" + zhongliang + "'," +
                                    "shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "'," +
-                                   "lingkoupinming='" + comboBox1.Text.Trim() + "'," +
-                                   "lingkou='" + textBox5.Text.Trim() + "'," +
-                                   "shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "'";
+                                   "lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "'," +
+                                   "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                   "shizhong='" + double.Parse(label38.Text) * 1000 + "' ,wancheng='1',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "'";
                             }
                         }
                         if (Form1denglu.main.zongzhongshoufei == "1")
@@ -632,8 +632,8 @@ namespace JALBELIO
                                 "tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei3,jiesuan" +
                                 ",zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang," +
                                 "maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,bei2,guige,jinedaxie,fahuoyuan)" +
-                                "values('" + Form1denglu.main.kouleduoshao + "','" + card + "','" + textBox3.Text.Trim() + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + hetongyue + "','" + chalv.ToString("f2") + "','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() +
-                                "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "'"
+                                "values('" + Form1denglu.main.kouleduoshao + "','" + card + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + hetongyue + "','" + chalv.ToString("f2") + "','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() +
+                                "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "'"
                                 + ",'" + yucunliushui + "',";
 
 
@@ -648,8 +648,8 @@ namespace JALBELIO
                                     "','" + lingkou2 +
                                     "','" + liushuihaol.Text +
                                     "','" + qicheName +
-                                    "','" + comboBox2.Text +
-                                    "','" + comboBox3.Text + "','" + double.Parse(textBox8.Text.ToString().Trim()) +
+                                    "','" + comboBox2.Text.Replace("'", "''") +
+                                    "','" + comboBox3.Text.Replace("'", "''") + "','" + double.Parse(textBox8.Text.ToString().Trim()) +
                                     "','" + double.Parse(textBox1.Text) +
                                     "','" + double.Parse(label23.Text) +
                                     "','" + maozhongsibangl.Text +
@@ -658,15 +658,15 @@ namespace JALBELIO
                                     "','" + pizhongshijianl.Text +
                                     "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
                                     "','" + label25.Text.Trim() +
-                                    "','" + textBox11.Text.Trim() +
-                                    "','" + textBox12.Text.Trim() +
+                                    "','" + textBox11.Text.Trim().Replace("'", "''") +
+                                    "','" + textBox12.Text.Trim().Replace("'", "''") +
                                     "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang +
                                     "','" + shijikouliang +
-                                    "','" + comboBox1.Text.Trim() +
-                                    "','" + textBox5.Text.Trim() +
+                                    "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                    "','" + textBox5.Text.Trim().Replace("'", "''") +
                                     "','" + double.Parse(label38.Text) +
-                                    "','" + textBox4.Text +
-                                    "','" + comboBox5.Text + "','" + double.Parse(label39.Text) + "','" + comboBox6.Text + "','" + comboBox4.Text
+                                    "','" + textBox4.Text.Replace("'", "''") +
+                                    "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text
                                     + "','" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
                             }
                             else
@@ -675,8 +675,8 @@ namespace JALBELIO
                                 {
                                     cunchusql = cunchusql + "'" + double.Parse(textBox6.Text) * 1000 + "','" + double.Parse(textBox7.Text) * 1000 +
                                         "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + lingkou2 + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
-                                        "','" + comboBox2.Text.Trim() +
-                                        "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
+                                        "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                        "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 +
                                         "','" + double.Parse(textBox1.Text) * 1000 +
                                         "','" + double.Parse(label23.Text) * 1000 +
                                         "','" + maozhongsibangl.Text +
@@ -684,16 +684,16 @@ namespace JALBELIO
                                         "','" + maozhongshijianl.Text.Trim() +
                                         "','" + pizhongshijianl.Text.Trim() +
                                         "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                        "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() +
-                                        "','" + textBox12.Text.Trim() +
+                                        "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim().Replace("'", "''") +
+                                        "','" + textBox12.Text.Trim().Replace("'", "''") +
                                         "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang +
                                         "','" + double.Parse(shijikouliang.Trim()) * 1000 +
-                                        "','" + comboBox1.Text.Trim() +
+                                        "','" + comboBox1.Text.Trim().Replace("'", "''") +
                                         "','" + double.Parse(textBox5.Text.Trim()) * 1000 +
                                        "','" + double.Parse(label38.Text) * 1000 +
-                                        "','" + textBox4.Text +
-                                        "','" + comboBox5.Text + "','" + double.Parse(label39.Text) +
-                                       "','" + comboBox6.Text + "','" + comboBox4.Text + "'"
+                                        "','" + textBox4.Text.Replace("'", "''") +
+                                        "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text) +
+                                       "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Replace("'", "''") + "'"
                                        + ",'" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
 
                                 }
@@ -701,19 +701,19 @@ namespace JALBELIO
                                 {
                                     cunchusql = cunchusql + "'" + double.Parse(textBox6.Text) * 1000 + "','" + double.Parse(textBox7.Text) * 1000 +
                                       "','" + chengci + "','" + fangji + "','" + jingzhongleiji + "','" + jin + "','" + lingkou2 + "','" + liushuihaol.Text.Trim() + "','" + qicheName +
-                                      "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
+                                      "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 +
                                       "','" + double.Parse(textBox1.Text) * 1000 +
                                       "','" + double.Parse(label23.Text) * 1000 +
                                       "','" + maozhongsibangl.Text + "','" + pizhongsibangl.Text + "','" + maozhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                      "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim() +
-                                      "','" + textBox12.Text.Trim() +
+                                      "','" + label25.Text.Trim() + "','" + textBox11.Text.Trim().Replace("'", "''") +
+                                      "','" + textBox12.Text.Trim().Replace("'", "''") +
                                       "','" + double.Parse(textBox9.Text) + "','1','" + zhongliang + "','" + double.Parse(shijikouliang.Trim()) * 1000 +
-                                      "','" + comboBox1.Text.Trim() +
-                                      "','" + textBox5.Text.Trim() +
+                                      "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                      "','" + textBox5.Text.Trim().Replace("'", "''") +
                                        "','" + double.Parse(label38.Text) * 1000 +
-                                      "','" + textBox4.Text +
-                                      "','" + comboBox5.Text + "','" + double.Parse(label39.Text) +
-                                      "','" + comboBox6.Text + "','" + comboBox4.Text + "'"
+                                      "','" + textBox4.Text.Replace("'", "''") +
+                                      "','" + comboBox5.Text.Replace("'", "''") + "','" + double.Parse(label39.Text) +
+                                      "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Replace("'", "''") + "'"
                                       + ",'" + JinDaxie.ConvertSum(textBox9.Text) + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                 }
 
@@ -733,15 +733,15 @@ namespace JALBELIO
                       "',tebieshu2='" + tebieshu2 +
                       "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") +
                       "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() +
-                      "',leixing='" + comboBox10.Text +
-                      "',bei3='" + comboBox7.Text +
+                      "',leixing='" + comboBox10.Text.Replace("'", "''") +
+                      "',bei3='" + comboBox7.Text.Replace("'", "''") +
                                         "',jiesuan=' ',";
                     chuchugongnengs = chuchugongnengs + "leijicheci='" + chengci +
                       "',";
                     chuchugongnengs = chuchugongnengs + "leijifang='" + fangji +
                     "',leijizhong='" + jingzhongleiji +
                     "',leijijine='" + jin +
-                    "',zhefangxishu='" + textBox11.Text +
+                    "',zhefangxishu='" + textBox11.Text.Replace("'", "''") +
                     "',dayincishu='" + daying +
                     "',kgdun='" + Form1denglu.main.kgdun +
                     "',";
@@ -770,7 +770,7 @@ namespace JALBELIO
 
                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                     {
-                        chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text + "',";
+                        chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                     }
                     else
                     {
@@ -876,7 +876,7 @@ namespace JALBELIO
                         }
                         if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -884,7 +884,7 @@ namespace JALBELIO
                         }
                         if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -892,7 +892,7 @@ namespace JALBELIO
                         }
                         if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -900,7 +900,7 @@ namespace JALBELIO
                         }
                         if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -908,7 +908,7 @@ namespace JALBELIO
                         }
                         if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -922,7 +922,7 @@ namespace JALBELIO
                         {
                             if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                             {
-                                chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -930,7 +930,7 @@ namespace JALBELIO
                             }
                             if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                             {
-                                chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text + "',";
+                                chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -963,7 +963,7 @@ namespace JALBELIO
                         }
                         if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + " lingkou='" + textBox5.Text.Trim() + "',";
+                            chuchugongnengs = chuchugongnengs + " lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -971,7 +971,7 @@ namespace JALBELIO
                         }
                         if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                         {
-                            chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text + "',";
+                            chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                         }
                         else
                         {
@@ -981,15 +981,15 @@ namespace JALBELIO
                     catch { }
                     chuchugongnengs = chuchugongnengs + "chehao='" + qicheName +
                      "',bilishoufei='" + dangqianbili +
-                     "',pinming='" + comboBox2.Text.Trim() +
+                     "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
                      "',";
-                    chuchugongnengs = chuchugongnengs + "danwei='" + comboBox3.Text.Trim() + "',";
+                    chuchugongnengs = chuchugongnengs + "danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',";
                     chuchugongnengs = chuchugongnengs + "maozhongsibang='" + maozhongsibangl.Text +
                    "',pizhongsibang='" + pizhongsibangl.Text +
                  "',maozhongshijian='" + maozhongshijianl.Text.Trim() +
                  "',pizhongshijian='" + pizhongshijianl.Text.Trim() +
                  "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                 "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "' ";
+                 "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "' ";
 
                     try
                     {
@@ -1018,9 +1018,9 @@ namespace JALBELIO
                         }
                     }
                     catch { }
-                    chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text +
-                      "',bei2='" + comboBox6.Text +
-                      "',guige='" + comboBox4.Text +
+                    chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text.Replace("'", "''") +
+                      "',bei2='" + comboBox6.Text.Replace("'", "''") +
+                      "',guige='" + comboBox4.Text.Replace("'", "''") +
                       "'";
                     AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, chuchugongnengs);
 
@@ -1190,21 +1190,21 @@ namespace JALBELIO
                         chanshengliushuihao();
                         string tihuolv = "2";
                         skj = skj + "values('" + card + "','" + tiaomacode + "','0','0','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() +
-                            "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
+                            "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
                         if (Form1denglu.main.kgdun == "kg")
                         {
-                            skj = skj + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + qicheName + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "',"
+                            skj = skj + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + qicheName + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "',"
                            + "'0','" + double.Parse(textBox1.Text) + "','0','','"
-                           + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','"
-                            + textBox12.Text.Trim() + "','0','0','" + comboBox1.Text.Trim() + "','0','0','" + tihuolv + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim()
+                           + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','"
+                            + textBox12.Text.Trim().Replace("'", "''") + "','0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + tihuolv + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim()
                              + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         else
                         {
-                            skj = skj + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + qicheName + "','" + comboBox2.Text.Trim() + "','" + comboBox3.Text.Trim() + "',"
+                            skj = skj + "'0','0','0','" + liushuihaol.Text.Trim() + "','" + qicheName + "','" + comboBox2.Text.Trim().Replace("'", "''") + "','" + comboBox3.Text.Trim().Replace("'", "''") + "',"
                         + "'0','" + double.Parse(textBox1.Text) * 1000 + "','0','','"
-                        + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim() + "','"
-                        + textBox12.Text.Trim() + "','0','0','" + comboBox1.Text.Trim() + "','0','0','" + tihuolv + "','0','" + comboBox5.Text + "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim()
+                        + pizhongsibangl.Text + "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() + "','" + DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss") + "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','"
+                        + textBox12.Text.Trim().Replace("'", "''") + "','0','0','" + comboBox1.Text.Trim().Replace("'", "''") + "','0','0','" + tihuolv + "','0','" + comboBox5.Text.Replace("'", "''") + "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim()
                         + "','" + Form1denglu.main.getzhibanliushui() + "'";
                         }
                         skj = skj + ",'0','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
@@ -1382,25 +1382,25 @@ namespace JALBELIO
                                         }
                                         string xiugaigongneng = cunchusql +
                                               "values('" + Form1denglu.main.kouleduoshao + "','" + card + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + chalv.ToString("f2") + "','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() +
-                                              "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
+                                              "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
                                             xiugaigongneng = xiugaigongneng + "'" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) +
                                                 "','" + lingkou2 +
                                                 "','" + liushuihaol.Text.Trim() +
                                                 "','" + qicheName +
-                                                "','" + comboBox2.Text.Trim() +
-                                                "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) +
+                                                "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                                "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) +
                                                 "','0','0','" + maozhongsibangl.Text +
                                                 "',''" + ",'" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() +
                                                 "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                                "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() +
+                                                "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") +
                                                 "','" + double.Parse(textBox9.Text) + "','" + tihuolv + "','" + zhongliang +
-                                                "','" + shijikouliang + "','" + comboBox1.Text.Trim() +
-                                                "','" + textBox5.Text.Trim() + "','0','" + textBox4.Text + "','" + comboBox5.Text +
-                                                "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim()
+                                                "','" + shijikouliang + "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                                "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") +
+                                                "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim()
                                                  + "','" + JinDaxie.ConvertSum(textBox9.Text)
-                                                 + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
+                                                 + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
                                         }
                                         else
                                         {
@@ -1410,18 +1410,18 @@ namespace JALBELIO
                                               "','" + lingkou2 +
                                               "','" + liushuihaol.Text.Trim() +
                                               "','" + qicheName +
-                                              "','" + comboBox2.Text.Trim() +
-                                              "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
+                                              "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                              "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 +
                                               "','0','0','" + maozhongsibangl.Text +
                                               "',''" + ",'" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() +
                                               "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                              "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() +
+                                              "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") +
                                               "','" + double.Parse(textBox9.Text) + "','" + tihuolv + "','" + zhongliang +
-                                              "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim() +
-                                              "','" + double.Parse(textBox5.Text.Trim()) * 1000 + "','0','" + textBox4.Text + "','" + comboBox5.Text +
-                                              "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim()
+                                              "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                              "','" + double.Parse(textBox5.Text.Trim()) * 1000 + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") +
+                                              "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim()
                                                + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
-                                              ",'" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
+                                              ",'" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
                                             }
                                             else
                                             {
@@ -1429,18 +1429,18 @@ namespace JALBELIO
                                               "','" + lingkou2 +
                                               "','" + liushuihaol.Text.Trim() +
                                               "','" + qicheName +
-                                              "','" + comboBox2.Text.Trim() +
-                                              "','" + comboBox3.Text.Trim() + "','" + double.Parse(textBox8.Text) * 1000 +
+                                              "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                              "','" + comboBox3.Text.Trim().Replace("'", "''") + "','" + double.Parse(textBox8.Text) * 1000 +
                                               "','0','0','" + maozhongsibangl.Text +
                                               "',''" + ",'" + maozhongshijianl.Text.Trim() + "','" + maozhongshijianl.Text.Trim() +
                                               "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                              "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() +
+                                              "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") +
                                               "','" + double.Parse(textBox9.Text) + "','" + tihuolv + "','" + zhongliang +
-                                              "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim() +
-                                              "','" + textBox5.Text.Trim() + "','0','" + textBox4.Text + "','" + comboBox5.Text +
-                                              "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox4.Text.Trim()
+                                              "','" + double.Parse(shijikouliang.Trim()) * 1000 + "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                              "','" + textBox5.Text.Trim().Replace("'", "''") + "','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") +
+                                              "','" + double.Parse(label39.Text.Trim()) + "','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim()
                                                + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
-                                              ",'" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
+                                              ",'" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'," + "'" + pzyichang + "','" + ycxinxi + "')";
                                             }
                                         }
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, xiugaigongneng);
@@ -1481,7 +1481,7 @@ namespace JALBELIO
                               "',tebieshu2='" + tebieshu2 +
                               "',tebiewenzi='" + chazhangliushui.Text.Trim() +
      "',lingkou2='" + lingkou2 +
-                              "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng = '0'";
+                              "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng = '0'";
                                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
                                         maoi = 0;
                                         baocunhanshu();
@@ -1516,7 +1516,7 @@ namespace JALBELIO
                                     else if (Form1denglu.main.chongfu == "3")//修改数据库中原数据
                                     {
 
-                                        string sqls = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng = '0' ";
+                                        string sqls = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng = '0' ";
 
                                         try
                                         {
@@ -1547,8 +1547,8 @@ namespace JALBELIO
                                                 "tebieshu2='" + tebieshu2 +
                                                 "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") +
                             "',yucunliushui='" + yucunliushui +
-                                "',leixing='" + comboBox10.Text +
-                                "',bei3='" + comboBox7.Text +
+                                "',leixing='" + comboBox10.Text.Replace("'", "''") +
+                                "',bei3='" + comboBox7.Text.Replace("'", "''") +
                                                 "',jiesuan='_',zidingliushui ='" + zidingliushui.Text + "'," +
                                   "diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
                                   "pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
@@ -1556,19 +1556,19 @@ namespace JALBELIO
                                             {
                                                 chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) +
                                              "',lingkou2='" + lingkou2 +
-                                              "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                             "fangliang='" + textBox12.Text.Trim() + "'," +
+                                              "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                             "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                              "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                             "pinming='" + comboBox2.Text.Trim() +
-                                             "',danwei='" + comboBox3.Text.Trim() + "'," +
+                                             "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                             "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                              "maozhong='" + double.Parse(textBox8.Text) +
                                       "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + maozhongshijianl.Text.Trim() + "'," +
                                       "riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                              "daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "'," +
-                                            "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "'," +
-                                            "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) +
-                                            "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                            "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                            "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) +
+                                            "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                             }
                                             else
                                             {
@@ -1576,37 +1576,37 @@ namespace JALBELIO
                                                 {
                                                     chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 +
                                                  "',lingkou2='" + lingkou2 +
-                                                  "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                                 "fangliang='" + textBox12.Text.Trim() + "'," +
+                                                  "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                                 "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                                  "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                                 "pinming='" + comboBox2.Text.Trim() +
-                                                 "',danwei='" + comboBox3.Text.Trim() + "'," +
+                                                 "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                                 "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                                  "maozhong='" + double.Parse(textBox8.Text) * 1000 +
                                           "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + maozhongshijianl.Text.Trim() +
                                           "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                                  "daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "'," +
-                                                "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "'," +
-                                                "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text +
-                                                "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                                "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "'," +
+                                                "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") +
+                                                "',feiyong2='" + double.Parse(label39.Text.Trim()) + "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                                 }
                                                 else
                                                 {
                                                     chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao= '" + double.Parse(textBox7.Text.Trim()) * 1000 +
                                              "',lingkou2='" + lingkou2 +
-                                              "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                             "fangliang='" + textBox12.Text.Trim() + "'," +
+                                              "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                             "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                              "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                             "pinming='" + comboBox2.Text.Trim() +
-                                             "',danwei='" + comboBox3.Text.Trim() + "'," +
+                                             "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                             "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "'," +
                                              "maozhong='" + double.Parse(textBox8.Text) * 1000 +
                                       "',pizhong='0',jingzhong='0',maozhongsibang='" + maozhongsibangl.Text + "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + maozhongshijianl.Text.Trim() +
                                       "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                              "daxie=' ',feiyong='" + double.Parse(textBox9.Text) + "'," +
-                                            "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "'," +
-                                            "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong2='" + double.Parse(label39.Text.Trim()) +
-                                            "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                            "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                            "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong2='" + double.Parse(label39.Text.Trim()) +
+                                            "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                                 }
                                             }
                                             AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
@@ -1701,8 +1701,8 @@ namespace JALBELIO
                                       "',tebieshu2='" + tebieshu2 +
                                       "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") +
                                       "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() +
-                                      "',leixing='" + comboBox10.Text +
-                                      "',bei3='" + comboBox7.Text +
+                                      "',leixing='" + comboBox10.Text.Replace("'", "''") +
+                                      "',bei3='" + comboBox7.Text.Replace("'", "''") +
                                                         "',jiesuan=' ',";
                                     if (hetongyue == 0)
                                     {
@@ -1727,7 +1727,7 @@ namespace JALBELIO
                                      "',wulian='" + Form1denglu.main.wulian + "',";
                                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                                     {
-                                        chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text + "',";
+                                        chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -1761,7 +1761,7 @@ namespace JALBELIO
                                         }
                                         if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1769,7 +1769,7 @@ namespace JALBELIO
                                         }
                                         if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1777,7 +1777,7 @@ namespace JALBELIO
                                         }
                                         if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1785,7 +1785,7 @@ namespace JALBELIO
                                         }
                                         if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1793,7 +1793,7 @@ namespace JALBELIO
                                         }
                                         if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1807,7 +1807,7 @@ namespace JALBELIO
                                         {
                                             if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                                             {
-                                                chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                                chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                             }
                                             else
                                             {
@@ -1815,7 +1815,7 @@ namespace JALBELIO
                                             }
                                             if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                                             {
-                                                chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text + "',";
+                                                chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                             }
                                             else
                                             {
@@ -1848,7 +1848,7 @@ namespace JALBELIO
                                         }
                                         if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "lingkou='" + textBox5.Text.Trim() + "',";
+                                            chuchugongnengs = chuchugongnengs + "lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1856,7 +1856,7 @@ namespace JALBELIO
                                         }
                                         if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                                         {
-                                            chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text + "',";
+                                            chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                         }
                                         else
                                         {
@@ -1934,17 +1934,17 @@ namespace JALBELIO
                                             "yichangxinxi = '" + ycxinxi + "',";
                                         }
                                     }
-                                    chuchugongnengs = chuchugongnengs + "zhefangxishu='" + textBox11.Text +
+                                    chuchugongnengs = chuchugongnengs + "zhefangxishu='" + textBox11.Text.Replace("'", "''") +
                                                             "',dayincishu='" + daying +
                                                             "',kgdun='" + Form1denglu.main.kgdun +
                                                               "',chehao='" + qicheName +
-                                 "',pinming='" + comboBox2.Text.Trim() +
-                                 "',danwei='" + comboBox3.Text.Trim() +
+                                 "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                 "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") +
                                  "',bilishoufei='" + dangqianbili +
                                  "',maozhongsibang='" + maozhongsibangl.Text +
                                  "',pizhongsibang=' ',maozhongshijian='" + maozhongshijianl.Text +
                                 "',pizhongshijian=' ',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                 "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text + "'";
+                                 "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Replace("'", "''") + "'";
 
                                     try
                                     {
@@ -1973,9 +1973,9 @@ namespace JALBELIO
                                         }
                                     }
                                     catch { }
-                                    chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text +
-                                    "',bei2='" + comboBox6.Text +
-                                    "',guige='" + comboBox4.Text.Trim() +
+                                    chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text.Replace("'", "''") +
+                                    "',bei2='" + comboBox6.Text.Replace("'", "''") +
+                                    "',guige='" + comboBox4.Text.Trim().Replace("'", "''") +
                                     "'";
                                     try
                                     {
@@ -2133,11 +2133,11 @@ namespace JALBELIO
 
 
                             
-                            string jiancha = "select count(*) from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and wancheng='2' ";
+                            string jiancha = "select count(*) from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and wancheng='2' ";
                             int isyuzhuang = int.Parse(AccessHelper.ExecuteScalar(Form1denglu.main.SQL, jiancha).ToString());
                             if (isyuzhuang == 0)
                             {
-                                string queryyucun = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'";
+                                string queryyucun = "select liushuihao,pizhong,pizhongshijian from chechehao where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'";
                                 string yuczhongneilushui = "";
                                 string yucunshijian = "";
                                 double yucunzhongchi = 0;
@@ -2173,12 +2173,12 @@ namespace JALBELIO
                                         }
                                         Form1denglu.main.maopibangfei = "pi";
                                         string gengxinchechehao = "UPDATE chechehao set diqu = '" + Form1denglu.main.diqu + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
-                                          "pinming='" + comboBox2.Text.Trim() +
-                                          "',danwei='" + comboBox3.Text.Trim() +
-                                          "',guige='" + comboBox4.Text.Trim() +
-                                          "',bei1='" + comboBox5.Text.Trim() +
-                                          "',bei2='" + comboBox6.Text.Trim() +
-                                          "',bei3='" + comboBox7.Text.Trim() +
+                                          "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                          "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") +
+                                          "',guige='" + comboBox4.Text.Trim().Replace("'", "''") +
+                                          "',bei1='" + comboBox5.Text.Trim().Replace("'", "''") +
+                                          "',bei2='" + comboBox6.Text.Trim().Replace("'", "''") +
+                                          "',bei3='" + comboBox7.Text.Trim().Replace("'", "''") +
                                           "',";
                                         if (Form1denglu.main.kgdun == "kg")
                                         {
@@ -2339,7 +2339,7 @@ namespace JALBELIO
                                         }
                                     }
                                     cunchusql = cunchusql + "values('" + Form1denglu.main.kouleduoshao + "','" + card + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + Form1denglu.main.shijianqidian + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() +
-                                       "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_',";
+                                       "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_',";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
                                         cunchusql = cunchusql + "'" + double.Parse(textBox6.Text.Trim()) +
@@ -2347,22 +2347,22 @@ namespace JALBELIO
                                        "','" + lingkou2 +
                                        "','" + liushuihaol.Text.Trim() +
                                        "','" + qicheName +
-                                       "','" + comboBox2.Text.Trim() +
-                                       "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) +
+                                       "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                       "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) +
                                        "','0','','" + pizhongsibangl.Text +
                                        "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() +
                                        "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                       "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang +
+                                       "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang +
                                        "','" + shijikouliang +
-                                       "','" + comboBox1.Text.Trim() +
-                                       "','" + textBox5.Text.Trim() +
+                                       "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                       "','" + textBox5.Text.Trim().Replace("'", "''") +
                                        "','0','" + tihuolv +
-                                       "','" + textBox4.Text +
-                                       "','" + comboBox5.Text +
+                                       "','" + textBox4.Text.Replace("'", "''") +
+                                       "','" + comboBox5.Text.Replace("'", "''") +
                                        "','" + double.Parse(label39.Text.Trim()) +
-                                       "','" + comboBox6.Text +
-                                       "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text)
-                                       + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                       "','" + comboBox6.Text.Replace("'", "''") +
+                                       "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text)
+                                       + "','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                     }
                                     else
                                     {
@@ -2373,22 +2373,22 @@ namespace JALBELIO
                                               "','" + lingkou2 +
                                               "','" + liushuihaol.Text.Trim() +
                                               "','" + qicheName +
-                                              "','" + comboBox2.Text.Trim() +
-                                              "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 +
+                                              "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                              "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 +
                                               "','0','','" + pizhongsibangl.Text +
                                               "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() +
                                               "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                              "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang +
+                                              "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang +
                                               "','" + double.Parse(shijikouliang.Trim()) * 1000 +
-                                              "','" + comboBox1.Text.Trim() +
+                                              "','" + comboBox1.Text.Trim().Replace("'", "''") +
                                               "','" + double.Parse(textBox5.Text.Trim()) * 1000 +
                                               "','0','" + tihuolv +
-                                              "','" + textBox4.Text +
-                                              "','" + comboBox5.Text +
+                                              "','" + textBox4.Text.Replace("'", "''") +
+                                              "','" + comboBox5.Text.Replace("'", "''") +
                                               "','" + double.Parse(label39.Text.Trim()) +
-                                              "','" + comboBox6.Text +
-                                              "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
-                                              ",'" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                              "','" + comboBox6.Text.Replace("'", "''") +
+                                              "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
+                                              ",'" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
 
                                         }
                                         else
@@ -2398,22 +2398,22 @@ namespace JALBELIO
                                             "','" + lingkou2 +
                                             "','" + liushuihaol.Text.Trim() +
                                             "','" + qicheName +
-                                            "','" + comboBox2.Text.Trim() +
-                                            "','" + comboBox3.Text.Trim() + "','0','" + double.Parse(textBox1.Text) * 1000 +
+                                            "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                            "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0','" + double.Parse(textBox1.Text) * 1000 +
                                             "','0','','" + pizhongsibangl.Text +
                                             "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() +
                                             "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                            "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() + "','" + zhongliang +
+                                            "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") + "','" + zhongliang +
                                             "','" + double.Parse(shijikouliang.Trim()) * 1000 +
-                                            "','" + comboBox1.Text.Trim() +
-                                            "','" + textBox5.Text.Trim() +
+                                            "','" + comboBox1.Text.Trim().Replace("'", "''") +
+                                            "','" + textBox5.Text.Trim().Replace("'", "''") +
                                             "','0','" + tihuolv +
-                                            "','" + textBox4.Text +
-                                            "','" + comboBox5.Text +
+                                            "','" + textBox4.Text.Replace("'", "''") +
+                                            "','" + comboBox5.Text.Replace("'", "''") +
                                             "','" + double.Parse(label39.Text.Trim()) +
-                                            "','" + comboBox6.Text +
-                                            "','" + comboBox4.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
-                                            ",'" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "'";
+                                            "','" + comboBox6.Text.Replace("'", "''") +
+                                            "','" + comboBox4.Text.Trim().Replace("'", "''") + "','" + JinDaxie.ConvertSum(textBox9.Text) + "'" +
+                                            ",'" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "'";
                                         }
                                     }
 
@@ -2535,7 +2535,7 @@ namespace JALBELIO
                                              "',tebieshu1='" + tebieshu1 +
                                              "',tebieshu2='" + tebieshu2 +
                                              "',tebiewenzi='" + chazhangliushui.Text.Trim() +
-                                             "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'" + "and wancheng='2' ";
+                                             "',wancheng = '1' where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'" + "and wancheng='2' ";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, chongfu);
                                 pii = 0;
                                 baocunhanshu();
@@ -2544,7 +2544,7 @@ namespace JALBELIO
                             }
                             else if (Form1denglu.main.chongfu == "3")//修改皮重
                             {
-                                string sqls = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "'and wancheng='2' ";
+                                string sqls = "select liushuihao,zidingliushui,jinxiaoliushui,tiaoma from chengzhong where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "'and wancheng='2' ";
                                 try
                                 {
                                     System.Data.DataTable dannian = AccessHelper.ExecuteDataTable(Form1denglu.main.SQL, sqls);
@@ -2574,8 +2574,8 @@ namespace JALBELIO
                                 "',tebieshu2='" + tebieshu2 +
                                                 "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") +
                             "',yucunliushui='" + yucunliushui +
-              "',leixing='" + comboBox10.Text +
-              "',bei3='" + comboBox7.Text +
+              "',leixing='" + comboBox10.Text.Replace("'", "''") +
+              "',bei3='" + comboBox7.Text.Replace("'", "''") +
                                                 "',jiesuan='_',zidingliushui ='" + zidingliushui.Text + "'," +
                                   "diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "'," +
                                   "pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',";
@@ -2583,19 +2583,19 @@ namespace JALBELIO
                                     {
                                         chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) +
                                          "',lingkou2='" + lingkou2 +
-                                          "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                         "fangliang='" + textBox12.Text.Trim() + "'," +
+                                          "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                         "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                          "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                         "pinming='" + comboBox2.Text.Trim() +
-                                         "',danwei='" + comboBox3.Text.Trim() + "',"
+                                         "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                         "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',"
                                          + "maozhong='0',pizhong='" + double.Parse(textBox1.Text) +
                                       "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                          "daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
-                                        "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "'," +
-                                        "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) +
-                                        "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        "zhongliang='" + zhongliang + "',shijikouliang='" + shijikouliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                        "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) +
+                                        "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                     }
                                     else
                                     {
@@ -2603,37 +2603,37 @@ namespace JALBELIO
                                         {
                                             chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 +
                                            "',lingkou2='" + lingkou2 +
-                                            "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                           "fangliang='" + textBox12.Text.Trim() + "'," +
+                                            "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                           "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                            "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                           "pinming='" + comboBox2.Text.Trim() +
-                                           "',danwei='" + comboBox3.Text.Trim() + "',"
+                                           "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                           "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',"
                                          + "maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 +
                                       "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                          "daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
-                                        "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "'," +
-                                        "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) +
-                                        "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + double.Parse(textBox5.Text.Trim()) * 1000 + "'," +
+                                        "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) +
+                                        "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                         }
                                         else
                                         {
                                             chongfu = chongfu + "yuanfa = '" + double.Parse(textBox6.Text.Trim()) * 1000 + "',sunhao = '" + double.Parse(textBox7.Text.Trim()) * 1000 +
                                            "',lingkou2='" + lingkou2 +
-                                            "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',zhefangxishu='" + textBox11.Text.Trim() + "'," +
-                                           "fangliang='" + textBox12.Text.Trim() + "'," +
+                                            "',fahuoyuan = '" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim().Replace("'", "''") + "',zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") + "'," +
+                                           "fangliang='" + textBox12.Text.Trim().Replace("'", "''") + "'," +
                                            "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "'," +
-                                           "pinming='" + comboBox2.Text.Trim() +
-                                           "',danwei='" + comboBox3.Text.Trim() + "',"
+                                           "pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                                           "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") + "',"
                                          + "maozhong='0',pizhong='" + double.Parse(textBox1.Text) * 1000 +
                                       "',jingzhong='0',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text + "',maozhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "pizhongshijian='" + pizhongshijianl.Text.Trim() + "'," +
                                       "riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'," +
                                          "daxie=' ',feiyong2='" + double.Parse(label39.Text.Trim()) + "'," +
-                                        "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim() + "',lingkou='" + textBox5.Text.Trim() + "'," +
-                                        "shizhong='0',danjia='" + textBox4.Text + "',bei1='" + comboBox5.Text + "',feiyong='" + double.Parse(textBox9.Text) +
-                                        "',bei2='" + comboBox6.Text + "',guige='" + comboBox4.Text + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
+                                        "zhongliang='" + zhongliang + "',shijikouliang='" + double.Parse(shijikouliang.Trim()) * 1000 + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "',lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "'," +
+                                        "shizhong='0',danjia='" + textBox4.Text.Replace("'", "''") + "',bei1='" + comboBox5.Text.Replace("'", "''") + "',feiyong='" + double.Parse(textBox9.Text) +
+                                        "',bei2='" + comboBox6.Text.Replace("'", "''") + "',guige='" + comboBox4.Text.Replace("'", "''") + "' where liushuihao='" + liushuihaol.Text.Trim() + "'";
                                         }
                                     }
                                     try
@@ -2818,8 +2818,8 @@ namespace JALBELIO
                               "',tebiewenzi='" + chazhangliushui.Text.Trim() +
                               "',shijiliushui='" + DateTime.Now.ToString("yyyy-MM-dd") +
                               "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() +
-                              "',leixing='" + comboBox10.Text +
-                              "',bei3='" + comboBox7.Text +
+                              "',leixing='" + comboBox10.Text.Replace("'", "''") +
+                              "',bei3='" + comboBox7.Text.Replace("'", "''") +
                                                 "',jiesuan=' ',";
                             if (hetongyue == 0)
                             {
@@ -2846,7 +2846,7 @@ namespace JALBELIO
 
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text + "',";
+                                chuchugongnengs = chuchugongnengs + "kouliangname = '" + comboBox1.Text.Replace("'", "''") + "',";
                             }
                             else
                             {
@@ -2880,7 +2880,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && textBox6.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "yuanfa='" + textBox6.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2888,7 +2888,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && textBox7.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "sunhao='" + textBox7.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2896,7 +2896,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && textBox2.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "lingkou2='" + textBox2.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2904,7 +2904,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && textBox8.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "maozhong='" + textBox8.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2912,7 +2912,7 @@ namespace JALBELIO
                                 }
                                 if (textBox12.Text.Trim().Length != 0 && textBox12.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "fangliang='" + textBox12.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2926,7 +2926,7 @@ namespace JALBELIO
                                 {
                                     if (textBox9.Text.Trim().Length != 0 && textBox9.Text.Trim() != "0")
                                     {
-                                        chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text + "',";
+                                        chuchugongnengs = chuchugongnengs + "jinedaxie='" + JinDaxie.ConvertSum(textBox9.Text) + "',feiyong='" + textBox9.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -2934,7 +2934,7 @@ namespace JALBELIO
                                     }
                                     if (textBox4.Text.Trim().Length != 0 && textBox4.Text.Trim() != "0")
                                     {
-                                        chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text + "',";
+                                        chuchugongnengs = chuchugongnengs + "danjia='" + textBox4.Text.Replace("'", "''") + "',";
                                     }
                                     else
                                     {
@@ -2967,7 +2967,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && textBox5.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + " lingkou='" + textBox5.Text.Trim() + "',";
+                                    chuchugongnengs = chuchugongnengs + " lingkou='" + textBox5.Text.Trim().Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -2975,7 +2975,7 @@ namespace JALBELIO
                                 }
                                 if (textBox1.Text.Trim().Length != 0 && textBox1.Text.Trim() != "0")
                                 {
-                                    chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text + "',";
+                                    chuchugongnengs = chuchugongnengs + "pizhong='" + textBox1.Text.Replace("'", "''") + "',";
                                 }
                                 else
                                 {
@@ -3055,17 +3055,17 @@ namespace JALBELIO
                                     "yichangxinxi = '" + ycxinxi + "',";
                                 }
                             }
-                            chuchugongnengs = chuchugongnengs + "zhefangxishu='" + textBox11.Text.Trim() +
+                            chuchugongnengs = chuchugongnengs + "zhefangxishu='" + textBox11.Text.Trim().Replace("'", "''") +
                                   "',dayincishu='" + daying +
                                   "',kgdun='" + Form1denglu.main.kgdun +
                                          "',chehao='" + qicheName +
-                        "',pinming='" + comboBox2.Text.Trim() +
-                        "',danwei='" + comboBox3.Text.Trim() +
+                        "',pinming='" + comboBox2.Text.Trim().Replace("'", "''") +
+                        "',danwei='" + comboBox3.Text.Trim().Replace("'", "''") +
                         "',bilishoufei='" + dangqianbili +
                         "',maozhongsibang=' ',pizhongsibang='" + pizhongsibangl.Text +
                         "',maozhongshijian=' ',pizhongshijian='" + pizhongshijianl.Text.Trim() +
                        "',riqi='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                        "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim() + "' ";
+                        "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox1.Text.Trim().Replace("'", "''") + "' ";
 
                             try
                             {
@@ -3094,9 +3094,9 @@ namespace JALBELIO
                                 }
                             }
                             catch { }
-                            chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text +
-                     "',bei2='" + comboBox6.Text +
-                     "',guige='" + comboBox4.Text +
+                            chuchugongnengs = chuchugongnengs + ",bei1='" + comboBox5.Text.Replace("'", "''") +
+                     "',bei2='" + comboBox6.Text.Replace("'", "''") +
+                     "',guige='" + comboBox4.Text.Replace("'", "''") +
                      "'";
                             try
                             {
@@ -3206,11 +3206,11 @@ namespace JALBELIO
 
                                     skj = skj + "values('" + card + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + maozhongbeizhu +
                               "','0','" + tebieshu1 + "','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui +
-                              "','" + chuchugongnengs + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_','" + zidingliushui.Text +
+                              "','" + chuchugongnengs + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_','" + zidingliushui.Text +
                               "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'" + ",'" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text +
                                 "','" + qicheName +
-                                "','" + comboBox2.Text.Trim() +
-                                "','" + comboBox3.Text.Trim() + "','0',";
+                                "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                "','" + comboBox3.Text.Trim().Replace("'", "''") + "','0',";
                                     if (Form1denglu.main.kgdun == "kg")
                                     {
                                         skj = skj + "'" + double.Parse(textBox8.Text) +
@@ -3226,9 +3226,9 @@ namespace JALBELIO
                                     skj = skj + "'0',' ','" + pizhongsibangl.Text +
                                     "','" + pizhongshijianl.Text.Trim() + "','" + pizhongshijianl.Text.Trim() +
                                     "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                    "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() +
-                            "','0','0','0',' ','0','0','2','" + textBox4.Text + "','" + comboBox5.Text +
-                               "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                    "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") +
+                            "','0','0','0',' ','0','0','2','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") +
+                               "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                     AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, skj);
 
                                     System.Windows.Forms.MessageBox.Show("保存成功! 同时把本次" + Form1denglu.main.maozhongname + ":" + textBox8.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.pizhongname, "保存成功!同时保存两条数据!");
@@ -3290,11 +3290,11 @@ namespace JALBELIO
 
                                 skj = skj + "values('" + card + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + maozhongbeizhu +
                           "','" + tebieshu2 + "','0','" + chazhangliushui.Text.Trim() + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + yucunliushui +
-                          "','" + chuchugongnengs + "','" + comboBox10.Text + "','" + comboBox7.Text + "','_','" + zidingliushui.Text +
+                          "','" + chuchugongnengs + "','" + comboBox10.Text.Replace("'", "''") + "','" + comboBox7.Text.Replace("'", "''") + "','_','" + zidingliushui.Text +
                               "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "'" + ",'" + pzyichang + "','" + ycxinxi + "','0','0','0','" + liushuihaol.Text +
                                 "','" + qicheName +
-                                "','" + comboBox2.Text.Trim() +
-                                "','" + comboBox3.Text.Trim() + "',";
+                                "','" + comboBox2.Text.Trim().Replace("'", "''") +
+                                "','" + comboBox3.Text.Trim().Replace("'", "''") + "',";
                                 if (Form1denglu.main.kgdun == "kg")
                                 {
                                     skj = skj + "'" + double.Parse(textBox1.Text) +
@@ -3310,9 +3310,9 @@ namespace JALBELIO
                                + maozhongsibangl.Text + "','','" + maozhongshijianl.Text.Trim() +
                                             "','" + maozhongshijianl.Text.Trim() +
                                             "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
-                                            "','零','" + textBox11.Text.Trim() + "','" + textBox12.Text.Trim() +
-                                    "','0','0','0',' ','0','0','0','" + textBox4.Text + "','" + comboBox5.Text +
-                                       "','0','" + comboBox6.Text + "','" + comboBox4.Text.Trim() + "','零','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "')";
+                                            "','零','" + textBox11.Text.Trim().Replace("'", "''") + "','" + textBox12.Text.Trim().Replace("'", "''") +
+                                    "','0','0','0',' ','0','0','0','" + textBox4.Text.Replace("'", "''") + "','" + comboBox5.Text.Replace("'", "''") +
+                                       "','0','" + comboBox6.Text.Replace("'", "''") + "','" + comboBox4.Text.Trim().Replace("'", "''") + "','零','" + textBox3.Text.Trim().Replace("'", "''") + "','" + Form1denglu.main.getzhibanliushui() + "')";
                                 AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, skj);
 
                                 System.Windows.Forms.MessageBox.Show("保存成功!  同时把本次" + Form1denglu.main.pizhongname + ":" + textBox1.Text.Trim() + " 存为下次称重用的" + Form1denglu.main.maozhongname, "保存成功!  同时保存两条数据!");
@@ -3362,7 +3362,7 @@ namespace JALBELIO
                 {
                     if (Form1denglu.main.qiyongxp == "2")//皮重标识
                     {
-                        string yicanzhao4 = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim() + "' and beiyong3 = 0";
+                        string yicanzhao4 = "UPDATE yuzhuang set beiyong3 = 1 where chehao= '" + chehaoBox.Text.Trim() + textBox3.Text.Trim().Replace("'", "''") + "' and beiyong3 = 0";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, yicanzhao4);
                         Form1denglu.main.pizhs.Remove(textBox3.Text.Trim());
                     }

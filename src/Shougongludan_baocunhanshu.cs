@@ -516,24 +516,24 @@ namespace JALBELIO
                         chanshengliushuihao();
                         string updateSql = "";
                         string insertSql = "INSERT INTO chengzhong(qitafei,kahao,beiyongjine,tiaoma,fajian1,fajian2,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values('" + double.Parse(textBox55.Text.Trim()) + "','" + kahaoSS + "','" + chalv.ToString("f2") + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "',"
-                            + "'" + riqiString + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + comboBox13.Text.Trim() + "','" + comboBox14.Text.Trim() + "','" + double.Parse(textBox43.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox49.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "','" + double.Parse(textBox46.Text.Trim()) + "','" + double.Parse(textBox53.Text.Trim()) + "',"
-                            + "'_','" + comboBox9.Text + "','" + comboBox10.Text + "','" + comboBox11.Text + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
+                            + "'" + riqiString + "','" + jinxiaoneil.Text.Trim() + "','" + zhuanyi(comboBox12.Text.Trim()) + "','" + zhuanyi(comboBox13.Text.Trim()) + "','" + zhuanyi(comboBox14.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox49.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "','" + double.Parse(textBox46.Text.Trim()) + "','" + double.Parse(textBox53.Text.Trim()) + "',"
+                            + "'_','" + zhuanyi(comboBox9.Text) + "','" + zhuanyi(comboBox10.Text) + "','" + zhuanyi(comboBox11.Text) + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
                         if (textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0.0)
                         {
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) + "'";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相加")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             else
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             double dayinCount = dayincishu + 1.0;
                             updateSql = updateSql + "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',jiesuan=' ',";
@@ -546,16 +546,16 @@ namespace JALBELIO
                                 updateSql = updateSql + "guigename='" + Form1denglu.main.guigename + "',";
                             }
                             updateSql = updateSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            updateSql = updateSql + "leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',";
+                            updateSql = updateSql + "leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                updateSql = updateSql + "kouliangname = '" + comboBox3.Text + "',";
+                                updateSql = updateSql + "kouliangname = '" + zhuanyi(comboBox3.Text) + "',";
                             }
                             else
                             {
                                 updateSql = updateSql + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
                             }
-                            updateSql = updateSql + "bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',";
+                            updateSql = updateSql + "bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',";
                             try
                             {
                                 if (bencicunshu == 0.0)
@@ -576,7 +576,7 @@ namespace JALBELIO
                                 }
                                 if (textBox55.Text.Trim().Length != 0 && !(textBox55.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "qitafei='" + textBox55.Text.Trim() + "',";
+                                    updateSql = updateSql + "qitafei='" + zhuanyi(textBox55.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -584,7 +584,7 @@ namespace JALBELIO
                                 }
                                 if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yuanfa='" + textBox11.Text + "',";
+                                    updateSql = updateSql + "yuanfa='" + zhuanyi(textBox11.Text) + "',";
                                 }
                                 else
                                 {
@@ -592,7 +592,7 @@ namespace JALBELIO
                                 }
                                 if (textBox35.Text.Trim().Length != 0 && !(textBox35.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "sunhao='" + textBox35.Text + "',";
+                                    updateSql = updateSql + "sunhao='" + zhuanyi(textBox35.Text) + "',";
                                 }
                                 else
                                 {
@@ -606,7 +606,7 @@ namespace JALBELIO
                                 {
                                     if (textBox10.Text.Trim().Length != 0 && !(textBox10.Text.Trim() == "0"))
                                     {
-                                        updateSql = updateSql + "danjia='" + textBox10.Text + "',";
+                                        updateSql = updateSql + "danjia='" + zhuanyi(textBox10.Text) + "',";
                                     }
                                     else
                                     {
@@ -631,7 +631,7 @@ namespace JALBELIO
                                 }
                                 if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yunfeidanjia='" + textBox43.Text.Trim() + "',";
+                                    updateSql = updateSql + "yunfeidanjia='" + zhuanyi(textBox43.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -639,7 +639,7 @@ namespace JALBELIO
                                 }
                                 if (textBox49.Text.Trim().Length != 0 && !(textBox49.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',yunfeijine='" + textBox49.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
+                                    updateSql = updateSql + "yingjieyunfei='" + zhuanyi(textBox48.Text.Trim()) + "',yunfeijine='" + zhuanyi(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -647,7 +647,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou2='" + textBox2.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou2='" + zhuanyi(textBox2.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -655,7 +655,7 @@ namespace JALBELIO
                                 }
                                 if (textBox32.Text.Trim().Length != 0 && !(textBox32.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "zhefangxishu='" + textBox32.Text.Trim() + "',";
+                                    updateSql = updateSql + "zhefangxishu='" + zhuanyi(textBox32.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -663,7 +663,7 @@ namespace JALBELIO
                                 }
                                 if (textBox34.Text.Trim().Length != 0 && !(textBox34.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "fangliang='" + textBox34.Text.Trim() + "',";
+                                    updateSql = updateSql + "fangliang='" + zhuanyi(textBox34.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -671,7 +671,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "maozhong='" + textBox6.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "maozhong='" + zhuanyi(textBox6.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -679,7 +679,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "pizhong='" + textBox7.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "pizhong='" + zhuanyi(textBox7.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -687,7 +687,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "jingzhong='" + textBox8.Text.ToString().Trim() + "',daxie='" + label25.Text.Trim() + "',";
+                                    updateSql = updateSql + "jingzhong='" + zhuanyi(textBox8.Text.ToString().Trim()) + "',daxie='" + label25.Text.Trim() + "',";
                                 }
                                 else
                                 {
@@ -695,7 +695,7 @@ namespace JALBELIO
                                 }
                                 if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "shizhong='" + textBox9.Text.Trim() + "',";
+                                    updateSql = updateSql + "shizhong='" + zhuanyi(textBox9.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -703,7 +703,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -719,7 +719,7 @@ namespace JALBELIO
                                 }
                                 if (textBox53.Text.Trim().Length != 0 && !(textBox53.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouhuokuan='" + textBox53.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouhuokuan='" + zhuanyi(textBox53.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -727,7 +727,7 @@ namespace JALBELIO
                                 }
                                 if (textBox46.Text.Trim().Length != 0 && !(textBox46.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouyunfei='" + textBox46.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouyunfei='" + zhuanyi(textBox46.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -784,8 +784,8 @@ namespace JALBELIO
                             {
                                 updateSql = updateSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',";
                             }
-                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim() + "',maozhongshijian='"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "',bei1='" + comboBox7.Text.Trim() + "',guige='" + comboBox6.Text.Trim() + "',bei2='" + comboBox8.Text.Trim() + "'";
+                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + zhuanyi(chehaoQuan.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang='" + zhuanyi(comboBox1.Text.Trim()) + "',pizhongsibang='" + zhuanyi(comboBox2.Text.Trim()) + "',maozhongshijian='"
+                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "',bei1='" + zhuanyi(comboBox7.Text.Trim()) + "',guige='" + zhuanyi(comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(comboBox8.Text.Trim()) + "'";
                             try
                             {
                                 DateTime shijian1 = DateTime.Parse(dateTimePicker1.Text + " " + dateTimePicker5.Text);
@@ -804,11 +804,11 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kaiqishoufei == "0" && Form1denglu.main.qiyongdanjia != "1")
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','0','" + comboBox6.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','0','" + zhuanyi(comboBox6.Text.Trim()) + "','" + zhuanyi(comboBox8.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                             else
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','" + double.Parse(label21.Text.Trim()) + "','" + comboBox6.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','" + double.Parse(label21.Text.Trim()) + "','" + zhuanyi(comboBox6.Text.Trim()) + "','" + zhuanyi(comboBox8.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                         }
                         else
@@ -827,18 +827,18 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','0','0','" + comboBox1.Text.Trim() + "',' ','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','0','0','" + zhuanyi(comboBox1.Text.Trim()) + "',' ','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + shijikouliang + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) + "'";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相加")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','0','0','" + comboBox1.Text.Trim() + "',' ','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','0','0','" + zhuanyi(comboBox1.Text.Trim()) + "',' ','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             else
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','0','0','" + comboBox1.Text.Trim() + "',' ','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','0','0','" + zhuanyi(comboBox1.Text.Trim()) + "',' ','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             double dayinCount = dayincishu + 1.0;
                             updateSql = updateSql + "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',jiesuan=' ',";
@@ -851,16 +851,16 @@ namespace JALBELIO
                                 updateSql = updateSql + "guigename='" + Form1denglu.main.guigename + "',";
                             }
                             updateSql = updateSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            updateSql = updateSql + "leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',";
+                            updateSql = updateSql + "leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                updateSql = updateSql + "kouliangname = '" + comboBox3.Text + "',";
+                                updateSql = updateSql + "kouliangname = '" + zhuanyi(comboBox3.Text) + "',";
                             }
                             else
                             {
                                 updateSql = updateSql + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
                             }
-                            updateSql = updateSql + "bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',";
+                            updateSql = updateSql + "bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',";
                             updateSql = updateSql + "zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + ycxinxi + "',";
                             try
                             {
@@ -882,7 +882,7 @@ namespace JALBELIO
                                 }
                                 if (textBox55.Text.Trim().Length != 0 && !(textBox55.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "qitafei='" + textBox55.Text.Trim() + "',";
+                                    updateSql = updateSql + "qitafei='" + zhuanyi(textBox55.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -890,7 +890,7 @@ namespace JALBELIO
                                 }
                                 if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yuanfa='" + textBox11.Text + "',";
+                                    updateSql = updateSql + "yuanfa='" + zhuanyi(textBox11.Text) + "',";
                                 }
                                 else
                                 {
@@ -898,7 +898,7 @@ namespace JALBELIO
                                 }
                                 if (textBox35.Text.Trim().Length != 0 && !(textBox35.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "sunhao='" + textBox35.Text + "',";
+                                    updateSql = updateSql + "sunhao='" + zhuanyi(textBox35.Text) + "',";
                                 }
                                 else
                                 {
@@ -912,7 +912,7 @@ namespace JALBELIO
                                 {
                                     if (textBox10.Text.Trim().Length != 0 && !(textBox10.Text.Trim() == "0"))
                                     {
-                                        updateSql = updateSql + "danjia='" + textBox10.Text + "',";
+                                        updateSql = updateSql + "danjia='" + zhuanyi(textBox10.Text) + "',";
                                     }
                                     else
                                     {
@@ -937,7 +937,7 @@ namespace JALBELIO
                                 }
                                 if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yunfeidanjia='" + textBox43.Text.Trim() + "',";
+                                    updateSql = updateSql + "yunfeidanjia='" + zhuanyi(textBox43.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -945,7 +945,7 @@ namespace JALBELIO
                                 }
                                 if (textBox49.Text.Trim().Length != 0 && !(textBox49.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',yunfeijine='" + textBox49.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
+                                    updateSql = updateSql + "yingjieyunfei='" + zhuanyi(textBox48.Text.Trim()) + "',yunfeijine='" + zhuanyi(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -953,7 +953,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou2='" + textBox2.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou2='" + zhuanyi(textBox2.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -961,7 +961,7 @@ namespace JALBELIO
                                 }
                                 if (textBox32.Text.Trim().Length != 0 && !(textBox32.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "zhefangxishu='" + textBox32.Text.Trim() + "',";
+                                    updateSql = updateSql + "zhefangxishu='" + zhuanyi(textBox32.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -969,7 +969,7 @@ namespace JALBELIO
                                 }
                                 if (textBox34.Text.Trim().Length != 0 && !(textBox34.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "fangliang='" + textBox34.Text.Trim() + "',";
+                                    updateSql = updateSql + "fangliang='" + zhuanyi(textBox34.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -977,7 +977,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "maozhong='" + textBox6.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "maozhong='" + zhuanyi(textBox6.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -985,7 +985,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "pizhong='" + textBox7.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "pizhong='" + zhuanyi(textBox7.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -993,7 +993,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "jingzhong='" + textBox8.Text.ToString().Trim() + "',daxie='" + label25.Text.Trim() + "',";
+                                    updateSql = updateSql + "jingzhong='" + zhuanyi(textBox8.Text.ToString().Trim()) + "',daxie='" + label25.Text.Trim() + "',";
                                 }
                                 else
                                 {
@@ -1001,7 +1001,7 @@ namespace JALBELIO
                                 }
                                 if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "shizhong='" + textBox9.Text.Trim() + "',";
+                                    updateSql = updateSql + "shizhong='" + zhuanyi(textBox9.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1009,7 +1009,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1025,7 +1025,7 @@ namespace JALBELIO
                                 }
                                 if (textBox53.Text.Trim().Length != 0 && !(textBox53.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouhuokuan='" + textBox53.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouhuokuan='" + zhuanyi(textBox53.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1033,7 +1033,7 @@ namespace JALBELIO
                                 }
                                 if (textBox46.Text.Trim().Length != 0 && !(textBox46.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouyunfei='" + textBox46.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouyunfei='" + zhuanyi(textBox46.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1089,8 +1089,8 @@ namespace JALBELIO
                             {
                                 updateSql = updateSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',";
                             }
-                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang=' ',maozhongshijian='"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "',bei1='" + comboBox7.Text.Trim() + "',guige='" + comboBox6.Text.Trim() + "',bei2='" + comboBox8.Text.Trim() + "'";
+                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + zhuanyi(chehaoQuan.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang='" + zhuanyi(comboBox1.Text.Trim()) + "',pizhongsibang=' ',maozhongshijian='"
+                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "',bei1='" + zhuanyi(comboBox7.Text.Trim()) + "',guige='" + zhuanyi(comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(comboBox8.Text.Trim()) + "'";
                             try
                             {
                                 DateTime shijian1 = DateTime.Parse(dateTimePicker1.Text + " " + dateTimePicker5.Text);
@@ -1109,11 +1109,11 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kaiqishoufei == "0" && Form1denglu.main.qiyongdanjia != "1")
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','0','" + comboBox6.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','0','" + zhuanyi(comboBox6.Text.Trim()) + "','" + zhuanyi(comboBox8.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                             else
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','" + double.Parse(label21.Text.Trim()) + "','" + comboBox6.Text.Trim() + "','" + comboBox8.Text.Trim() + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','" + double.Parse(label21.Text.Trim()) + "','" + zhuanyi(comboBox6.Text.Trim()) + "','" + zhuanyi(comboBox8.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                         }
                         Form1denglu.main.maopibangfei = "mao";
@@ -1126,24 +1126,24 @@ namespace JALBELIO
                         chanshengliushuihao();
                         string updateSql = "";
                         string insertSql = "INSERT INTO chengzhong(qitafei,kahao,beiyongjine,tiaoma,fajian1,fajian2,tebieshu1,tebieshu2,tebiewenzi,shijiliushui,jinxiaoliushui,leixing,bei6,bei7,yunfeidanjia,yingjieyunfei,yunfeijine,yunfeidaxie,kouyunfei,kouhuokuan,jiesuan,bei3,bei4,bei5,zidingliushui,diqu,quhao,gongsi,pizhongyichang,yichangxinxi,yucunliushui,shuifenkouzhong,yuanfa,sunhao,leijicheci,leijifang,leijizhong,leijijine,lingkou2,liushuihao,chehao,pinming,danwei,maozhong,pizhong,jingzhong,maozhongsibang,pizhongsibang,maozhongshijian,pizhongshijian,riqi,daxie,zhefangxishu,fangliang,feiyong,wancheng,zhongliang,shijikouliang,lingkoupinming,lingkou,shizhong,danjia,bei1,feiyong2,guige,bei2,jinedaxie,zhenghao,fahuoyuan,zhuangtai)values('" + double.Parse(textBox55.Text.Trim()) + "','" + kahaoSS + "','" + chalv.ToString("f2") + "','" + tiaomacode + "','" + bencicunshu + "','" + leijifahuo + "','" + tebieshu1 + "','" + tebieshu2 + "','" + chazhangliushui.Text.Trim() + "',";
-                        insertSql = insertSql + "'" + riqiString + "','" + jinxiaoneil.Text.Trim() + "','" + comboBox12.Text.Trim() + "','" + comboBox13.Text.Trim() + "','" + comboBox14.Text.Trim() + "','" + double.Parse(textBox43.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox49.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "','" + double.Parse(textBox46.Text.Trim()) + "','" + double.Parse(textBox53.Text.Trim()) + "','_','" + comboBox9.Text + "','" + comboBox10.Text + "','" + comboBox11.Text + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
+                        insertSql = insertSql + "'" + riqiString + "','" + jinxiaoneil.Text.Trim() + "','" + zhuanyi(comboBox12.Text.Trim()) + "','" + zhuanyi(comboBox13.Text.Trim()) + "','" + zhuanyi(comboBox14.Text.Trim()) + "','" + double.Parse(textBox43.Text.Trim()) + "','" + double.Parse(textBox48.Text.Trim()) + "','" + double.Parse(textBox49.Text.Trim()) + "','" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "','" + double.Parse(textBox46.Text.Trim()) + "','" + double.Parse(textBox53.Text.Trim()) + "','_','" + zhuanyi(comboBox9.Text) + "','" + zhuanyi(comboBox10.Text) + "','" + zhuanyi(comboBox11.Text) + "','" + zidingliushui.Text + "','" + Form1denglu.main.diqu + "','" + Form1denglu.main.quhao + "','" + Form1denglu.main.gongsi + "','" + pzyichang + "','" + ycxinxi + "','" + yucunliushui + "','" + hetongyue + "',";
                         if (textBox8.Text.Trim().Length > 0 && double.Parse(textBox8.Text.Trim()) > 0.0)
                         {
                             Form1denglu.main.maopibangfei = "mao";
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) + "','" + double.Parse(textBox7.Text.Trim()) + "','" + double.Parse(textBox8.Text.Trim()) + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + shijikouliang + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) + "'";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相加")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             else
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + comboBox1.Text.Trim() + "','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','" + double.Parse(textBox6.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','" + double.Parse(textBox8.Text.Trim()) * 1000.0 + "','" + zhuanyi(comboBox1.Text.Trim()) + "','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + label25.Text.Trim() + "','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','1','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             double dayinCount = dayincishu + 1.0;
                             updateSql = updateSql + "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',jiesuan=' ',";
@@ -1156,16 +1156,16 @@ namespace JALBELIO
                                 updateSql = updateSql + "guigename='" + Form1denglu.main.guigename + "',";
                             }
                             updateSql = updateSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            updateSql = updateSql + "leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',";
+                            updateSql = updateSql + "leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                updateSql = updateSql + "kouliangname = '" + comboBox3.Text + "',";
+                                updateSql = updateSql + "kouliangname = '" + zhuanyi(comboBox3.Text) + "',";
                             }
                             else
                             {
                                 updateSql = updateSql + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
                             }
-                            updateSql = updateSql + "bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',";
+                            updateSql = updateSql + "bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',";
                             updateSql = updateSql + "zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + ycxinxi + "',";
                             try
                             {
@@ -1187,7 +1187,7 @@ namespace JALBELIO
                                 }
                                 if (textBox55.Text.Trim().Length != 0 && !(textBox55.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "qitafei='" + textBox55.Text.Trim() + "',";
+                                    updateSql = updateSql + "qitafei='" + zhuanyi(textBox55.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1195,7 +1195,7 @@ namespace JALBELIO
                                 }
                                 if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yuanfa='" + textBox11.Text + "',";
+                                    updateSql = updateSql + "yuanfa='" + zhuanyi(textBox11.Text) + "',";
                                 }
                                 else
                                 {
@@ -1203,7 +1203,7 @@ namespace JALBELIO
                                 }
                                 if (textBox35.Text.Trim().Length != 0 && !(textBox35.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "sunhao='" + textBox35.Text + "',";
+                                    updateSql = updateSql + "sunhao='" + zhuanyi(textBox35.Text) + "',";
                                 }
                                 else
                                 {
@@ -1217,7 +1217,7 @@ namespace JALBELIO
                                 {
                                     if (textBox10.Text.Trim().Length != 0 && !(textBox10.Text.Trim() == "0"))
                                     {
-                                        updateSql = updateSql + "danjia='" + textBox10.Text + "',";
+                                        updateSql = updateSql + "danjia='" + zhuanyi(textBox10.Text) + "',";
                                     }
                                     else
                                     {
@@ -1242,7 +1242,7 @@ namespace JALBELIO
                                 }
                                 if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yunfeidanjia='" + textBox43.Text.Trim() + "',";
+                                    updateSql = updateSql + "yunfeidanjia='" + zhuanyi(textBox43.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1250,7 +1250,7 @@ namespace JALBELIO
                                 }
                                 if (textBox49.Text.Trim().Length != 0 && !(textBox49.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',yunfeijine='" + textBox49.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
+                                    updateSql = updateSql + "yingjieyunfei='" + zhuanyi(textBox48.Text.Trim()) + "',yunfeijine='" + zhuanyi(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1258,7 +1258,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou2='" + textBox2.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou2='" + zhuanyi(textBox2.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1266,7 +1266,7 @@ namespace JALBELIO
                                 }
                                 if (textBox32.Text.Trim().Length != 0 && !(textBox32.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "zhefangxishu='" + textBox32.Text.Trim() + "',";
+                                    updateSql = updateSql + "zhefangxishu='" + zhuanyi(textBox32.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1274,7 +1274,7 @@ namespace JALBELIO
                                 }
                                 if (textBox34.Text.Trim().Length != 0 && !(textBox34.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "fangliang='" + textBox34.Text.Trim() + "',";
+                                    updateSql = updateSql + "fangliang='" + zhuanyi(textBox34.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1282,7 +1282,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "maozhong='" + textBox6.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "maozhong='" + zhuanyi(textBox6.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1290,7 +1290,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "pizhong='" + textBox7.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "pizhong='" + zhuanyi(textBox7.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1298,7 +1298,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "jingzhong='" + textBox8.Text.ToString().Trim() + "',daxie='" + label25.Text.Trim() + "',";
+                                    updateSql = updateSql + "jingzhong='" + zhuanyi(textBox8.Text.ToString().Trim()) + "',daxie='" + label25.Text.Trim() + "',";
                                 }
                                 else
                                 {
@@ -1306,7 +1306,7 @@ namespace JALBELIO
                                 }
                                 if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "shizhong='" + textBox9.Text.Trim() + "',";
+                                    updateSql = updateSql + "shizhong='" + zhuanyi(textBox9.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1314,7 +1314,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1330,7 +1330,7 @@ namespace JALBELIO
                                 }
                                 if (textBox53.Text.Trim().Length != 0 && !(textBox53.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouhuokuan='" + textBox53.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouhuokuan='" + zhuanyi(textBox53.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1338,7 +1338,7 @@ namespace JALBELIO
                                 }
                                 if (textBox46.Text.Trim().Length != 0 && !(textBox46.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouyunfei='" + textBox46.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouyunfei='" + zhuanyi(textBox46.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1394,8 +1394,8 @@ namespace JALBELIO
                             {
                                 updateSql = updateSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',";
                             }
-                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim() + "',maozhongshijian='"
-                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "'";
+                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + zhuanyi(chehaoQuan.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang='" + zhuanyi(comboBox1.Text.Trim()) + "',pizhongsibang='" + zhuanyi(comboBox2.Text.Trim()) + "',maozhongshijian='"
+                                + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "'";
                             try
                             {
                                 DateTime shijian1 = DateTime.Parse(dateTimePicker1.Text + " " + dateTimePicker5.Text);
@@ -1414,11 +1414,11 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kaiqishoufei == "0" && Form1denglu.main.qiyongdanjia != "1")
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','0','" + comboBox6.Text + "','" + comboBox8.Text + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','0','" + zhuanyi(comboBox6.Text) + "','" + zhuanyi(comboBox8.Text) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                             else
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','" + double.Parse(label21.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox8.Text + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','" + double.Parse(label21.Text.Trim()) + "','" + zhuanyi(comboBox6.Text) + "','" + zhuanyi(comboBox8.Text) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                         }
                         else
@@ -1438,18 +1438,18 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kgdun == "kg")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) + "','0',' ','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + shijikouliang + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) + "','" + double.Parse(textBox35.Text.ToString().Trim()) + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','0','" + double.Parse(textBox7.Text.Trim()) + "','0',' ','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + shijikouliang + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) + "'";
                             }
                             else if (Form1denglu.main.gongshikouzhong == "相加")
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','0',' ','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','0',' ','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + (double.Parse(textBox5.Text.Trim()) * 1000.0).ToString() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             else
                             {
-                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + chehaoQuan.Trim() + "','" + comboBox4.Text.Trim() + "','" + comboBox5.Text.Trim() + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','0',' ','" + comboBox2.Text.Trim() + "','"
-                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + textBox32.Text.Trim() + "','" + textBox34.Text.Trim() + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + comboBox3.Text.Trim() + "','" + textBox5.Text.Trim() + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                                insertSql = insertSql + "'" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "','" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "','" + leijiCheci + "','" + leijiFang + "','" + leijiZhong + "','" + leijiJine + "','" + lingkou2Zhi + "','" + liushuihaol.Text.Trim() + "','" + zhuanyi(chehaoQuan.Trim()) + "','" + zhuanyi(comboBox4.Text.Trim()) + "','" + zhuanyi(comboBox5.Text.Trim()) + "','0','" + double.Parse(textBox7.Text.Trim()) * 1000.0 + "','0',' ','" + zhuanyi(comboBox2.Text.Trim()) + "','"
+                                    + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "','" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',' ','" + zhuanyi(textBox32.Text.Trim()) + "','" + zhuanyi(textBox34.Text.Trim()) + "','" + double.Parse(textBox13.Text.Trim()) + "','" + wanchengBiaoji + "','" + zhongliang + "','" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "','" + zhuanyi(comboBox3.Text.Trim()) + "','" + zhuanyi(textBox5.Text.Trim()) + "','" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                             }
                             double dayinCount = dayincishu + 1.0;
                             updateSql = updateSql + "UPDATE emp set tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',jiesuan=' ',";
@@ -1462,16 +1462,16 @@ namespace JALBELIO
                                 updateSql = updateSql + "guigename='" + Form1denglu.main.guigename + "',";
                             }
                             updateSql = updateSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                            updateSql = updateSql + "leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',";
+                            updateSql = updateSql + "leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',";
                             if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                             {
-                                updateSql = updateSql + "kouliangname = '" + comboBox3.Text + "',";
+                                updateSql = updateSql + "kouliangname = '" + zhuanyi(comboBox3.Text) + "',";
                             }
                             else
                             {
                                 updateSql = updateSql + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
                             }
-                            updateSql = updateSql + "bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',";
+                            updateSql = updateSql + "bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',";
                             updateSql = updateSql + "zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',yichangxinxi = '" + ycxinxi + "',";
                             try
                             {
@@ -1493,7 +1493,7 @@ namespace JALBELIO
                                 }
                                 if (textBox55.Text.Trim().Length != 0 && !(textBox55.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "qitafei='" + textBox55.Text.Trim() + "',";
+                                    updateSql = updateSql + "qitafei='" + zhuanyi(textBox55.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1501,7 +1501,7 @@ namespace JALBELIO
                                 }
                                 if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yuanfa='" + textBox11.Text + "',";
+                                    updateSql = updateSql + "yuanfa='" + zhuanyi(textBox11.Text) + "',";
                                 }
                                 else
                                 {
@@ -1509,7 +1509,7 @@ namespace JALBELIO
                                 }
                                 if (textBox35.Text.Trim().Length != 0 && !(textBox35.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "sunhao='" + textBox35.Text + "',";
+                                    updateSql = updateSql + "sunhao='" + zhuanyi(textBox35.Text) + "',";
                                 }
                                 else
                                 {
@@ -1523,7 +1523,7 @@ namespace JALBELIO
                                 {
                                     if (textBox10.Text.Trim().Length != 0 && !(textBox10.Text.Trim() == "0"))
                                     {
-                                        updateSql = updateSql + "danjia='" + textBox10.Text + "',";
+                                        updateSql = updateSql + "danjia='" + zhuanyi(textBox10.Text) + "',";
                                     }
                                     else
                                     {
@@ -1548,7 +1548,7 @@ namespace JALBELIO
                                 }
                                 if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yunfeidanjia='" + textBox43.Text.Trim() + "',";
+                                    updateSql = updateSql + "yunfeidanjia='" + zhuanyi(textBox43.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1556,7 +1556,7 @@ namespace JALBELIO
                                 }
                                 if (textBox49.Text.Trim().Length != 0 && !(textBox49.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',yunfeijine='" + textBox49.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
+                                    updateSql = updateSql + "yingjieyunfei='" + zhuanyi(textBox48.Text.Trim()) + "',yunfeijine='" + zhuanyi(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1564,7 +1564,7 @@ namespace JALBELIO
                                 }
                                 if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou2='" + textBox2.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou2='" + zhuanyi(textBox2.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1572,7 +1572,7 @@ namespace JALBELIO
                                 }
                                 if (textBox32.Text.Trim().Length != 0 && !(textBox32.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "zhefangxishu='" + textBox32.Text.Trim() + "',";
+                                    updateSql = updateSql + "zhefangxishu='" + zhuanyi(textBox32.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1580,7 +1580,7 @@ namespace JALBELIO
                                 }
                                 if (textBox34.Text.Trim().Length != 0 && !(textBox34.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "fangliang='" + textBox34.Text.Trim() + "',";
+                                    updateSql = updateSql + "fangliang='" + zhuanyi(textBox34.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1588,7 +1588,7 @@ namespace JALBELIO
                                 }
                                 if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "maozhong='" + textBox6.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "maozhong='" + zhuanyi(textBox6.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1596,7 +1596,7 @@ namespace JALBELIO
                                 }
                                 if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "pizhong='" + textBox7.Text.ToString().Trim() + "',";
+                                    updateSql = updateSql + "pizhong='" + zhuanyi(textBox7.Text.ToString().Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1604,7 +1604,7 @@ namespace JALBELIO
                                 }
                                 if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "jingzhong='" + textBox8.Text.ToString().Trim() + "',daxie='" + label25.Text.Trim() + "',";
+                                    updateSql = updateSql + "jingzhong='" + zhuanyi(textBox8.Text.ToString().Trim()) + "',daxie='" + label25.Text.Trim() + "',";
                                 }
                                 else
                                 {
@@ -1612,7 +1612,7 @@ namespace JALBELIO
                                 }
                                 if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "shizhong='" + textBox9.Text.Trim() + "',";
+                                    updateSql = updateSql + "shizhong='" + zhuanyi(textBox9.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1620,7 +1620,7 @@ namespace JALBELIO
                                 }
                                 if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "lingkou='" + textBox5.Text.Trim() + "',";
+                                    updateSql = updateSql + "lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1636,7 +1636,7 @@ namespace JALBELIO
                                 }
                                 if (textBox53.Text.Trim().Length != 0 && !(textBox53.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouhuokuan='" + textBox53.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouhuokuan='" + zhuanyi(textBox53.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1644,7 +1644,7 @@ namespace JALBELIO
                                 }
                                 if (textBox46.Text.Trim().Length != 0 && !(textBox46.Text.Trim() == "0"))
                                 {
-                                    updateSql = updateSql + "kouyunfei='" + textBox46.Text.Trim() + "',";
+                                    updateSql = updateSql + "kouyunfei='" + zhuanyi(textBox46.Text.Trim()) + "',";
                                 }
                                 else
                                 {
@@ -1700,8 +1700,8 @@ namespace JALBELIO
                             {
                                 updateSql = updateSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',";
                             }
-                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang=' ',pizhongsibang='" + comboBox2.Text.Trim() + "',maozhongshijian='"
-                                + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "'";
+                            updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + zhuanyi(chehaoQuan.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang=' ',pizhongsibang='" + zhuanyi(comboBox2.Text.Trim()) + "',maozhongshijian='"
+                                + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "'";
                             try
                             {
                                 DateTime shijian1 = DateTime.Parse(dateTimePicker1.Text + " " + dateTimePicker5.Text);
@@ -1720,14 +1720,14 @@ namespace JALBELIO
                             }
                             if (Form1denglu.main.kaiqishoufei == "0" && Form1denglu.main.qiyongdanjia != "1")
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','" + double.Parse(label21.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox8.Text + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','" + double.Parse(label21.Text.Trim()) + "','" + zhuanyi(comboBox6.Text) + "','" + zhuanyi(comboBox8.Text) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                             else
                             {
-                                insertSql += ",'" + textBox10.Text + "','" + comboBox7.Text + "','" + double.Parse(label21.Text.Trim()) + "','" + comboBox6.Text + "','" + comboBox8.Text + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + textBox3.Text.Trim() + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
+                                insertSql += ",'" + zhuanyi(textBox10.Text) + "','" + zhuanyi(comboBox7.Text) + "','" + double.Parse(label21.Text.Trim()) + "','" + zhuanyi(comboBox6.Text) + "','" + zhuanyi(comboBox8.Text) + "','" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "','" + zhuanyi(textBox3.Text.Trim()) + "','" + Form1denglu.main.getzhibanliushui() + "','手工录单')";
                             }
                         }
-                        updateSql = updateSql + ",bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text + "',bei2='" + comboBox8.Text + "'";
+                        updateSql = updateSql + ",bei1='" + zhuanyi(comboBox7.Text) + "',guige='" + zhuanyi(comboBox6.Text) + "',bei2='" + zhuanyi(comboBox8.Text) + "'";
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.SQL, insertSql);
                         AccessHelper.ExecuteNonQuery(Form1denglu.main.strDSNbendi, updateSql);
                     }
@@ -1739,12 +1739,12 @@ namespace JALBELIO
                 else
                 {
                     diaoquchuliyucun();
-                    string chengzhongSql = "UPDATE chengzhong set qitafei='" + double.Parse(textBox55.Text.Trim()) + "',kahao='" + kahaoSS + "',beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',yunfeidanjia='" + double.Parse(textBox43.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',kouyunfei='" + double.Parse(textBox46.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox53.Text.Trim()) + "',";
-                    chengzhongSql = chengzhongSql + "shuifenkouzhong='" + hetongyue + "',yucunliushui = '" + yucunliushui + "',jiesuan='_',fangliang='" + textBox34.Text + "',zhefangxishu ='" + textBox32.Text + "',bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',wancheng='1',danjia='" + textBox10.Text + "',bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim() + "',bei2='" + comboBox8.Text.Trim() + "',zhuangtai='手工录单',fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + textBox3.Text.Trim() + "',jinedaxie='" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim() + "',maozhongshijian='"
-                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "',";
+                    string chengzhongSql = "UPDATE chengzhong set qitafei='" + double.Parse(textBox55.Text.Trim()) + "',kahao='" + kahaoSS + "',beiyongjine ='" + chalv.ToString("f2") + "',tiaoma='" + tiaomacode + "',fajian1 = '" + bencicunshu + "',fajian2 = '" + leijifahuo + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',tebiewenzi='" + chazhangliushui.Text.Trim() + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',yunfeidanjia='" + double.Parse(textBox43.Text.Trim()) + "',yingjieyunfei='" + double.Parse(textBox48.Text.Trim()) + "',yunfeijine='" + double.Parse(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',kouyunfei='" + double.Parse(textBox46.Text.Trim()) + "',kouhuokuan='" + double.Parse(textBox53.Text.Trim()) + "',";
+                    chengzhongSql = chengzhongSql + "shuifenkouzhong='" + hetongyue + "',yucunliushui = '" + yucunliushui + "',jiesuan='_',fangliang='" + zhuanyi(textBox34.Text) + "',zhefangxishu ='" + zhuanyi(textBox32.Text) + "',bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',zidingliushui ='" + zidingliushui.Text + "',diqu = '" + Form1denglu.main.diqu + "',quhao = '" + Form1denglu.main.quhao + "',gongsi = '" + Form1denglu.main.gongsi + "',pizhongyichang = '" + pzyichang + "',yichangxinxi = '" + ycxinxi + "',leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',wancheng='1',danjia='" + zhuanyi(textBox10.Text) + "',bei1='" + zhuanyi(comboBox7.Text) + "',guige='" + zhuanyi(comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(comboBox8.Text.Trim()) + "',zhuangtai='手工录单',fahuoyuan='" + Form1denglu.main.getzhibanliushui() + "',zhenghao='" + zhuanyi(textBox3.Text.Trim()) + "',jinedaxie='" + JinDaxie.ConvertSum(textBox13.Text.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang='" + zhuanyi(comboBox1.Text.Trim()) + "',pizhongsibang='" + zhuanyi(comboBox2.Text.Trim()) + "',maozhongshijian='"
+                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',daxie='" + label25.Text.Trim() + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "',";
                     if (Form1denglu.main.kgdun == "kg")
                     {
-                        chengzhongSql = chengzhongSql + "yuanfa='" + double.Parse(textBox11.Text.ToString().Trim()) + "',sunhao='" + double.Parse(textBox35.Text.ToString().Trim()) + "',lingkou2='" + lingkou2Zhi + "',maozhong='" + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='" + double.Parse(textBox7.Text.ToString().Trim()) + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim()) + "',shijikouliang='" + shijikouliang + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(textBox9.Text.Trim()) + "'";
+                        chengzhongSql = chengzhongSql + "yuanfa='" + double.Parse(textBox11.Text.ToString().Trim()) + "',sunhao='" + double.Parse(textBox35.Text.ToString().Trim()) + "',lingkou2='" + lingkou2Zhi + "',maozhong='" + double.Parse(textBox6.Text.ToString().Trim()) + "',pizhong='" + double.Parse(textBox7.Text.ToString().Trim()) + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim()) + "',shijikouliang='" + shijikouliang + "',lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',shizhong='" + double.Parse(textBox9.Text.Trim()) + "'";
                     }
                     else if (Form1denglu.main.gongshikouzhong == "相加")
                     {
@@ -1752,21 +1752,21 @@ namespace JALBELIO
                     }
                     else
                     {
-                        chengzhongSql = chengzhongSql + "yuanfa='" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "',sunhao='" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',maozhong='" + double.Parse(textBox6.Text.ToString().Trim()) * 1000.0 + "',pizhong='" + double.Parse(textBox7.Text.ToString().Trim()) * 1000.0 + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim()) * 1000.0 + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "',lingkou='" + textBox5.Text.Trim() + "',shizhong='" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
+                        chengzhongSql = chengzhongSql + "yuanfa='" + double.Parse(textBox11.Text.ToString().Trim()) * 1000.0 + "',sunhao='" + double.Parse(textBox35.Text.ToString().Trim()) * 1000.0 + "',lingkou2='" + lingkou2Zhi + "',maozhong='" + double.Parse(textBox6.Text.ToString().Trim()) * 1000.0 + "',pizhong='" + double.Parse(textBox7.Text.ToString().Trim()) * 1000.0 + "',jingzhong='" + double.Parse(textBox8.Text.ToString().Trim()) * 1000.0 + "',shijikouliang='" + (double.Parse(shijikouliang.Trim()) * 1000.0).ToString() + "',lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',shizhong='" + double.Parse(textBox9.Text.Trim()) * 1000.0 + "'";
                     }
                     double dayinCount = dayincishu + 1.0;
                     string updateSql = "UPDATE emp set  tiaoma='" + tiaomacode + "',tebieshu1='" + tebieshu1 + "',tebieshu2='" + tebieshu2 + "',shijiliushui='" + riqiString + "',jinxiaoliushui='" + jinxiaoneil.Text.Trim() + "',jiesuan=' ',";
                     updateSql = updateSql + "bangfeiname='" + Form1denglu.main.bangfeiname + "',danweiname='" + Form1denglu.main.danweiname + "',dianhua='" + Form1denglu.main.dianhua + "',dibuwenzi='" + Form1denglu.main.dibuwenzi + "',jianbang='" + Form1denglu.main.jianbang + "',baoguan='" + Form1denglu.main.baoguan + "',siji='" + Form1denglu.main.siji + "',yilian='" + Form1denglu.main.yilian + "',erlian='" + Form1denglu.main.erlian + "',sanlian='" + Form1denglu.main.sanlian + "',silian='" + Form1denglu.main.silian + "',wulian='" + Form1denglu.main.wulian + "',";
-                    updateSql = updateSql + "leixing='" + comboBox12.Text.Trim() + "',bei6='" + comboBox13.Text.Trim() + "',bei7='" + comboBox14.Text.Trim() + "',";
+                    updateSql = updateSql + "leixing='" + zhuanyi(comboBox12.Text.Trim()) + "',bei6='" + zhuanyi(comboBox13.Text.Trim()) + "',bei7='" + zhuanyi(comboBox14.Text.Trim()) + "',";
                     if (Form1denglu.main.gongshikouzhong.Trim() == "相乘")
                     {
-                        updateSql = updateSql + "kouliangname = '" + comboBox3.Text + "',";
+                        updateSql = updateSql + "kouliangname = '" + zhuanyi(comboBox3.Text) + "',";
                     }
                     else
                     {
                         updateSql = updateSql + "kouliangname = '" + Form1denglu.main.kouliangname + "',";
                     }
-                    updateSql = updateSql + "bei3 = '" + comboBox9.Text + "',bei4 = '" + comboBox10.Text + "',bei5 = '" + comboBox11.Text + "',";
+                    updateSql = updateSql + "bei3 = '" + zhuanyi(comboBox9.Text) + "',bei4 = '" + zhuanyi(comboBox10.Text) + "',bei5 = '" + zhuanyi(comboBox11.Text) + "',";
                     try
                     {
                         if (bencicunshu == 0.0)
@@ -1787,7 +1787,7 @@ namespace JALBELIO
                         }
                         if (textBox11.Text.Trim().Length != 0 && !(textBox11.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "yuanfa='" + textBox11.Text + "',";
+                            updateSql = updateSql + "yuanfa='" + zhuanyi(textBox11.Text) + "',";
                         }
                         else
                         {
@@ -1795,7 +1795,7 @@ namespace JALBELIO
                         }
                         if (textBox35.Text.Trim().Length != 0 && !(textBox35.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "sunhao='" + textBox35.Text + "',";
+                            updateSql = updateSql + "sunhao='" + zhuanyi(textBox35.Text) + "',";
                         }
                         else
                         {
@@ -1803,7 +1803,7 @@ namespace JALBELIO
                         }
                         if (textBox55.Text.Trim().Length != 0 && !(textBox55.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "qitafei='" + textBox55.Text.Trim() + "',";
+                            updateSql = updateSql + "qitafei='" + zhuanyi(textBox55.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1817,7 +1817,7 @@ namespace JALBELIO
                         {
                             if (textBox10.Text.Trim().Length != 0 && !(textBox10.Text.Trim() == "0"))
                             {
-                                updateSql = updateSql + "danjia='" + textBox10.Text + "',";
+                                updateSql = updateSql + "danjia='" + zhuanyi(textBox10.Text) + "',";
                             }
                             else
                             {
@@ -1842,7 +1842,7 @@ namespace JALBELIO
                         }
                         if (textBox43.Text.Trim().Length != 0 && !(textBox43.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "yunfeidanjia='" + textBox43.Text.Trim() + "',";
+                            updateSql = updateSql + "yunfeidanjia='" + zhuanyi(textBox43.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1850,7 +1850,7 @@ namespace JALBELIO
                         }
                         if (textBox49.Text.Trim().Length != 0 && !(textBox49.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "yingjieyunfei='" + textBox48.Text.Trim() + "',yunfeijine='" + textBox49.Text.Trim() + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
+                            updateSql = updateSql + "yingjieyunfei='" + zhuanyi(textBox48.Text.Trim()) + "',yunfeijine='" + zhuanyi(textBox49.Text.Trim()) + "',yunfeidaxie='" + JinDaxie.ConvertSum(textBox49.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1858,7 +1858,7 @@ namespace JALBELIO
                         }
                         if (textBox2.Text.Trim().Length != 0 && !(textBox2.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "lingkou2='" + textBox2.Text.Trim() + "',";
+                            updateSql = updateSql + "lingkou2='" + zhuanyi(textBox2.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1866,7 +1866,7 @@ namespace JALBELIO
                         }
                         if (textBox32.Text.Trim().Length != 0 && !(textBox32.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "zhefangxishu='" + textBox32.Text.Trim() + "',";
+                            updateSql = updateSql + "zhefangxishu='" + zhuanyi(textBox32.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1874,7 +1874,7 @@ namespace JALBELIO
                         }
                         if (textBox34.Text.Trim().Length != 0 && !(textBox34.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "fangliang='" + textBox34.Text.Trim() + "',";
+                            updateSql = updateSql + "fangliang='" + zhuanyi(textBox34.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1882,7 +1882,7 @@ namespace JALBELIO
                         }
                         if (textBox6.Text.Trim().Length != 0 && !(textBox6.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "maozhong='" + textBox6.Text.ToString().Trim() + "',";
+                            updateSql = updateSql + "maozhong='" + zhuanyi(textBox6.Text.ToString().Trim()) + "',";
                         }
                         else
                         {
@@ -1890,7 +1890,7 @@ namespace JALBELIO
                         }
                         if (textBox7.Text.Trim().Length != 0 && !(textBox7.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "pizhong='" + textBox7.Text.ToString().Trim() + "',";
+                            updateSql = updateSql + "pizhong='" + zhuanyi(textBox7.Text.ToString().Trim()) + "',";
                         }
                         else
                         {
@@ -1898,7 +1898,7 @@ namespace JALBELIO
                         }
                         if (textBox8.Text.Trim().Length != 0 && !(textBox8.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "jingzhong='" + textBox8.Text.ToString().Trim() + "',daxie='" + label25.Text.Trim() + "',";
+                            updateSql = updateSql + "jingzhong='" + zhuanyi(textBox8.Text.ToString().Trim()) + "',daxie='" + label25.Text.Trim() + "',";
                         }
                         else
                         {
@@ -1906,7 +1906,7 @@ namespace JALBELIO
                         }
                         if (textBox9.Text.Trim().Length != 0 && !(textBox9.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "shizhong='" + textBox9.Text.Trim() + "',";
+                            updateSql = updateSql + "shizhong='" + zhuanyi(textBox9.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1914,7 +1914,7 @@ namespace JALBELIO
                         }
                         if (textBox5.Text.Trim().Length != 0 && !(textBox5.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "lingkou='" + textBox5.Text.Trim() + "',";
+                            updateSql = updateSql + "lingkou='" + zhuanyi(textBox5.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1930,7 +1930,7 @@ namespace JALBELIO
                         }
                         if (textBox53.Text.Trim().Length != 0 && !(textBox53.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "kouhuokuan='" + textBox53.Text.Trim() + "',";
+                            updateSql = updateSql + "kouhuokuan='" + zhuanyi(textBox53.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1938,7 +1938,7 @@ namespace JALBELIO
                         }
                         if (textBox46.Text.Trim().Length != 0 && !(textBox46.Text.Trim() == "0"))
                         {
-                            updateSql = updateSql + "kouyunfei='" + textBox46.Text.Trim() + "',";
+                            updateSql = updateSql + "kouyunfei='" + zhuanyi(textBox46.Text.Trim()) + "',";
                         }
                         else
                         {
@@ -1995,8 +1995,8 @@ namespace JALBELIO
                     {
                         updateSql = updateSql + "noduan='No:',nochang = ' ',liushuihao='" + jinxiaoneil.Text + "',";
                     }
-                    updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + chehaoQuan.Trim() + "',pinming='" + comboBox4.Text.Trim() + "',danwei='" + comboBox5.Text.Trim() + "',maozhongsibang='" + comboBox1.Text.Trim() + "',pizhongsibang='" + comboBox2.Text.Trim() + "',maozhongshijian='"
-                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + comboBox3.Text.Trim() + "'";
+                    updateSql = updateSql + "leijicheci='" + leijiCheci + "',leijifang='" + leijiFang + "',leijizhong='" + leijiZhong + "',leijijine='" + leijiJine + "',dayincishu='" + dayinCount + "',kgdun='" + Form1denglu.main.kgdun + "',bilishoufei='" + dangqianbili + "',chehao='" + zhuanyi(chehaoQuan.Trim()) + "',pinming='" + zhuanyi(comboBox4.Text.Trim()) + "',danwei='" + zhuanyi(comboBox5.Text.Trim()) + "',maozhongsibang='" + zhuanyi(comboBox1.Text.Trim()) + "',pizhongsibang='" + zhuanyi(comboBox2.Text.Trim()) + "',maozhongshijian='"
+                        + dateTimePicker1.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker5.Text.Trim() + "',pizhongshijian='" + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd ") + dateTimePicker3.Text.Trim() + "',riqi='" + riqiTime.ToString("yyyy-MM-dd HH:mm:ss") + "',gongsiname='" + Form1denglu.main.gongsiname + "',zhongliang='" + zhongliang + "',lingkoupinming='" + zhuanyi(comboBox3.Text.Trim()) + "'";
                     try
                     {
                         DateTime shijian1 = DateTime.Parse(dateTimePicker1.Text + " " + dateTimePicker5.Text);
@@ -2013,7 +2013,7 @@ namespace JALBELIO
                     catch
                     {
                     }
-                    updateSql = updateSql + ",bei1='" + comboBox7.Text + "',guige='" + comboBox6.Text.Trim() + "',bei2='" + comboBox8.Text.Trim() + "'";
+                    updateSql = updateSql + ",bei1='" + zhuanyi(comboBox7.Text) + "',guige='" + zhuanyi(comboBox6.Text.Trim()) + "',bei2='" + zhuanyi(comboBox8.Text.Trim()) + "'";
                     if (Form1denglu.main.kaiqishoufei == "0" && Form1denglu.main.qiyongdanjia != "1")
                     {
                         chengzhongSql += ",feiyong='0',feiyong2='0'";

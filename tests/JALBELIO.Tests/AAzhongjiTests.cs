@@ -93,6 +93,8 @@ namespace JALBELIO.Tests
             using (Bang bang = new Bang(main, 30000))
             {
                 AAzhongji jin = Dakai("mz", "鲁A12345");
+                //单位名里有单引号
+                Chuangkou.Ziduan<ComboBox>(jin, "comboBox3").Text = "王'记";
                 Dian(jin, "button4");
                 Assert.Equal("30000", Chuangkou.Ziduan<TextBox>(jin, "textBox8").Text);
                 Dian(jin, "button5");
@@ -103,10 +105,12 @@ namespace JALBELIO.Tests
                 Bang.Wending(main);
                 AAzhongji chu = Dakai("pz", "鲁A12345");
                 Assert.Equal("30000", Chuangkou.Ziduan<TextBox>(chu, "textBox8").Text);
+                Chuangkou.Ziduan<ComboBox>(chu, "comboBox3").Text = "王'记";
                 Dian(chu, "button4");
                 Dian(chu, "button5");
-                var row = AccessHelper.ExecuteDataTable(main.SQL, "select wancheng,maozhong,pizhong,jingzhong from chengzhong where chehao='鲁A12345'").Rows;
+                var row = AccessHelper.ExecuteDataTable(main.SQL, "select wancheng,maozhong,pizhong,jingzhong,danwei from chengzhong where chehao='鲁A12345'").Rows;
                 Assert.Equal(1, row.Count);
+                Assert.Equal("王'记", row[0]["danwei"].ToString());
                 Assert.Equal("1", row[0]["wancheng"].ToString());
                 Assert.Equal(18000.0, Convert.ToDouble(row[0]["jingzhong"]));
             }

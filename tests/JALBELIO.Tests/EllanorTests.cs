@@ -150,14 +150,15 @@ namespace JALBELIO.Tests
         {
             Form2main main = Chuangkou.Zhujiemian();
             Shoufei();
+            //单位名里有单引号
             using (Shangcheng(30000))
             {
-                Guobang(Dakai("mz"), "鲁A12345");
+                Guobang(Dakai("mz"), "鲁A12345", danwei: "王'记");
             }
             using (Shangcheng(12000))
             {
                 Ellanor cz = Dakai("pz");
-                Guobang(cz, "鲁A12345", false);
+                Guobang(cz, "鲁A12345", false, "王'记");
                 //其他费留空：按 0 保存
                 Chuangkou.Ziduan<TextBox>(cz, "textBox46").Text = "";
                 Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty));
@@ -167,6 +168,7 @@ namespace JALBELIO.Tests
                 Assert.Equal(12000.0, Convert.ToDouble(dt.Rows[0]["pizhong"]));
                 Assert.Equal(18000.0, Convert.ToDouble(dt.Rows[0]["jingzhong"]));
                 Assert.Equal(90.0, Convert.ToDouble(dt.Rows[0]["feiyong"]));
+                Assert.Equal("王'记", AccessHelper.ExecuteScalar(main.SQL, "select danwei from chengzhong").ToString());
                 DataTable emp = AccessHelper.ExecuteDataTable(main.strDSNbendi, "select jingzhong,feiyong,jinedaxie from emp");
                 Assert.Equal("18000", emp.Rows[0]["jingzhong"].ToString());
                 Assert.Equal("玖拾元整", emp.Rows[0]["jinedaxie"].ToString());

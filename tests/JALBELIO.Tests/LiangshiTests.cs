@@ -123,6 +123,8 @@ namespace JALBELIO.Tests
                 {
                     Tian(mz, "textBox60", "14.5");
                     Tian(mz, "textBox57", "1.2");
+                    //单位名里有单引号
+                    Chuangkou.Ziduan<ComboBox>(mz, "comboBox3").Text = "王'记";
                 });
                 main.guanbiyibiao();
             }
@@ -135,6 +137,7 @@ namespace JALBELIO.Tests
                     Tian(ls, "textBox62", "1.2");
                     Tian(ls, "textBox5", "2");
                     Tian(ls, "textBox4", "2400");
+                    Chuangkou.Ziduan<ComboBox>(ls, "comboBox3").Text = "王'记";
                 });
                 main.guanbiyibiao();
             }
@@ -151,6 +154,7 @@ namespace JALBELIO.Tests
             Assert.Equal(14.5, Convert.ToDouble(r["fujian1"]));
             Assert.Equal(1.2, Convert.ToDouble(r["liusunhao"]));
             Assert.Equal(1.2, Convert.ToDouble(r["fujian2"]));
+            Assert.Equal("王'记", r["danwei"].ToString());
         }
 
         //吨为单位、"相加"扣重：扣的是重量(吨)，存盘时扣重与实重都换成 kg

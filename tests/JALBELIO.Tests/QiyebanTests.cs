@@ -123,9 +123,10 @@ namespace JALBELIO.Tests
         {
             Form2main main = Chuangkou.Zhujiemian();
             Shoufei();
+            //单位名里有单引号
             using (Shangcheng(30000))
             {
-                Guobang(Dakai("mz"), "鲁A12345");
+                Guobang(Dakai("mz"), "鲁A12345", danwei: "王'记");
                 DataTable dt = Jilu();
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal(30000.0, Convert.ToDouble(dt.Rows[0]["maozhong"]));
@@ -134,9 +135,10 @@ namespace JALBELIO.Tests
             using (Shangcheng(12000))
             {
                 Qiyeban cz = Dakai("pz");
-                Guobang(cz, "鲁A12345");
+                Guobang(cz, "鲁A12345", danwei: "王'记");
                 DataTable dt = Jilu();
                 Assert.Equal("1", dt.Rows[0]["wancheng"].ToString());
+                Assert.Equal("王'记", AccessHelper.ExecuteScalar(main.SQL, "select danwei from chengzhong").ToString());
                 Assert.Equal(12000.0, Convert.ToDouble(dt.Rows[0]["pizhong"]));
                 Assert.Equal(18000.0, Convert.ToDouble(dt.Rows[0]["jingzhong"]));
                 Assert.Equal(90.0, Convert.ToDouble(dt.Rows[0]["feiyong"]));

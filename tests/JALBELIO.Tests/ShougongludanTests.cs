@@ -38,11 +38,13 @@ namespace JALBELIO.Tests
             main.kgdunshoufei = "吨";
             Shougongludan f = Luru("鲁A12345", "25000", "10000", "2");
             Assert.Equal("15000", Chuangkou.Ziduan<TextBox>(f, "textBox8").Text);
-            // a blank 扣重2 counts as none
+            // a blank 扣重2 counts as none; a product name with a single quote
             Chuangkou.Ziduan<TextBox>(f, "textBox2").Text = "";
+            Chuangkou.Ziduan<ComboBox>(f, "comboBox4").Text = "王'记";
             Chuangkou.Yunxing(() => Chuangkou.Diaoyong(f, "button5_Click", f, EventArgs.Empty));
-            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,maozhong,pizhong,jingzhong,shizhong,shijikouliang,feiyong,jinedaxie,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
+            DataRow dr = AccessHelper.ExecuteDataTable(main.SQL, "select chehao,pinming,maozhong,pizhong,jingzhong,shizhong,shijikouliang,feiyong,jinedaxie,wancheng,yichangxinxi,liushuihao from chengzhong").Rows[0];
             Assert.Equal("鲁A12345", dr["chehao"].ToString());
+            Assert.Equal("王'记", dr["pinming"].ToString());
             Assert.Equal(25000.0, Convert.ToDouble(dr["maozhong"]));
             Assert.Equal(10000.0, Convert.ToDouble(dr["pizhong"]));
             Assert.Equal(15000.0, Convert.ToDouble(dr["jingzhong"]));
