@@ -197,6 +197,21 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void A_gross_that_cannot_be_stored_is_reported()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Bang bang = new Bang(main, 30000))
+            {
+                AAzhongji jin = Dakai("mz", "鲁A12345");
+                Dian(jin, "button4");
+                //运费单价不是数字
+                Chuangkou.Ziduan<TextBox>(jin, "textBox37").Text = "五";
+                Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(jin, "button5_Click", jin, EventArgs.Empty)), k => k.Contains("保存失败"));
+                Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong").ToString());
+            }
+        }
+
+        [Fact]
         public void An_empty_plate_is_refused()
         {
             Form2main main = Chuangkou.Zhujiemian();

@@ -277,6 +277,22 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void AGrossThatCannotBeStoredIsReported()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Shangcheng(30000))
+            {
+                Ellanor cz = Dakai("mz");
+                Guobang(cz, "鲁A12345", false);
+                //运费单价不是数字
+                Chuangkou.Ziduan<TextBox>(cz, "textBox37").Text = "五";
+                Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty)), k => k.Contains("保存失败"));
+                Assert.Equal(0, Jilu().Rows.Count);
+                main.guanbiyibiao();
+            }
+        }
+
+        [Fact]
         public void ZeroWeightIsRefused()
         {
             Form2main main = Chuangkou.Zhujiemian();

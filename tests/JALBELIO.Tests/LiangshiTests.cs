@@ -190,6 +190,20 @@ namespace JALBELIO.Tests
             Assert.Equal(50.0, Convert.ToDouble(r["liusunhao"]));
         }
 
+        //运费单价不是数字：毛重存不进去，要提示
+        [Fact]
+        public void AGrossThatCannotBeStoredIsReported()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Shangcheng(30000))
+            {
+                Liangshi mz = Dakai("mz");
+                Assert.Contains(Guobang(mz, "鲁A12345", () => Tian(mz, "textBox37", "五")), k => k.Contains("保存失败"));
+                Assert.Equal("0", AccessHelper.ExecuteScalar(main.SQL, "select count(*) from chengzhong").ToString());
+                main.guanbiyibiao();
+            }
+        }
+
         //车号空着点确定：提示输入车号，不取重也不能保存
         [Fact]
         public void EmptyPlateIsRefused()

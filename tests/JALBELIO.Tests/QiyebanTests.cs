@@ -190,6 +190,22 @@ namespace JALBELIO.Tests
         }
 
         [Fact]
+        public void AGrossThatCannotBeStoredIsReported()
+        {
+            Form2main main = Chuangkou.Zhujiemian();
+            using (Shangcheng(30000))
+            {
+                Qiyeban cz = Dakai("mz");
+                Guobang(cz, "鲁A12345", false);
+                //原发不是数字
+                Chuangkou.Ziduan<TextBox>(cz, "textBox6").Text = "五";
+                Assert.Contains(Chuangkou.Yunxing(() => Chuangkou.Diaoyong(cz, "button5_Click", cz, EventArgs.Empty)), k => k.Contains("保存失败"));
+                Assert.Equal(0, Jilu().Rows.Count);
+                main.guanbiyibiao();
+            }
+        }
+
+        [Fact]
         public void EmptyPlateIsRefusedAtConfirm()
         {
             Form2main main = Chuangkou.Zhujiemian();
